@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+using System.Data.SqlClient;
+using System.Data;
+using System.Data.SQLite;
+
+using System.Data.OleDb;
+using System.Runtime.InteropServices;
+
+using Microsoft.VisualBasic;
+using Microsoft.Win32;
+
+using Rennefen.Classes;
+
+namespace Rennefen
+{
+    public static partial class CommonFunctions
+    {
+        internal static void CreateNewColumns()
+        {
+            // Each comma-separated list lines up by position: column name, type and default at the
+            // same index. Here the defaults give SyncStatus=0 and SyncDate=0.
+            AddColumnsIfNotExist("iUseradd", "SyncStatus,SyncDate", "Int,Int", "0,0");
+            // The argument order here is columns, primary key, autoincrement, types, defaults. So
+            // "0,0" is the autoincrement flag list, and the primary key list is empty.
+            CreateTableIfNotExist("DeviceCmds", "SyncStatus,SyncDate", "", "0,0", "Int,Int", "0,0");
+            AddColumnsIfNotExist("DeviceLogs", "DownloadStatus,Location", "Char(20),Char(20)", "N,NA");
+        }
+
+        internal static void CreateTableIfNotExist(object tablename, object columnnames, object primarykey, object autoincrement, object columntypes, object defaultvalues)
+        {
+            SQLiteCommand cmd;
+            string[] col = default, colType = default, defVal = default;
+            string[] pkey = default, autoInc = default;
+            string qry = "";
+            string tblName = Convert.ToString(tablename);
+            // This matches on tbl_name in sqlite_master, so an index or trigger on a table with
+            // this name also makes the check pass.
+            cmd = new SQLiteCommand("SELECT tbl_name FROM sqlite_master WHERE tbl_name=@tblName", conn);
+            cmd.Parameters.AddWithValue("@tblName", tblName);
+            using (cmd)
+            {
+                // This statement is run once as a non-query before the reader runs it again, and
+                // the result of that first run is ignored.
+                cmd.ExecuteNonQuery(CommandType.Text);
+                using (SQLiteDataReader reader = (SQLiteDataReader)cmd.ExecuteReader())
+                    while (reader.Read())
+                        // IF A VALUE IS RETURNED THE TABLE EXISTS
+                        if (Convert.ToString(reader.GetValue(0)) == tblName)
+                            return;
+            }
+            col = Convert.ToString(columnnames).Split(Convert.ToChar(','));
+            // Create table into the database
+            qry = "CREATE TABLE '" + tablename + "' (";
+            // The flag and default lists may be shorter than the column list, because each index
+            // is checked against the list's length. The type list is indexed directly, so it must
+            // have at least as many entries as there are columns.
+            defVal = Convert.ToString(defaultvalues).Split(Convert.ToChar(','));
+            pkey = Convert.ToString(primarykey).Split(Convert.ToChar(','));
+            autoInc = Convert.ToString(autoincrement).Split(Convert.ToChar(','));
+            colType = Convert.ToString(columntypes).Split(Convert.ToChar(','));
+            for (int cnt = 0; cnt <= col.Length - 1; cnt++)
+            {
+                // A flag only counts when it is exactly "1". An empty default adds no DEFAULT
+                // clause. For example, "SyncStatus Int   Default 0,".
+                qry += string.Format("{0} {1} {2} {3} {4},", col[cnt], colType[cnt], cnt < pkey.Length && pkey[cnt] == "1" ? "PRIMARY KEY" : "", cnt < autoInc.Length && autoInc[cnt] == "1" ? "AUTOINCREMENT" : "", cnt < defVal.Length && defVal[cnt] != "" ? "Default " + defVal[cnt] : "");
+            }
+            // This removes the comma after the last column definition before the list is closed.
+            qry = qry.TrimEnd(Convert.ToChar(','));
+            qry += ")";
+            cmd = new SQLiteCommand(qry, conn);
+            using (cmd)
+            {
+                cmd.ExecuteNonQuery(CommandType.Text);
+                cmd.Dispose();
+            }
+        }
+
+        internal static DataTable GetDayTimePeriod(object wid, object wday, DataTable dtShiftIn = null, DataTable dtRawIn = null, bool bReturnGap = false)
+        {
+            try
+            {
+                var dTab = new DataTable();
+                _ = dTab.Columns.Add("FromTime");
+                _ = dTab.Columns.Add("ToTime");
+                _ = dTab.Columns.Add("Duration");
+                _ = dTab.Columns.Add("durInMins");
+                _ = dTab.Columns.Add("userid");
+                // The return value is discarded, so this call affects the result only through what
+                // it does internally.
+                _ = isGivenDateValidForUserDayRecords(wid, wday, wday);
+                DateTime wdDt = Convert.ToDateTime(wday);
+                var drlst = GetHolidays(wdDt, wdDt);
+                var lst = new List<Holiday>();
+                foreach (DataRow dr in drlst.Rows)
+                {
+                    // Each holiday covers its whole day, from 00:00:00 to 23:59:59.
+                    lst.Add(new Holiday() { FromTime = Convert.ToDateTime(dr["HolidayDate"]), ToTime = Convert.ToDateTime(dr["HolidayDate"]).AddDays(1d).AddSeconds(-1d), HolidayType = dr["HolidayType"].ToString() });
+                }
+                var U = new UserDayRecords((string)wid, wdDt, wdDt, lst);
+                // The range runs from wday to wday, so the only entry used is the first day.
+                UserDayRecord Day = U.Days[0];
+                foreach (Itenso.TimePeriod.TimeRange mt in Day.mtrGaps)
+                {
+                    DataRow dr = dTab.NewRow();
+                    dr["userid"] = wid;
+                    dr["FromTime"] = mt.Start.ToString("dd-MMM-yyyy HH:mm");
+                    dr["ToTime"] = mt.End.ToString("dd-MMM-yyyy HH:mm");
+                    dr["Duration"] = mt.Duration.ToString("hh\\:mm");
+                    dr["durInMins"] = mt.Duration.TotalMinutes;
+                    dTab.Rows.Add(dr);
+                }
+
+                return dTab;
+            }
+            catch (Exception ex)
+            {
+                // On any error the user sees a message box and the caller gets null, not an empty
+                // table.
+                MessageBox.Show(ex.Message);
+                return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,239 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+
+namespace Rennefen
+{
+    public partial class Holidays : Form
+    {
+        /// <summary>
+        /// Stays false while the holiday grid is being filled or the form is loading, so the
+        /// date-picker handlers do not start a reload partway through.
+        /// </summary>
+        private bool bDoneLoading; // Added to cover the issue for Index out of Range exception.
+        private DataTable dtHolidays;
+        private DataTable dtWorkers;
+        private DataTable dtTOTypes;
+        private bool bDoneLoadingTOs = false;
+        private IContainer components;
+        private GroupBox grpTimeOff;
+        private ComboBox cbEmp;
+        private Label lblEmployeeName;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
+        private Button btnAddTO;
+        private Label lblToDateTO;
+        private Label lblFromDateTO;
+        private DateTimePicker dtpTOEnd;
+        private DataGridView dgvTO;
+        private Button btnSaveTO;
+        private DateTimePicker dtpTOStart;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn6;
+        private DataGridView dgvHolidays;
+        private DataGridViewTextBoxColumn clHolidayName;
+        private DataGridViewButtonColumn clHolidayDelRow;
+        private DataGridViewTextBoxColumn clHolidayID;
+        private DataGridViewTextBoxColumn clHolidayStatus;
+        private DateTimePicker dtpHolidayRangeStart;
+        private Button btnSaveHoliday;
+        private DateTimePicker dtpHolidayRangeEnd;
+        private Label lblFromDateHoliday;
+        private Label lblToDateHoliday;
+        private Button btnHolidayAddNew;
+        private GroupBox grpPublicHolidays;
+        private DataGridViewComboBoxColumn clTOType;
+        private DataGridViewTextBoxColumn clTOReason;
+        private DataGridViewCheckBoxColumn clAbsent;
+        private DataGridViewButtonColumn clTODelRow;
+        private DataGridViewTextBoxColumn clTOID;
+        private DataGridViewTextBoxColumn clTOStatus;
+        
+        public Holidays()
+        {
+            InitializeComponent();
+        }
+
+        private void mcHolidays_DateChanged(object sender, DateRangeEventArgs e)
+        {
+            // We don't need one calendar and we don't need executing RefreshHolidays twice however we don't need to remove this event.
+        }
+
+        /// <summary>
+        /// Reloads the holiday grid for the picked date range and clears any unsaved added or
+        /// deleted rows.
+        /// </summary>
+        private void RefreshHolidays()
+        {
+            int iRowIndex;
+            bDoneLoading = false;
+            dgvHolidays.Rows.Clear();
+            dtHolidays = CommonFunctions.GetHolidays(dtpHolidayRangeStart.Value, dtpHolidayRangeEnd.Value);
+
+            // On a null or empty result this returns with bDoneLoading still false, so callers
+            // must set it back to true themselves, as RefreshAll does.
+            if (dtHolidays == null)
+                return;
+            else if (dtHolidays.Rows.Count == 0)
+                return;
+
+            foreach (DataRow dr in dtHolidays.Rows)
+            {
+                iRowIndex = dgvHolidays.Rows.Add();
+                dgvHolidays[clHolidayID.Index, iRowIndex].Value = dr["ID"];
+                dgvHolidays["CLDate", iRowIndex].Value = dr["Date"];
+                dgvHolidays["CLHolidayDate", iRowIndex].Value = dr["HolidayDate"];
+                dgvHolidays[clHolidayName.Index, iRowIndex].Value = dr["HolidayName"];
+                // Rows loaded from the database are marked "E"; new rows get "A" and deleted rows
+                // get "D".
+                dgvHolidays[clHolidayStatus.Index, iRowIndex].Value = "E";
+                dgvHolidays.AutoResizeRow(iRowIndex);
+            }
+            bDoneLoading = true;
+        }
+
+        private void Holidays_Load(object sender, EventArgs e)
+        {
+            // Captions are translated only in this mode. Paired controls share one caption, so
+            // each pair is translated once from the holiday control and assigned to both.
+            if (Global.DesignMod)
+            {
+                this.Text = Global.DEToTxt(this.Text);
+                grpTimeOff.Text = Global.DEToTxt(grpTimeOff.Text);
+                lblEmployeeName.Text = Global.DEToTxt(lblEmployeeName.Text);
+                btnAddTO.Text = btnHolidayAddNew.Text = Global.DEToTxt(btnHolidayAddNew.Text);
+                btnSaveTO.Text = btnSaveHoliday.Text = Global.DEToTxt(btnSaveHoliday.Text);
+                lblFromDateTO.Text = lblFromDateHoliday.Text = Global.DEToTxt(lblFromDateHoliday.Text);
+                lblToDateTO.Text = lblToDateHoliday.Text = Global.DEToTxt(lblToDateHoliday.Text);
+                clTOType.HeaderText = Global.DEToTxt(clTOType.HeaderText);
+                clTOReason.HeaderText = Global.DEToTxt(clTOReason.HeaderText);
+                clAbsent.HeaderText = Global.DEToTxt(clAbsent.HeaderText);
+                clTODelRow.HeaderText = clHolidayDelRow.HeaderText = Global.DEToTxt(clHolidayDelRow.HeaderText);
+                grpPublicHolidays.Text = Global.DEToTxt(grpPublicHolidays.Text);
+                clHolidayName.HeaderText = Global.DEToTxt(clHolidayName.HeaderText);
+                clHolidayDelRow.HeaderText = clHolidayDelRow.Text = clTODelRow.HeaderText = clTODelRow.Text = Global.DEToTxt(clTODelRow.Text);
+            }
+
+            try
+            {
+                // A non-numeric ID makes int.Parse throw. The catch below only shows the message,
+                // so loading still goes on to RefreshAll.
+                dtTOTypes = CommonFunctions.GetTOTypesForSort();
+                List<Item> lstTOTypes = new List<Item>();
+                foreach (DataRow dr in dtTOTypes.Rows)
+                {
+                    lstTOTypes.Add(new Item() { Name = dr["TOType"].ToString(), Value = int.Parse(dr["ID"].ToString()) });
+                }
+                clTOType.DataSource = lstTOTypes;
+                clTOType.ValueMember = "Value";
+                clTOType.DisplayMember = "Name";
+
+                dtWorkers = CommonFunctions.GetWorkers(false);
+                cbEmp.DataSource = dtWorkers;
+                cbEmp.ValueMember = "ID_No";
+                cbEmp.DisplayMember = "WorkerName";
+                // The date columns must exist before RefreshHolidays runs, because it writes to
+                // the "CLDate" and "CLHolidayDate" cells by name.
+                CalendarColumn objDateCol1 = new CalendarColumn("CLDate", Global.DEToTxt("Date"), 1);
+                dgvHolidays.Columns.Add(objDateCol1);
+                CalendarColumn objDateCol2 = new CalendarColumn("CLHolidayDate", Global.DEToTxt("Date"), 2);
+                dgvHolidays.Columns.Add(objDateCol2);
+
+                // bDoneLoading is still false here, so setting these defaults does not trigger a
+                // reload. The default window runs from six months before today to six months
+                // after, twelve months in all.
+                dtpHolidayRangeStart.Value = dtpTOStart.Value = DateTime.Now.AddMonths(-6);
+                dtpHolidayRangeEnd.Value = dtpTOEnd.Value = DateTime.Now.AddMonths(6);
+
+                CalendarColumnTime objClm1 = new CalendarColumnTime("clStartHour", Global.DEToTxt("Start Hour"), 1);
+                dgvTO.Columns.Add(objClm1);
+
+                CalendarColumnTime objClm2 = new CalendarColumnTime("clEndHour", Global.DEToTxt("End Hour"), 2);
+                dgvTO.Columns.Add(objClm2);
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.MsgInformation(ex.Message);
+            }
+            
+            // RefreshAll runs even if the setup above failed and was caught.
+            RefreshAll();
+            RefreshTOs();
+        }
+
+        /// <summary>
+        /// Reuses the employee-selection handler to load time off for the current employee; the
+        /// sender and args are placeholders.
+        /// </summary>
+        private void RefreshTOs()
+        {
+            cbEmp_SelectedIndexChanged(new object(), new EventArgs());
+        }
+
+        private void RefreshAll()
+        {
+            // RefreshHolidays can return early without setting the flag, so this wrapper always
+            // sets it back to true afterwards.
+            bDoneLoading = false;
+            RefreshHolidays();
+            bDoneLoading = true;
+        }
+
+        private void btnHolidayAddNew_Click(object sender, EventArgs e)
+        {
+            // A new row gets ID "-1" and status "A", with both dates set to today.
+            int iRowIndex = dgvHolidays.Rows.Add();
+            dgvHolidays[clHolidayID.Index, iRowIndex].Value = "-1";
+            dgvHolidays[clHolidayStatus.Index, iRowIndex].Value = "A";
+            dgvHolidays["CLDate", iRowIndex].Value = DateTime.Now.Date;
+            dgvHolidays["CLHolidayDate", iRowIndex].Value = DateTime.Now.Date;
+            dgvHolidays.AutoResizeRow(iRowIndex);
+        }
+
+        private void dtpHolidayRangeStart_ValueChanged(object sender, EventArgs e)
+        {
+            // If the start date is not before the end date, the end date is moved one month past
+            // the start, for example from the 15th of one month to the 15th of the next. Setting
+            // the end date fires its own handler, so the grid can reload twice.
+            if (dtpHolidayRangeStart.Value.CompareTo(dtpHolidayRangeEnd.Value) >= 0)
+                dtpHolidayRangeEnd.Value = dtpHolidayRangeStart.Value.AddMonths(1);
+            if (bDoneLoading)
+                RefreshAll();
+        }
+
+        private void dtpHolidayRangeEnd_ValueChanged(object sender, EventArgs e)
+        {
+            // This uses the same rule as the start-date handler, so the range is always pushed
+            // forward from the start date.
+            if (dtpHolidayRangeStart.Value.CompareTo(dtpHolidayRangeEnd.Value) >= 0)
+                dtpHolidayRangeEnd.Value = dtpHolidayRangeStart.Value.AddMonths(1);
+            if (bDoneLoading)
+                RefreshAll();
+        }
+
+        private void dgvHolidays_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            // Row index -1 is the header row, so clicks on the column header are ignored.
+            if (e.ColumnIndex == clHolidayDelRow.Index && e.RowIndex >= 0)
+            {
+                if (dgvHolidays[clHolidayStatus.Index, e.RowIndex].Value.ToString() == "D")
+                {
+                    dgvHolidays.Rows.RemoveAt(e.RowIndex);
+                    return;
+                }
+
+                if (DialogResult.OK != CommonFunctions.MsgWarning(Global.DEToTxt("Are you sure you want to delete this holiday?"), "", MessageBoxButtons.OKCancel)) return;
+
+                // The row is marked "D" and hidden rather than removed, so it stays in the grid
+                // with its ID.
+                dgvHolidays[clHolidayStatus.Index, e.RowIndex].Value = "D";
+                dgvHolidays.Rows[e.RowIndex].Visible = false;
+                CommonFunctions.MsgInformation(Global.DEToTxt("You can not delete this time off it is already deleted."));
+            }
+        }
+    }
+}

@@ -1,0 +1,422 @@
+using Rennefen.Classes;
+using Syncfusion.XlsIO;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+
+namespace Rennefen
+{
+    public partial class MonthlyAttendanceInspect : Form
+    {
+        /// <summary>
+        /// wids, sd and ed come from the caller and are used unchanged for every refresh and for
+        /// the monthly report. Mode stays empty until the first refresh loads it.
+        /// </summary>
+        string wids, Mode;
+        DateTime sd, ed;
+        public MonthlyAttendanceInspect(string inwids, DateTime dtStart, DateTime dtEnd)
+        {
+
+            // An empty Mode makes RefreshRecords read the setting the first time it runs.
+            Mode = "";
+            wids = inwids;
+            sd = dtStart;
+            ed = dtEnd;
+            InitializeComponent();
+        }
+
+        private void btnAddRecord_Click(object sender, EventArgs e)
+        {
+            if (dgvRecords.CurrentCell == null)
+            {
+                MessageBox.Show(Program.ResourceManager.GetString("SelectRecord"));
+                return;
+            }
+            // DateTime.Parse uses the current culture to read the date text shown in the grid.
+            DateTime date = DateTime.Parse(dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex].Cells["VacDate"].Value.ToString());
+            string wid = dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex].Cells["FlagWID"].Value.ToString();
+            AddEvent dlg = new AddEvent(date, wid);
+            if (DialogResult.OK == dlg.ShowDialog())
+            {
+                // The grid is reloaded from the source only after the dialog confirms a change.
+                RefreshRecords();
+            }
+        }
+
+        private void btnModifyRecord_Click(object sender, EventArgs e)
+        {
+            // select row by current cell
+            if (dgvRecords.CurrentCell == null)
+            {
+                MessageBox.Show(Program.ResourceManager.GetString("SelectRecord"));
+                return;
+            }
+            DataGridViewRow row = (DataGridViewRow)dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex];
+            // A row with neither a check-in nor a check-out time has nothing to edit, so the
+            // dialog is not opened.
+            if (row.Cells["InstTime"].Value.ToString() == "" && row.Cells["OutstTime"].Value.ToString() == "")
+            {
+                MessageBox.Show(Program.ResourceManager.GetString("NoAttendanceRecord"));
+                return;
+            }
+            // EditEvent receives the cell values as strings together with the current calculation
+            // mode.
+            EditEvent dlg = new EditEvent(row.Cells["ID"].Value.ToString(), row.Cells["InstTime"].Value.ToString(), row.Cells["OutstTime"].Value.ToString(), row.Cells["DayVac"].Value.ToString(),
+                                          row.Cells["Notes"].Value.ToString(), row.Cells["VacYear"].Value.ToString(), Mode);
+            if (DialogResult.OK == dlg.ShowDialog())
+                RefreshRecords();
+        }
+
+        private void btnRefresh_Click(object sender, EventArgs e)
+        {
+            RefreshRecords();
+        }
+
+        private void MonthlyAttendanceInspect_Load(object sender, EventArgs e)
+        {
+            // Button texts are localized only for left-to-right languages. In right-to-left mode
+            // the texts set in the designer remain.
+            if (!Program.IsRTL)
+            {
+                this.Text = Program.ResourceManager.GetString("MonthlyAttendanceInspect");
+                btnAddRecord.Text = Program.ResourceManager.GetString("AddVacRecord");
+                btnModifyRecord.Text = Program.ResourceManager.GetString("ModifyVacRecord");
+                btnLaunchReport.Text = Program.ResourceManager.GetString("Report");
+                btnDeleteRecords.Text = Program.ResourceManager.GetString("DeleteVacRecords");
+                btnRefresh.Text = Program.ResourceManager.GetString("Refresh");
+                btnAddTimeOff.Text = Program.ResourceManager.GetString("AddTimeOff");
+                btnEmployeeDailyReport.Text = Program.ResourceManager.GetString("EmployeeDailyReport");
+            }
+            // The first load happens here, after the controls exist.
+            RefreshRecords();
+        }
+
+        private void btnLaunchReport_Click(object sender, EventArgs e)
+        {
+            MonthlyAttendanceReport frm = new MonthlyAttendanceReport(wids, sd, ed);
+            // The report opens as an MDI child of whatever form is active at the moment of the
+            // click.
+            frm.MdiParent = Form.ActiveForm;
+            frm.WindowState = FormWindowState.Maximized;
+            frm.Show();
+        }
+
+        /// <summary>
+        /// Runs after every rebind. Rows whose GS_FCode equals the fingerprint code turn aqua and
+        /// rows equal to the password code turn yellow. All other rows keep the default colour.
+        /// </summary>
+        private void dgvRecords_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            foreach (DataGridViewRow row in dgvRecords.Rows)
+            {
+                DataRowView drv = (DataRowView)row.DataBoundItem;
+                // Rows without a bound DataRowView are skipped.
+                if (drv == null)
+                    continue;
+                DataRow dr = (DataRow)drv.Row;
+                if (dr["GS_FCode"].ToString() == CommonFunctions.gs.FPCode)
+                    row.DefaultCellStyle.BackColor = System.Drawing.Color.Aqua;
+                else if (dr["GS_FCode"].ToString() == CommonFunctions.gs.PassCode)
+                    row.DefaultCellStyle.BackColor = System.Drawing.Color.Yellow;
+            }
+        }
+
+        private void btnAddTimeOff_Click(object sender, EventArgs e)
+        {
+            if (dgvRecords.CurrentCell == null)
+            {
+                MessageBox.Show(Program.ResourceManager.GetString("SelectRecord"));
+                return;
+            }
+            DataGridViewRow row = (DataGridViewRow)dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex];
+            // The same check as in modify: time off can only be recorded against a day that has at
+            // least one punch.
+            if (row.Cells["InstTime"].Value.ToString() == "" && row.Cells["OutstTime"].Value.ToString() == "")
+            {
+                MessageBox.Show(Program.ResourceManager.GetString("NoAttendanceRecord"));
+                return;
+            }
+            RecordTimeOff dlg = new RecordTimeOff(row.Cells["ID"].Value.ToString(), row.Cells["FlagWID"].Value.ToString(),
+                                          row.Cells["VacDate"].Value.ToString());
+            // Any result other than Cancel reloads the grid.
+            if (DialogResult.Cancel == dlg.ShowDialog())
+                return;
+            RefreshRecords();
+        }
+
+        private void btnDeleteRecords_Click(object sender, EventArgs e)
+        {
+            if (dgvRecords.CurrentCell == null)
+            {
+                MessageBox.Show(Program.ResourceManager.GetString("SelectRecord"));
+                return;
+            }
+            DataGridViewRow row = (DataGridViewRow)dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex];
+            EmpMovesInspect dlg = new EmpMovesInspect(row.Cells["ID"].Value.ToString(), row.Cells["VacDate"].Value.ToString());
+            // Only OK reloads the grid. Closing the dialog any other way leaves the current rows
+            // in place.
+            if (DialogResult.OK != dlg.ShowDialog())
+                return;
+            RefreshRecords();
+        }
+
+        private void btnEmployeeDailyReport_Click(object sender, EventArgs e)
+        {
+            DataView dv = (DataView)dgvRecords.DataSource;
+            using (ExcelEngine excelEngine = new ExcelEngine())
+            {
+                // ToTable copies the view, so the export follows the grid's current sort and
+                // filter.
+                DataTable dt = dv.ToTable();
+                DataTable et = new DataTable();
+                string dc0str = Program.ResourceManager.GetString("dc0str");
+                string dc1str = Program.ResourceManager.GetString("dc1str");
+                string dc2str = Program.ResourceManager.GetString("dc2str");
+                string dc3str = Program.ResourceManager.GetString("dc3str");
+                string dc4str = Program.ResourceManager.GetString("dc4str");
+                string dc5str = Program.ResourceManager.GetString("dc5str");
+                string dc6str = Program.ResourceManager.GetString("dc6str");
+                // The keys are column names from the records table. Only columns whose names
+                // appear here are exported, in the order they have in the table, and each is then
+                // renamed to its localized header.
+                Dictionary<string, string> colsTranslation = new Dictionary<string, string>()
+                {
+                    {"00", dc0str },
+                    {"07", dc1str },
+                    {"08", dc2str },
+                    {"09", dc3str },
+                    {"10", dc4str },
+                    {"13", dc5str },
+                    {"14", dc6str },
+                };
+                foreach (DataColumn dc in dt.Columns)
+                    if (colsTranslation.ContainsKey(dc.ColumnName))
+                        et.Columns.Add(dc.ColumnName);
+                // Values are copied as strings, so the sheet gets text cells rather than dates or
+                // numbers.
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    DataRow er = et.NewRow();
+                    for (int j = 0; j < et.Columns.Count; j++)
+                    {
+                        string cn = et.Columns[j].ColumnName;
+                        er[cn] = dt.Rows[i][cn].ToString();
+                    }
+                    et.Rows.Add(er);
+                }
+                // Renaming happens only after the copy loop, because that loop looks up source
+                // columns by their original names. Changing ColumnName does not alter the Columns
+                // collection, so the foreach can run over it.
+                foreach (DataColumn dc in et.Columns)
+                    dc.ColumnName = colsTranslation[dc.ColumnName];
+                excelEngine.Excel.DefaultVersion = ExcelVersion.Excel2013;
+                IWorkbook workbook = excelEngine.Excel.Workbooks.Create(1);
+                IWorksheet worksheet = workbook.Worksheets[0];
+                int rowIndex = 1;
+                // The table is written starting at row 1, column 1, with its column names as the
+                // header row.
+                worksheet.ImportDataTable(et, rowIndex, 1, true, true);
+                worksheet.UsedRange.AutofitColumns();
+                worksheet.UsedRange.AutofitRows();
+                // The workbook is built before the save dialog opens. If the user cancels, nothing
+                // is written, and the engine is still disposed by the using block.
+                if (DialogResult.OK == sfd.ShowDialog())
+                {
+                    string fileName = sfd.FileName;
+                    workbook.SaveAs(fileName);
+                    MessageBox.Show(Program.ResourceManager.GetString("SuccessfulExport"));
+                }
+            }
+        }
+
+        void RefreshRecords()
+        {
+            // Any failure while loading or translating is shown only as a message box. The grid
+            // may already hold the new data with some codes untranslated.
+            try
+            {
+                int ci = 0;
+                // Mode is read from the ATTENDANCE_CALCULATION_MODE setting only while it is still
+                // empty, so one lookup serves every later refresh. The value is also passed to
+                // EditEvent.
+                Mode = Mode == "" ? CommonFunctions.GetSettingValue("ATTENDANCE_CALCULATION_MODE") : Mode;
+                DataTable dt = ReportingFunctions.GetRangeRecords(wids, sd, ed);
+                // A null or column-less result keeps the previous data source, so the grid keeps
+                // showing the last loaded records.
+                if (dt == null || dt.Columns.Count == 0)
+                {
+                    MessageBox.Show(Program.ResourceManager.GetString("NoRecords"));
+                    return;
+                }
+                string empCodeText = Program.ResourceManager.GetString("EmpCode");
+                string empNameText = Program.ResourceManager.GetString("EmpName");
+                string vacDateText = Program.ResourceManager.GetString("VacDate");
+                string vacDateNameText = Program.ResourceManager.GetString("VacDateName");
+                string shiftNameText = Program.ResourceManager.GetString("ShiftName");
+                string instTimeText = Program.ResourceManager.GetString("InstTime");
+                string inSourceText = Program.ResourceManager.GetString("InSource");
+                string inStateText = Program.ResourceManager.GetString("InState");
+                string outstTimeText = Program.ResourceManager.GetString("OutstTime");
+                string outSourceText = Program.ResourceManager.GetString("OutSource");
+                string outStateText = Program.ResourceManager.GetString("OutState");
+                string workHoursText = Program.ResourceManager.GetString("WorkHours");
+                string lateTimeText = Program.ResourceManager.GetString("LateTime");
+                string earlyTimeText = Program.ResourceManager.GetString("EarlyTime");
+                string overTimeText = Program.ResourceManager.GetString("OverTime");
+                string dayVacText = Program.ResourceManager.GetString("DayVac");
+                string vacTypeText = Program.ResourceManager.GetString("VacType");
+                string timeOffText = Program.ResourceManager.GetString("TimeOff");
+                string notesText = Program.ResourceManager.GetString("Notes");
+                string userNameText = Program.ResourceManager.GetString("UserName");
+                string dayStatusText = Program.ResourceManager.GetString("DayStatus");
+                // Sorting by VacDate lists each employee's days in date order.
+                dt.DefaultView.Sort = "VacDate";
+                dgvRecords.DataSource = dt.DefaultView;
+
+                // Hidden columns stay in the grid so the button handlers can still read ID,
+                // FlagWID, VacDate, VacYear and the others by name.
+                dgvRecords.Columns["ID"].Visible = false;
+                dgvRecords.Columns["FlagWID"].Visible = false;
+                dgvRecords.Columns["EventID"].Visible = false;
+                dgvRecords.Columns["VacYear"].Visible = false;
+                dgvRecords.Columns["ShiftID"].Visible = false;
+                dgvRecords.Columns["GS_FCode"].Visible = false;
+                dgvRecords.Columns["ParentVac"].Visible = false;
+                dgvRecords.Columns["VacCost"].Visible = false;
+
+                // Each column takes the next ci value, so the order of these lines sets the
+                // on-screen column order, starting at 0 for EmpCode.
+                dgvRecords.Columns["EmpCode"].HeaderText = empCodeText;
+                dgvRecords.Columns["EmpCode"].DisplayIndex = ci++;
+                dgvRecords.Columns["EmpName"].HeaderText = empNameText;
+                dgvRecords.Columns["EmpName"].DisplayIndex = ci++;
+                dgvRecords.Columns["VacDate"].HeaderText = vacDateText;
+                dgvRecords.Columns["VacDate"].DisplayIndex = ci++;
+                dgvRecords.Columns["VacDateName"].HeaderText = vacDateNameText;
+                dgvRecords.Columns["VacDateName"].DisplayIndex = ci++;
+                dgvRecords.Columns["ShiftName"].HeaderText = shiftNameText;
+                dgvRecords.Columns["ShiftName"].DisplayIndex = ci++;
+                dgvRecords.Columns["InstTime"].HeaderText = instTimeText;
+                dgvRecords.Columns["InstTime"].DisplayIndex = ci++;
+                dgvRecords.Columns["InSource"].HeaderText = inSourceText;
+                dgvRecords.Columns["InSource"].DisplayIndex = ci++;
+                dgvRecords.Columns["InState"].HeaderText = inStateText;
+                dgvRecords.Columns["InState"].DisplayIndex = ci++;
+                dgvRecords.Columns["OutstTime"].HeaderText = outstTimeText;
+                dgvRecords.Columns["OutstTime"].DisplayIndex = ci++;
+                dgvRecords.Columns["OutSource"].HeaderText = outSourceText;
+                dgvRecords.Columns["OutSource"].DisplayIndex = ci++;
+                dgvRecords.Columns["OutState"].HeaderText = outStateText;
+                dgvRecords.Columns["OutState"].DisplayIndex = ci++;
+                dgvRecords.Columns["WorkHours"].HeaderText = workHoursText;
+                dgvRecords.Columns["WorkHours"].DisplayIndex = ci++;
+                dgvRecords.Columns["LateTime"].HeaderText = lateTimeText;
+                dgvRecords.Columns["LateTime"].DisplayIndex = ci++;
+                dgvRecords.Columns["EarlyTime"].HeaderText = earlyTimeText;
+                dgvRecords.Columns["EarlyTime"].DisplayIndex = ci++;
+                dgvRecords.Columns["OverTime"].HeaderText = overTimeText;
+                dgvRecords.Columns["OverTime"].DisplayIndex = ci++;
+                dgvRecords.Columns["DayVac"].HeaderText = dayVacText;
+                dgvRecords.Columns["DayVac"].DisplayIndex = ci++;
+                dgvRecords.Columns["VacType"].HeaderText = vacTypeText;
+                dgvRecords.Columns["VacType"].DisplayIndex = ci++;
+                dgvRecords.Columns["TimeOff"].HeaderText = timeOffText;
+                dgvRecords.Columns["TimeOff"].DisplayIndex = ci++;
+                dgvRecords.Columns["Notes"].HeaderText = notesText;
+                dgvRecords.Columns["Notes"].DisplayIndex = ci++;
+                dgvRecords.Columns["UserName"].HeaderText = userNameText;
+                dgvRecords.Columns["UserName"].DisplayIndex = ci++;
+                dgvRecords.Columns["DayStatus"].HeaderText = dayStatusText;
+                dgvRecords.Columns["DayStatus"].DisplayIndex = ci++;
+
+                dgvRecords.Columns["DeptID"].Visible = false;
+                dgvRecords.Columns["ShiftStart"].Visible = false;
+                dgvRecords.Columns["ShiftEnd"].Visible = false;
+                dgvRecords.Columns["MinWorkHours"].Visible = false;
+                dgvRecords.Columns["GraceMinutes"].Visible = false;
+                dgvRecords.Columns["IsHoliday"].Visible = false;
+                dgvRecords.Columns["IsWeekend"].Visible = false;
+                dgvRecords.Columns["RecordType"].Visible = false;
+
+                string fingerPrintText = Program.ResourceManager.GetString("FingerPrint");
+                string faceText = Program.ResourceManager.GetString("Face");
+                string passwordText = Program.ResourceManager.GetString("Password");
+                string manualText = Program.ResourceManager.GetString("Manual");
+                string lateText = Program.ResourceManager.GetString("Late");
+                string earlyLeaveText = Program.ResourceManager.GetString("EarlyLeave");
+                string noCheckInText = Program.ResourceManager.GetString("NoCheckIn");
+                string noCheckOutText = Program.ResourceManager.GetString("NoCheckOut");
+                string otherSourceText = Program.ResourceManager.GetString("OtherSource");
+                string autoText = Program.ResourceManager.GetString("AutoOut");
+                string s;
+                // The codes are rewritten in the DataTable after it is bound. The grid shows the
+                // table's DefaultView, so the readable text replaces the codes on screen. GS_FCode
+                // is never rewritten, so the row colouring still sees the raw code.
+                for (int r = 0; r < dt.Rows.Count; r++)
+                {
+                    DataRow row = dt.Rows[r];
+                    // Mode "1" takes InState and OutState as codes, where 1 means late or early
+                    // and 2 means no punch. Mode "2" ignores those codes and marks a row as late
+                    // or early whenever LateTime or EarlyTime is not empty. Any other mode leaves
+                    // both state columns as they came.
+                    if (Mode == "1")
+                    {
+                        s = row["InState"].ToString();
+                        if (s == "1")
+                            row["InState"] = lateText;
+                        else if (s == "2")
+                            row["InState"] = noCheckInText;
+                        s = row["OutState"].ToString();
+                        if (s == "1")
+                            row["OutState"] = earlyLeaveText;
+                        else if (s == "2")
+                            row["OutState"] = noCheckOutText;
+                    }
+                    else if (Mode == "2")
+                    {
+                        if (row["LateTime"].ToString() != "")
+                            row["InState"] = lateText;
+                        if (row["EarlyTime"].ToString() != "")
+                            row["OutState"] = earlyLeaveText;
+                    }
+
+                    // InSource is matched against the configured gs codes, with "M" as the only
+                    // literal. Anything else, including an empty value, becomes the "other" text.
+                    s = row["InSource"].ToString();
+                    if (s == "M")
+                        row["InSource"] = manualText;
+                    else if (s == CommonFunctions.gs.FaceCode)
+                        row["InSource"] = faceText;
+                    else if (s == CommonFunctions.gs.FPCode)
+                        row["InSource"] = fingerPrintText;
+                    else if (s == CommonFunctions.gs.PassCode)
+                        row["InSource"] = passwordText;
+                    else
+                        row["InSource"] = otherSourceText;
+
+                    // OutSource is matched against fixed letters, and "S" marks an automatic
+                    // check-out. An empty value stays empty so that a missing check-out shows a
+                    // blank cell.
+                    s = row["OutSource"].ToString();
+                    if (s == "S")
+                        row["OutSource"] = autoText;
+                    else if (s == "M")
+                        row["OutSource"] = manualText;
+                    else if (s == "F")
+                        row["OutSource"] = fingerPrintText;
+                    else if (s == "P")
+                        row["OutSource"] = passwordText;
+                    else if (s == "C")
+                        row["OutSource"] = faceText;
+                    else if (s != "")
+                        row["OutSource"] = otherSourceText;
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+    }
+}
