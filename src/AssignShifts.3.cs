@@ -8,6 +8,9 @@ using System.Windows.Forms;
 
 public partial class AssignShifts : Form
 {
+	// The screen's own name starts each of its messages.
+	private string MessagePrefix() => Text + ": ";
+
 	/// <summary>
 	/// Resets and updates the data displayed in a DataGridView with shift information.
 	/// </summary>
@@ -22,7 +25,7 @@ public partial class AssignShifts : Form
 
 			// The combo box and the grid are both filled from this one table, so they list the
 			// same shifts in the same order.
-			dtShifts = (System.Data.DataTable)GetShifts();
+			dtShifts = (System.Data.DataTable)CommonFunctions.GetShifts();
 
 			cbShifts.DataSource = dtShifts;
 			cbShifts.DisplayMember = StringTable.Get(5266);
@@ -111,7 +114,7 @@ public partial class AssignShifts : Form
 		// Nothing is sent when the grid has no rows.
 		if (table.Rows.Count != 0)
 		{
-			if (UpdateUserShifts(table))
+			if (CommonFunctions.UpdateUserShifts(table))
 			{
 				MessageBox.Show(MessagePrefix() + StringTable.Get(6594));
 				RefreshUserShifts();
@@ -219,7 +222,7 @@ public partial class AssignShifts : Form
 		strUserIDs = strUserIDs.TrimEnd(',');
 
 		// SelectedValue is null when no shift is selected, and ToString on it then throws.
-		if (AssignUserShifts(strUserIDs, cbShifts.SelectedValue.ToString(),
+		if (CommonFunctions.UpdateUsersShiftTimelines(strUserIDs, cbShifts.SelectedValue.ToString(),
 			dtpStart.Value.Date.ToString(StringTable.Get(6818)),
 			dtpEnd.Value.Date.ToString(StringTable.Get(6842))))
 		{

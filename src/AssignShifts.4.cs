@@ -81,7 +81,7 @@ namespace Rennefen
             // The grid is cleared before the new lookup, so an employee with no shifts is shown
             // with an empty grid.
             dgvUserShifts.Rows.Clear();
-            dtUpdateUserShifts = (DataTable)DataAccess.DataManager.GetUserShifts(cbUser.SelectedValue.ToString());
+            dtUpdateUserShifts = (DataTable)CommonFunctions.GetUserShifts(cbUser.SelectedValue.ToString());
             if (dtUpdateUserShifts == null || dtUpdateUserShifts.Rows.Count == 0)
             {
                 return;
@@ -186,7 +186,7 @@ namespace Rennefen
             // The end bound is the last second of the end day, e.g. an end date of 2024-03-10
             // becomes "2024-03-10 23:59:59", so breaks on the end date itself are included; the
             // start is the bare date, meaning midnight.
-            dtDailyBreaks = (DataTable)DataAccess.DataManager.GetDailyBreaks(dtpDBStart.Value.ToString("yyyy-MM-dd"), dtpDBEnd.Value.AddDays(1.0).AddSeconds(-1.0).ToString("yyyy-MM-dd HH:mm:ss"));
+            dtDailyBreaks = (DataTable)CommonFunctions.GetDailyBreaks(dtpDBStart.Value.ToString("yyyy-MM-dd"), dtpDBEnd.Value.AddDays(1.0).AddSeconds(-1.0).ToString("yyyy-MM-dd HH:mm:ss"));
             DisplayWorkerDBs();
         }
 

@@ -1,4 +1,3 @@
-using SolneTro.Properties;
 using Itenso.TimePeriod;
 using System;
 using System.Data;
@@ -49,22 +48,22 @@ namespace Rennefen
                 }
                 // With no rows marked "1" nothing is sent and no prompt is shown.
                 if (dtable.Rows.Count == 0) return;
-                if (DialogResult.OK == DalrenorGlobals.BladeShow("Save Changes", "", MessageBoxButtons.OKCancel))
+                if (DialogResult.OK == MessageBox.Show("Save Changes", "", MessageBoxButtons.OKCancel))
                 {
                     // A result of zero or less is reported as not saved; the grid is refreshed
                     // only after a positive result.
-                    if (DalrenorLib.LocalDatabase.UpdatecircawDb("pkg_auto_breakes.FN_DBAUTO_BREAK_ADD", dtable) > 0)
+                    if (CommonFunctions.UpdateDailyBreaks(dtable))
                     {
-                        DalrenorGlobals.BladeShow("Changes Saved");
+                        MessageBox.Show("Changes Saved");
                         RefreshDailyBreaks();
                     }
                     else
-                        DalrenorGlobals.BladeShow("Changes Not Saved");
+                        MessageBox.Show("Changes Not Saved");
                 }
             }
             catch(Exception k)
             {
-                DalrenorGlobals.BladeShow(k);
+                MessageBox.Show(k.Message);
             }
         }
        private void dgvDB_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -80,13 +79,13 @@ namespace Rennefen
                 dgvDB.Rows.RemoveAt(e.RowIndex);
                 return;
             }
-            if (DalrenorGlobals.BladeShow("Remove Selected Row", "", MessageBoxButtons.OKCancel) != DialogResult.OK)
+            if (MessageBox.Show("Remove Selected Row", "", MessageBoxButtons.OKCancel) != DialogResult.OK)
             {
                 return;
             }
             dgvDB.Rows[e.RowIndex].Cells[clDBStatus.Index].Value = "2";
             dgvDB.Rows[e.RowIndex].Visible = false;
-            DalrenorGlobals.BladeShow("Row Removed");
+            MessageBox.Show("Row Removed");
         }
         private void dtpDBStart_ValueChanged(object sender, EventArgs e)
         {

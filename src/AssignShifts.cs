@@ -103,7 +103,7 @@ namespace Rennefen
             InitializeComponent();
             // This text is read from the app resources once, when the form is built, and cannot
             // change afterwards.
-            strAll = (string)App.GetAppResourceObject("strAll");
+            strAll = (string)Program.ResourceManager.GetString("strAll");
         }
         /// <summary>
         /// Converts a 24-hour "HH:mm:ss" cell value to 12-hour "hh:mm tt" text, for example
@@ -117,7 +117,7 @@ namespace Rennefen
                 return null;
             string strTime = time.ToString();//12:00:00
             string strFmt = "HH:mm:ss";
-            CultureInfo provider = App.GetCultureRegion();
+            CultureInfo provider = CultureInfo.CurrentCulture;
             string strTimeVal;
             try
             {
@@ -202,14 +202,14 @@ namespace Rennefen
             }
             // The data is reloaded only after a successful update. On failure the grid keeps the
             // user's edits so they can be corrected and saved again.
-            if (App.UpdateDBTable(dtEdited))
+            if (CommonFunctions.SaveShifts(dtEdited))
             {
-                MessageBox.Show((string)App.GetAppResourceObject("strSaved"));
+                MessageBox.Show((string)Program.ResourceManager.GetString("strSaved"));
                 RefreshAll();
             }
             else
             {
-                MessageBox.Show((string)App.GetAppResourceObject("strNoData"));
+                MessageBox.Show((string)Program.ResourceManager.GetString("strNoData"));
             }
         }
         /// <summary>

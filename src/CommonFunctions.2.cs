@@ -5,6 +5,7 @@ using System.Linq;
 using System.Management;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using Rennefen.Properties;
 using zkemkeeper;
 
 namespace Rennefen

@@ -7,7 +7,6 @@ using System.Data.SQLite;
 using System.Windows.Forms;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Authentication.ExtendedProtection;
-using Syncfusion.XlsIO.Parser.Biff_Records;
 using System.Data.Common;
 using System.Security.Cryptography;
 using Microsoft.Reporting.WinForms;
@@ -21,7 +20,7 @@ namespace Rennefen
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable GetEmpMoves(string strwids, string sd, string ed)
         {
-            int showpunchpairwhitespace = Convert.ToInt32(GetSpecificConfigValue(Common.CURRENT_ORGNAME[28236]));
+            int showpunchpairwhitespace = Convert.ToInt32(GetSettingValue(Common.CURRENT_ORGNAME[28236]));
             DataTable ds = new DataTable();
             SQLiteCommand cmd; 
             try

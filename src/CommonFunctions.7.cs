@@ -29,6 +29,28 @@ namespace Rennefen
             AddColumnsIfNotExist("DeviceLogs", "DownloadStatus,Location", "Char(20),Char(20)", "N,NA");
         }
 
+        internal static void AddColumnsIfNotExist(object tablename, object columnnames, object columntypes, object defaultvalues)
+        {
+            // The lists line up by position like CreateTableIfNotExist's; a column the table
+            // already has is left as it is.
+            List<string> existing = new List<string>();
+            using (SQLiteCommand cmd = new SQLiteCommand("PRAGMA table_info('" + tablename + "')", conn))
+            using (SQLiteDataReader reader = cmd.ExecuteReader())
+                while (reader.Read())
+                    existing.Add(Convert.ToString(reader["name"]).ToLower());
+            string[] col = Convert.ToString(columnnames).Split(',');
+            string[] colType = Convert.ToString(columntypes).Split(',');
+            string[] defVal = Convert.ToString(defaultvalues).Split(',');
+            for (int cnt = 0; cnt < col.Length; cnt++)
+            {
+                if (existing.Contains(col[cnt].ToLower()))
+                    continue;
+                string qry = string.Format("ALTER TABLE '{0}' ADD COLUMN {1} {2} {3}", tablename, col[cnt], colType[cnt], cnt < defVal.Length && defVal[cnt] != "" ? "Default '" + defVal[cnt] + "'" : "");
+                using (SQLiteCommand cmd = new SQLiteCommand(qry, conn))
+                    cmd.ExecuteNonQuery();
+            }
+        }
+
         internal static void CreateTableIfNotExist(object tablename, object columnnames, object primarykey, object autoincrement, object columntypes, object defaultvalues)
         {
             SQLiteCommand cmd;
@@ -44,7 +66,7 @@ namespace Rennefen
             {
                 // This statement is run once as a non-query before the reader runs it again, and
                 // the result of that first run is ignored.
-                cmd.ExecuteNonQuery(CommandType.Text);
+                cmd.ExecuteNonQuery();
                 using (SQLiteDataReader reader = (SQLiteDataReader)cmd.ExecuteReader())
                     while (reader.Read())
                         // IF A VALUE IS RETURNED THE TABLE EXISTS
@@ -73,7 +95,7 @@ namespace Rennefen
             cmd = new SQLiteCommand(qry, conn);
             using (cmd)
             {
-                cmd.ExecuteNonQuery(CommandType.Text);
+                cmd.ExecuteNonQuery();
                 cmd.Dispose();
             }
         }
@@ -88,20 +110,17 @@ namespace Rennefen
                 _ = dTab.Columns.Add("Duration");
                 _ = dTab.Columns.Add("durInMins");
                 _ = dTab.Columns.Add("userid");
-                // The return value is discarded, so this call affects the result only through what
-                // it does internally.
-                _ = isGivenDateValidForUserDayRecords(wid, wday, wday);
                 DateTime wdDt = Convert.ToDateTime(wday);
                 var drlst = GetHolidays(wdDt, wdDt);
                 var lst = new List<Holiday>();
                 foreach (DataRow dr in drlst.Rows)
                 {
                     // Each holiday covers its whole day, from 00:00:00 to 23:59:59.
-                    lst.Add(new Holiday() { FromTime = Convert.ToDateTime(dr["HolidayDate"]), ToTime = Convert.ToDateTime(dr["HolidayDate"]).AddDays(1d).AddSeconds(-1d), HolidayType = dr["HolidayType"].ToString() });
+                    lst.Add(new Holiday() { HolidayStart = Convert.ToDateTime(dr["HolidayDate"]), HolidayEnd = Convert.ToDateTime(dr["HolidayDate"]).AddDays(1d).AddSeconds(-1d), HolidayName = dr["HolidayType"].ToString() });
                 }
                 var U = new UserDayRecords((string)wid, wdDt, wdDt, lst);
                 // The range runs from wday to wday, so the only entry used is the first day.
-                UserDayRecord Day = U.Days[0];
+                Classes.Day Day = U.Days[0];
                 foreach (Itenso.TimePeriod.TimeRange mt in Day.mtrGaps)
                 {
                     DataRow dr = dTab.NewRow();

@@ -1,7 +1,5 @@
 #pragma warning disable CS0472
 
-using BioData.Fingerprint2;
-using BioData.IO;
 using Itenso.TimePeriod;
 using Microsoft.Reporting.WinForms;
 using System;
@@ -19,7 +17,6 @@ using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Windows.Forms;
 using zkemkeeper;
-using ZK_Reader.CoreClasses;
 using Font = System.Drawing.Font;
 
 

@@ -203,7 +203,7 @@ namespace Rennefen
             }
             catch (Exception ex)
             {
-                Operations.Log(ex.Message);
+                Logger.LogError(ex.Message);
                 myTransaction.Rollback();
                 return false;
             }

@@ -59,7 +59,7 @@ namespace Rennefen
             {
                 // Errors are shown to the user and reported as false instead of thrown, so callers
                 // must check the result before using conn.
-                Msgbox.Information(ex.EM());
+                MessageBox.Show(ex.Message);
                 return false;
             }
         }
@@ -141,7 +141,7 @@ namespace Rennefen
             }
             catch (Exception ex)
             {
-                Msgbox.Alert(ex.EM());
+                MessageBox.Show(ex.Message);
                 mtran.Rollback();
                 return false;
             }
@@ -232,14 +232,14 @@ namespace Rennefen
                 }
                 catch (Exception ex)
                 {
-                    Msgbox.Alert(ex.EM());
+                    MessageBox.Show(ex.Message);
                     mtran.Rollback();
                     return false;
                 }
             }
             catch (Exception ex)
             {
-                Msgbox.Alert(ex.EM());
+                MessageBox.Show(ex.Message);
                 return false;
             }
         }
@@ -291,7 +291,7 @@ namespace Rennefen
             }
             catch (Exception ex)
             {
-                Msgbox.Information(ex.EM());
+                MessageBox.Show(ex.Message);
                 // Returns null on failure instead of an empty table, so callers must check for
                 // null.
                 return null;

@@ -161,7 +161,7 @@ namespace Rennefen
                 {
                     dgvRecords[clMethod.Index, index].Value = sFPCode;
 
-                }else if (r["Method"].ToString() == CommonFunctions.gs.AutoInCode)
+                }else if (r["Method"].ToString() == CommonFunctions.gs.AutoInOutCode)
                 {
                     dgvRecords[clMethod.Index, index].Value = sAutoInCode;
                 }

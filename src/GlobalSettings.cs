@@ -18,6 +18,7 @@ namespace Rennefen
         public string PassCode;
         public string FaceCode;
         public string BusinessType;
+        public string HolidayCode;
         public int InUseMachineNo;
         public bool AutoCheckout;
         public double otthreshold;
@@ -40,6 +41,7 @@ namespace Rennefen
 
             FaceCode = settings["FaceCode"];
             BusinessType = settings["BusinessType"];
+            HolidayCode = settings["HolidayCode"];
 
             // Optional key: missing means false; any stored value other than "0" means true.
             AutoCheckout = settings.ContainsKey("AutoCheckout") ? settings["AutoCheckout"] == "0" ? false : true : false;

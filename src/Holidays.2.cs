@@ -72,7 +72,7 @@ namespace Rennefen
                     dr.DefaultCellStyle.BackColor = Color.Red;
                     // The save stops at the first bad row and highlights it, so nothing is saved
                     // while any row has start after end.
-                    clsUI.ShowErrorMsg(clsLocal.GetResourceString("038"));
+                    MessageBox.Show(Program.ResourceManager.GetString("038"));
                     return;
                 }
                 drow = dtbl.NewRow();
@@ -87,12 +87,12 @@ namespace Rennefen
             // When every row is marked "D" or the grid is empty, nothing is saved and no message
             // is shown.
             if (dtbl.Rows.Count == 0) return;
-            if (!clsHolidayDB.SaveHolidays(dtbl))
+            if (!CommonFunctions.UpdateHolidays(dtbl))
             {
-                clsUI.ShowErrorMsg(clsLocal.GetResourceString("037"));
+                MessageBox.Show(Program.ResourceManager.GetString("037"));
                 return;
             }
-            clsUI.ShowMessage(clsLocal.GetResourceString("067"));
+            MessageBox.Show(Program.ResourceManager.GetString("067"));
             // The grid is reloaded only after a successful save.
             RefreshHolidays();
         }
@@ -119,7 +119,7 @@ namespace Rennefen
             dTime = dtpTOEnd.Value;
             sDateTo = dTime.ToString("MM/dd/yyyy");
             // The range is the two pickers' dates, sent as MM/dd/yyyy strings.
-            dtblData = clsEmployeeDB.SelectTOs(cbEmp.SelectedValue.ToString(), sDateFrom, sDateTo);
+            dtblData = CommonFunctions.GetEmpsTO(cbEmp.SelectedValue.ToString(), sDateFrom, sDateTo);
             foreach (DataRow dr in dtblData.Rows)
             {
                 iRowIdx = dgvTO.Rows.Add();
@@ -158,7 +158,7 @@ namespace Rennefen
             }
             catch(Exception ex)
             {
-                clsUI.ShowErrorMsg(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -179,11 +179,11 @@ namespace Rennefen
             }
             if (clTODelRow.Index == e.ColumnIndex)
             {
-                if (DialogResult.OK != clsUI.ShowYesNoMsg(clsLocal.GetResourceString("436"), "", MessageBoxButtons.OKCancel)) return;
+                if (DialogResult.OK != MessageBox.Show(Program.ResourceManager.GetString("436"), "", MessageBoxButtons.OKCancel)) return;
                 // Deletion only marks the row "M" and greys it. The row stays in the grid.
                 dgvTO.Rows[e.RowIndex].Cells[clTOStatus.Index].Value = "M";
                 dgvTO.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.LightGray;
-                clsUI.ShowMessage(clsLocal.GetResourceString("437"));
+                MessageBox.Show(Program.ResourceManager.GetString("437"));
             }
         }
 

@@ -5,25 +5,6 @@ namespace Rennefen
 {
 	public partial class Holidays : Form
 	{
-		private DataTable dtTOTypes;
-
-		private bool bDoneLoadingTOs;
-
-		private System.ComponentModel.IContainer components;
-
-		private ComboBox cbEmp;
-
-		private DataGridView dgvTO;
-
-		private DataGridViewComboBoxColumn clTOType;
-
-		private DataGridViewTextBoxColumn clTOReason;
-
-		private DataGridViewCheckBoxColumn clAbsent;
-
-		private DataGridViewTextBoxColumn clTOID;
-
-		private DataGridViewTextBoxColumn clTOStatus;
 
 		private void dgvTO_CellValueChanged(object sender, DataGridViewCellEventArgs e)
 		{

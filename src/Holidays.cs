@@ -18,40 +18,6 @@ namespace Rennefen
         private DataTable dtTOTypes;
         private bool bDoneLoadingTOs = false;
         private IContainer components;
-        private GroupBox grpTimeOff;
-        private ComboBox cbEmp;
-        private Label lblEmployeeName;
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
-        private Button btnAddTO;
-        private Label lblToDateTO;
-        private Label lblFromDateTO;
-        private DateTimePicker dtpTOEnd;
-        private DataGridView dgvTO;
-        private Button btnSaveTO;
-        private DateTimePicker dtpTOStart;
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn6;
-        private DataGridView dgvHolidays;
-        private DataGridViewTextBoxColumn clHolidayName;
-        private DataGridViewButtonColumn clHolidayDelRow;
-        private DataGridViewTextBoxColumn clHolidayID;
-        private DataGridViewTextBoxColumn clHolidayStatus;
-        private DateTimePicker dtpHolidayRangeStart;
-        private Button btnSaveHoliday;
-        private DateTimePicker dtpHolidayRangeEnd;
-        private Label lblFromDateHoliday;
-        private Label lblToDateHoliday;
-        private Button btnHolidayAddNew;
-        private GroupBox grpPublicHolidays;
-        private DataGridViewComboBoxColumn clTOType;
-        private DataGridViewTextBoxColumn clTOReason;
-        private DataGridViewCheckBoxColumn clAbsent;
-        private DataGridViewButtonColumn clTODelRow;
-        private DataGridViewTextBoxColumn clTOID;
-        private DataGridViewTextBoxColumn clTOStatus;
         
         public Holidays()
         {
@@ -102,27 +68,27 @@ namespace Rennefen
             // each pair is translated once from the holiday control and assigned to both.
             if (Global.DesignMod)
             {
-                this.Text = Global.DEToTxt(this.Text);
-                grpTimeOff.Text = Global.DEToTxt(grpTimeOff.Text);
-                lblEmployeeName.Text = Global.DEToTxt(lblEmployeeName.Text);
-                btnAddTO.Text = btnHolidayAddNew.Text = Global.DEToTxt(btnHolidayAddNew.Text);
-                btnSaveTO.Text = btnSaveHoliday.Text = Global.DEToTxt(btnSaveHoliday.Text);
-                lblFromDateTO.Text = lblFromDateHoliday.Text = Global.DEToTxt(lblFromDateHoliday.Text);
-                lblToDateTO.Text = lblToDateHoliday.Text = Global.DEToTxt(lblToDateHoliday.Text);
-                clTOType.HeaderText = Global.DEToTxt(clTOType.HeaderText);
-                clTOReason.HeaderText = Global.DEToTxt(clTOReason.HeaderText);
-                clAbsent.HeaderText = Global.DEToTxt(clAbsent.HeaderText);
-                clTODelRow.HeaderText = clHolidayDelRow.HeaderText = Global.DEToTxt(clHolidayDelRow.HeaderText);
-                grpPublicHolidays.Text = Global.DEToTxt(grpPublicHolidays.Text);
-                clHolidayName.HeaderText = Global.DEToTxt(clHolidayName.HeaderText);
-                clHolidayDelRow.HeaderText = clHolidayDelRow.Text = clTODelRow.HeaderText = clTODelRow.Text = Global.DEToTxt(clTODelRow.Text);
+                this.Text = Program.ResourceManager.GetString(this.Text);
+                grpTimeOff.Text = Program.ResourceManager.GetString(grpTimeOff.Text);
+                lblEmployeeName.Text = Program.ResourceManager.GetString(lblEmployeeName.Text);
+                btnAddTO.Text = btnHolidayAddNew.Text = Program.ResourceManager.GetString(btnHolidayAddNew.Text);
+                btnSaveTO.Text = btnSaveHoliday.Text = Program.ResourceManager.GetString(btnSaveHoliday.Text);
+                lblFromDateTO.Text = lblFromDateHoliday.Text = Program.ResourceManager.GetString(lblFromDateHoliday.Text);
+                lblToDateTO.Text = lblToDateHoliday.Text = Program.ResourceManager.GetString(lblToDateHoliday.Text);
+                clTOType.HeaderText = Program.ResourceManager.GetString(clTOType.HeaderText);
+                clTOReason.HeaderText = Program.ResourceManager.GetString(clTOReason.HeaderText);
+                clAbsent.HeaderText = Program.ResourceManager.GetString(clAbsent.HeaderText);
+                clTODelRow.HeaderText = clHolidayDelRow.HeaderText = Program.ResourceManager.GetString(clHolidayDelRow.HeaderText);
+                grpPublicHolidays.Text = Program.ResourceManager.GetString(grpPublicHolidays.Text);
+                clHolidayName.HeaderText = Program.ResourceManager.GetString(clHolidayName.HeaderText);
+                clHolidayDelRow.HeaderText = clHolidayDelRow.Text = clTODelRow.HeaderText = clTODelRow.Text = Program.ResourceManager.GetString(clTODelRow.Text);
             }
 
             try
             {
                 // A non-numeric ID makes int.Parse throw. The catch below only shows the message,
                 // so loading still goes on to RefreshAll.
-                dtTOTypes = CommonFunctions.GetTOTypesForSort();
+                dtTOTypes = CommonFunctions.GetTOTypes();
                 List<Item> lstTOTypes = new List<Item>();
                 foreach (DataRow dr in dtTOTypes.Rows)
                 {
@@ -138,9 +104,9 @@ namespace Rennefen
                 cbEmp.DisplayMember = "WorkerName";
                 // The date columns must exist before RefreshHolidays runs, because it writes to
                 // the "CLDate" and "CLHolidayDate" cells by name.
-                CalendarColumn objDateCol1 = new CalendarColumn("CLDate", Global.DEToTxt("Date"), 1);
+                CalendarColumn objDateCol1 = new CalendarColumn("CLDate", Program.ResourceManager.GetString("Date"), 1);
                 dgvHolidays.Columns.Add(objDateCol1);
-                CalendarColumn objDateCol2 = new CalendarColumn("CLHolidayDate", Global.DEToTxt("Date"), 2);
+                CalendarColumn objDateCol2 = new CalendarColumn("CLHolidayDate", Program.ResourceManager.GetString("Date"), 2);
                 dgvHolidays.Columns.Add(objDateCol2);
 
                 // bDoneLoading is still false here, so setting these defaults does not trigger a
@@ -149,15 +115,15 @@ namespace Rennefen
                 dtpHolidayRangeStart.Value = dtpTOStart.Value = DateTime.Now.AddMonths(-6);
                 dtpHolidayRangeEnd.Value = dtpTOEnd.Value = DateTime.Now.AddMonths(6);
 
-                CalendarColumnTime objClm1 = new CalendarColumnTime("clStartHour", Global.DEToTxt("Start Hour"), 1);
+                CalendarColumnTime objClm1 = new CalendarColumnTime("clStartHour", Program.ResourceManager.GetString("Start Hour"), 1);
                 dgvTO.Columns.Add(objClm1);
 
-                CalendarColumnTime objClm2 = new CalendarColumnTime("clEndHour", Global.DEToTxt("End Hour"), 2);
+                CalendarColumnTime objClm2 = new CalendarColumnTime("clEndHour", Program.ResourceManager.GetString("End Hour"), 2);
                 dgvTO.Columns.Add(objClm2);
             }
             catch (Exception ex)
             {
-                CommonFunctions.MsgInformation(ex.Message);
+                MessageBox.Show(ex.Message);
             }
             
             // RefreshAll runs even if the setup above failed and was caught.
@@ -226,13 +192,13 @@ namespace Rennefen
                     return;
                 }
 
-                if (DialogResult.OK != CommonFunctions.MsgWarning(Global.DEToTxt("Are you sure you want to delete this holiday?"), "", MessageBoxButtons.OKCancel)) return;
+                if (DialogResult.OK != MessageBox.Show(Program.ResourceManager.GetString("Are you sure you want to delete this holiday?"), "", MessageBoxButtons.OKCancel)) return;
 
                 // The row is marked "D" and hidden rather than removed, so it stays in the grid
                 // with its ID.
                 dgvHolidays[clHolidayStatus.Index, e.RowIndex].Value = "D";
                 dgvHolidays.Rows[e.RowIndex].Visible = false;
-                CommonFunctions.MsgInformation(Global.DEToTxt("You can not delete this time off it is already deleted."));
+                MessageBox.Show(Program.ResourceManager.GetString("You can not delete this time off it is already deleted."));
             }
         }
     }

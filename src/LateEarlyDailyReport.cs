@@ -1,10 +1,5 @@
 using Microsoft.Reporting.WinForms;
 using Rennefen;
-using Rennefen.Core;
-using Rennefen.Modules;
-using Rennefen.Repositories;
-using Rennefen.Repositories.Interfaces;
-using Shared.Utilities.LogWriter;
 using System;
 using System.Collections.Generic;
 using System.Data;

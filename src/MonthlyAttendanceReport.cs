@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using Syncfusion.XlsIO;
-using Syncfusion.XlsIO.Implementation;
 
 namespace Rennefen
 {
@@ -24,8 +23,6 @@ namespace Rennefen
         private System.ComponentModel.IContainer components;
         private ReportViewer reportViewer1;
         private BindingSource MonthlyReportBindingSource;
-        private adbDataSet adbDataSet;
-        private Rennefen.adbDataSetTableAdapters.MonthlyReportTableAdapter MonthlyReportTableAdapter;
         private Button btnEmailReport;
         private GroupBox grpEmailFormat;
         private RadioButton rdoWord;
@@ -218,28 +215,18 @@ namespace Rennefen
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MonthlyAttendanceReport));
             ReportDataSource reportDataSource1 = new ReportDataSource();
             this.MonthlyReportBindingSource = new BindingSource(this.components);
-            this.adbDataSet = new adbDataSet();
             this.reportViewer1 = new ReportViewer();
-            this.MonthlyReportTableAdapter = new Rennefen.adbDataSetTableAdapters.MonthlyReportTableAdapter();
             this.btnEmailReport = new Button();
             this.grpEmailFormat = new GroupBox();
             this.rdoWord = new RadioButton();
             this.rdoExcel = new RadioButton();
             this.rdoPDF = new RadioButton();
             ((System.ComponentModel.ISupportInitialize)(this.MonthlyReportBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.adbDataSet)).BeginInit();
             this.grpEmailFormat.SuspendLayout();
             this.SuspendLayout();
             // 
             // MonthlyReportBindingSource
             // 
-            this.MonthlyReportBindingSource.DataMember = "MonthlyReport";
-            this.MonthlyReportBindingSource.DataSource = this.adbDataSet;
-            // 
-            // adbDataSet
-            // 
-            this.adbDataSet.DataSetName = "adbDataSet";
-            this.adbDataSet.SchemaSerializationMode = SchemaSerializationMode.IncludeSchema;
             // 
             // reportViewer1
             // 
@@ -249,10 +236,6 @@ namespace Rennefen
             this.reportViewer1.LocalReport.DataSources.Add(reportDataSource1);
             this.reportViewer1.Name = "reportViewer1";
             this.reportViewer1.ServerReport.BearerToken = null;
-            // 
-            // MonthlyReportTableAdapter
-            // 
-            this.MonthlyReportTableAdapter.ClearBeforeFill = true;
             // 
             // btnEmailReport
             // 
@@ -301,7 +284,6 @@ namespace Rennefen
             this.ShowInTaskbar = false;
             this.Load += new EventHandler(this.MonthlyAttendanceReport_Load);
             ((System.ComponentModel.ISupportInitialize)(this.MonthlyReportBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.adbDataSet)).EndInit();
             this.grpEmailFormat.ResumeLayout(false);
             this.grpEmailFormat.PerformLayout();
             this.ResumeLayout(false);

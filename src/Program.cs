@@ -14,6 +14,8 @@ namespace Rennefen
     {
         public static bool IsRTL { get; set; } = false;
         public static SYVARAResourceManager ResourceManager { get; set; }
+        // "True" opens the database with Global.Database_Password.
+        public static string Encrypted = "False";
 
         static object DriveSN = "";
         static object MACAddress = "";

@@ -1,4 +1,3 @@
-using Kadr;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -23,83 +22,83 @@ namespace Rennefen
         /// </summary>
         private void SystemConfig_Load(object sender, EventArgs e)
         {
-            this.lblDirectorateName.Text = Validations.MLTranslate("Directorate Name");
-            this.txtDirectorate.Text = DBConfig.GetValue("Directorate");
-            this.lblSenderEmail.Text = Validations.MLTranslate("Sender Email");
-            this.grpInOutMode.Text = Validations.MLTranslate("In Out Mode Type");
-            this.Text = Validations.MLTranslate("Configuration");
-            this.rdoManual.Text = Validations.MLTranslate("Manual");
-            this.lblNationalNumber.Text = Validations.MLTranslate("National ID");
-            this.chkWorkingDays.Text = Validations.MLTranslate("Check working Days before Absence");
-            this.lblOTRatio.Text = Validations.MLTranslate("OT Ratio");
-            this.lblMinOT.Text = Validations.MLTranslate("Minimum OT");
-            this.grpEmpGroupCount.Text = Validations.MLTranslate("Max Employees Per Email");
-            this.lblEmailNote.Text = Validations.MLTranslate("Email recieved by client to notify him of his Absentee Employees");
-            this.lblPIN.Text = Validations.MLTranslate("Pin");
-            this.lblEmailRecipient.Text = Validations.MLTranslate("Recipient");
-            this.grpStorage.Text = Validations.MLTranslate("FP Storage");
-            this.lblJanitors.Text = Validations.MLTranslate("Janitors");
-            this.lblUnitID.Text = Validations.MLTranslate("Unit ID");
-            this.lblCityName.Text = Validations.MLTranslate("City Name");
-            this.lblTeachers.Text = Validations.MLTranslate("Staff");
-            this.lblSecretaries.Text = Validations.MLTranslate("Secertaries");
-            this.lblAmins.Text = Validations.MLTranslate("Amins");
-            this.lblSocialWorkers.Text = Validations.MLTranslate("Deputies");
-            this.lblSchoolName.Text = Validations.MLTranslate("Organization Name");
-            this.grpLanguage.Text = Validations.MLTranslate("Language");
-            this.grpAbsenceTypes.Text = Validations.MLTranslate("Absence Types");
-            this.grpReports.Text = Validations.MLTranslate("Reports Parameters");
-            this.lblTempLeave.Text = Validations.MLTranslate("Temp Leave");
-            this.grpWeekends.Text = Validations.MLTranslate("Weekend Days");
-            this.rdoSchool.Text = Validations.MLTranslate("School");
-            this.lblNormalExit.Text = Validations.MLTranslate("Normal Exit");
-            this.grpOT.Text = Validations.MLTranslate("Overtime");
-            this.lblReturn.Text = Validations.MLTranslate("Return");
-            this.lblFingerprint.Text = Validations.MLTranslate("Fingerprint");
-            this.grpMachines.Text = Validations.MLTranslate("Attendance Machines");
-            this.grpDeviceCodes.Text = Validations.MLTranslate("Device Codes");
-            btnRestore.Text = Validations.MLTranslate("Restore");
-            clHIR.HeaderText = Validations.MLTranslate("HIR");
-            clIsAbsence.HeaderText = Validations.MLTranslate("Is Absence Value");
-            lblAuto.Text = Validations.MLTranslate("Auto");
-            btnBackup.Text = Validations.MLTranslate("Backup Now");
-            clMachinePort.HeaderText = Validations.MLTranslate("Port");
-            clMachineIP.HeaderText = Validations.MLTranslate("IP Address");
-            txtAuto.Text = DBConfig.GetValue("Auto");
-            tbSystemSettings.Text = Validations.MLTranslate("System Settings");
-            clMachineName.HeaderText = Validations.MLTranslate("Name");
-            clMachineNo.HeaderText = Validations.MLTranslate("Machine No.");
+            this.lblDirectorateName.Text = Program.ResourceManager.GetString("Directorate Name");
+            this.txtDirectorate.Text = CommonFunctions.GetSettingValue("Directorate");
+            this.lblSenderEmail.Text = Program.ResourceManager.GetString("Sender Email");
+            this.grpInOutMode.Text = Program.ResourceManager.GetString("In Out Mode Type");
+            this.Text = Program.ResourceManager.GetString("Configuration");
+            this.rdoManual.Text = Program.ResourceManager.GetString("Manual");
+            this.lblNationalNumber.Text = Program.ResourceManager.GetString("National ID");
+            this.chkWorkingDays.Text = Program.ResourceManager.GetString("Check working Days before Absence");
+            this.lblOTRatio.Text = Program.ResourceManager.GetString("OT Ratio");
+            this.lblMinOT.Text = Program.ResourceManager.GetString("Minimum OT");
+            this.grpEmpGroupCount.Text = Program.ResourceManager.GetString("Max Employees Per Email");
+            this.lblEmailNote.Text = Program.ResourceManager.GetString("Email recieved by client to notify him of his Absentee Employees");
+            this.lblPIN.Text = Program.ResourceManager.GetString("Pin");
+            this.lblEmailRecipient.Text = Program.ResourceManager.GetString("Recipient");
+            this.grpStorage.Text = Program.ResourceManager.GetString("FP Storage");
+            this.lblJanitors.Text = Program.ResourceManager.GetString("Janitors");
+            this.lblUnitID.Text = Program.ResourceManager.GetString("Unit ID");
+            this.lblCityName.Text = Program.ResourceManager.GetString("City Name");
+            this.lblTeachers.Text = Program.ResourceManager.GetString("Staff");
+            this.lblSecretaries.Text = Program.ResourceManager.GetString("Secertaries");
+            this.lblAmins.Text = Program.ResourceManager.GetString("Amins");
+            this.lblSocialWorkers.Text = Program.ResourceManager.GetString("Deputies");
+            this.lblSchoolName.Text = Program.ResourceManager.GetString("Organization Name");
+            this.grpLanguage.Text = Program.ResourceManager.GetString("Language");
+            this.grpAbsenceTypes.Text = Program.ResourceManager.GetString("Absence Types");
+            this.grpReports.Text = Program.ResourceManager.GetString("Reports Parameters");
+            this.lblTempLeave.Text = Program.ResourceManager.GetString("Temp Leave");
+            this.grpWeekends.Text = Program.ResourceManager.GetString("Weekend Days");
+            this.rdoSchool.Text = Program.ResourceManager.GetString("School");
+            this.lblNormalExit.Text = Program.ResourceManager.GetString("Normal Exit");
+            this.grpOT.Text = Program.ResourceManager.GetString("Overtime");
+            this.lblReturn.Text = Program.ResourceManager.GetString("Return");
+            this.lblFingerprint.Text = Program.ResourceManager.GetString("Fingerprint");
+            this.grpMachines.Text = Program.ResourceManager.GetString("Attendance Machines");
+            this.grpDeviceCodes.Text = Program.ResourceManager.GetString("Device Codes");
+            btnRestore.Text = Program.ResourceManager.GetString("Restore");
+            clHIR.HeaderText = Program.ResourceManager.GetString("HIR");
+            clIsAbsence.HeaderText = Program.ResourceManager.GetString("Is Absence Value");
+            lblAuto.Text = Program.ResourceManager.GetString("Auto");
+            btnBackup.Text = Program.ResourceManager.GetString("Backup Now");
+            clMachinePort.HeaderText = Program.ResourceManager.GetString("Port");
+            clMachineIP.HeaderText = Program.ResourceManager.GetString("IP Address");
+            txtAuto.Text = CommonFunctions.GetSettingValue("Auto");
+            tbSystemSettings.Text = Program.ResourceManager.GetString("System Settings");
+            clMachineName.HeaderText = Program.ResourceManager.GetString("Name");
+            clMachineNo.HeaderText = Program.ResourceManager.GetString("Machine No.");
             // The button column shows the same translated word as its cell text and as its header.
-            clMachineDelete.Text = clMachineDelete.HeaderText = Validations.MLTranslate("Delete");
-            txtPassCode.Text = DBConfig.GetValue("Pass");
-            txtFPCode.Text = DBConfig.GetValue("Fingerprint");
-            txtReturnCode.Text = DBConfig.GetValue("Return");
+            clMachineDelete.Text = clMachineDelete.HeaderText = Program.ResourceManager.GetString("Delete");
+            txtPassCode.Text = CommonFunctions.GetSettingValue("Pass");
+            txtFPCode.Text = CommonFunctions.GetSettingValue("Fingerprint");
+            txtReturnCode.Text = CommonFunctions.GetSettingValue("Return");
             // The column header and the button text share one translation.
-            clDeleteType.Text = clDeleteType.HeaderText = Validations.MLTranslate("Delete");
-            clTypeName.HeaderText = Validations.MLTranslate("Type Name");
-            txtCCandReplyTo.Text = DBConfig.GetValue("CC, ReplyTo");
-            lblNormalEnter.Text = Validations.MLTranslate("Normal Enter");
-            txtNormalEnterCode.Text = DBConfig.GetValue("Normal Enter");
-            txtNormalExitCode.Text = DBConfig.GetValue("Normal Exit");
-            txtLeaveCode.Text = DBConfig.GetValue("Temp Leave");
-            chkLateDays.Text = Validations.MLTranslate("Late Early");
-            chkAbsentDays.Text = Validations.MLTranslate("Check absence Days Only");
-            lblFace.Text = Validations.MLTranslate("Face");
-            rdoTime.Text = Validations.MLTranslate("Time");
-            grpBusinessType.Text = Validations.MLTranslate("School Types");
-            tbUserSettings.Text = Validations.MLTranslate("User Settings");
-            tbDeviceSettings.Text = Validations.MLTranslate("Device Settings");
-            grpShowColumns.Text = Validations.MLTranslate("Show Columns");
-            grpOrganizationSettings.Text = Validations.MLTranslate("Organization Settings");
-            grpEmailSettings.Text = Validations.MLTranslate("Email Settings");
-            rdoCompany.Text = Validations.MLTranslate("Company");
+            clDeleteType.Text = clDeleteType.HeaderText = Program.ResourceManager.GetString("Delete");
+            clTypeName.HeaderText = Program.ResourceManager.GetString("Type Name");
+            txtCCandReplyTo.Text = CommonFunctions.GetSettingValue("CC, ReplyTo");
+            lblNormalEnter.Text = Program.ResourceManager.GetString("Normal Enter");
+            txtNormalEnterCode.Text = CommonFunctions.GetSettingValue("Normal Enter");
+            txtNormalExitCode.Text = CommonFunctions.GetSettingValue("Normal Exit");
+            txtLeaveCode.Text = CommonFunctions.GetSettingValue("Temp Leave");
+            chkLateDays.Text = Program.ResourceManager.GetString("Late Early");
+            chkAbsentDays.Text = Program.ResourceManager.GetString("Check absence Days Only");
+            lblFace.Text = Program.ResourceManager.GetString("Face");
+            rdoTime.Text = Program.ResourceManager.GetString("Time");
+            grpBusinessType.Text = Program.ResourceManager.GetString("School Types");
+            tbUserSettings.Text = Program.ResourceManager.GetString("User Settings");
+            tbDeviceSettings.Text = Program.ResourceManager.GetString("Device Settings");
+            grpShowColumns.Text = Program.ResourceManager.GetString("Show Columns");
+            grpOrganizationSettings.Text = Program.ResourceManager.GetString("Organization Settings");
+            grpEmailSettings.Text = Program.ResourceManager.GetString("Email Settings");
+            rdoCompany.Text = Program.ResourceManager.GetString("Company");
             // The two add buttons share one translation.
-            btnMachineAdd.Text = btnAddType.Text = Validations.MLTranslate("Add");
-            btnRemoveType.Text = Validations.MLTranslate("Remove");
-            clTypeSymbol.HeaderText = Validations.MLTranslate("Symbol");
+            btnMachineAdd.Text = btnAddType.Text = Program.ResourceManager.GetString("Add");
+            btnRemoveType.Text = Program.ResourceManager.GetString("Remove");
+            clTypeSymbol.HeaderText = Program.ResourceManager.GetString("Symbol");
 
             // The caption is translated once and shared by every save button.
-            string saveText = Validations.MLTranslate("Save");
+            string saveText = Program.ResourceManager.GetString("Save");
             btnMachinesSave.Text = saveText;
             btnSaveCodes.Text = saveText;
             btnSaveAbsenceTypes.Text = saveText;
@@ -117,24 +116,24 @@ namespace Rennefen
             chklstbxWeekends.Items.Clear();
             chklstbxWeekends.Items.AddRange(new object[]
             {
-                Validations.MLTranslate("Saturday"),
-                Validations.MLTranslate("Sunday"),
-                Validations.MLTranslate("Monday"),
-                Validations.MLTranslate("Tuesday"),
-                Validations.MLTranslate("Wednesday"),
-                Validations.MLTranslate("Thursday"),
-                Validations.MLTranslate("Friday")
+                Program.ResourceManager.GetString("Saturday"),
+                Program.ResourceManager.GetString("Sunday"),
+                Program.ResourceManager.GetString("Monday"),
+                Program.ResourceManager.GetString("Tuesday"),
+                Program.ResourceManager.GetString("Wednesday"),
+                Program.ResourceManager.GetString("Thursday"),
+                Program.ResourceManager.GetString("Friday")
             });
 
             // Only an exact match with the stored Arabic name selects index 0. Any other value,
             // including an empty or missing one, selects index 1, so cbLanguage must keep that
             // item order.
-            cbLanguage.SelectedIndex = DBConfig.GetValue("Language") == "عربي" ? 0 : 1;
+            cbLanguage.SelectedIndex = CommonFunctions.GetSettingValue("Language") == "عربي" ? 0 : 1;
 
             // Stored weekend names are matched by substring in English, while the list items hold
             // translated text. Checking by index keeps this working in any language. The index
             // order 0–6 must stay Saturday through Friday to line up with the AddRange above.
-            string weekends = DBConfig.GetValue("Weekends");
+            string weekends = CommonFunctions.GetSettingValue("Weekends");
             chklstbxWeekends.SetItemChecked(0, weekends.Contains("Saturday"));
             chklstbxWeekends.SetItemChecked(1, weekends.Contains("Sunday"));
             chklstbxWeekends.SetItemChecked(2, weekends.Contains("Monday"));
@@ -145,27 +144,27 @@ namespace Rennefen
 
             // A flag is on only when the stored value is exactly "1"; any other value leaves the
             // box unchecked.
-            chkWorkingDays.Checked = DBConfig.GetValue("CheckWorkingDays") == "1";
-            chkAbsentDays.Checked = DBConfig.GetValue("CheckAbsentDays") == "1";
-            chkLateDays.Checked = DBConfig.GetValue("CheckLateDays") == "1";
+            chkWorkingDays.Checked = CommonFunctions.GetSettingValue("CheckWorkingDays") == "1";
+            chkAbsentDays.Checked = CommonFunctions.GetSettingValue("CheckAbsentDays") == "1";
+            chkLateDays.Checked = CommonFunctions.GetSettingValue("CheckLateDays") == "1";
             // Only the exact, case-sensitive "True" selects time mode. Setting rdoManual as the
             // complement keeps exactly one of the two checked, even for a missing or unexpected
             // value.
-            rdoTime.Checked = DBConfig.GetValue("InOutModeTime") == "True";
+            rdoTime.Checked = CommonFunctions.GetSettingValue("InOutModeTime") == "True";
             rdoManual.Checked = !rdoTime.Checked;
 
-            txtPrincipal.Text = DBConfig.GetValue("Principal");
-            txtSecertary.Text = DBConfig.GetValue("Secertary");
-            txtTeacher.Text = DBConfig.GetValue("Teacher");
-            txtSocialW.Text = DBConfig.GetValue("SocialWorker");
-            txtJanitor.Text = DBConfig.GetValue("Janitor");
-            txtOrgName.Text = DBConfig.GetValue("OrganizationName");
-            txtAddress.Text = DBConfig.GetValue("Address");
-            txtNationalNo.Text = DBConfig.GetValue("NationalNo");
-            txtUnitNo.Text = DBConfig.GetValue("UnitNo");
+            txtPrincipal.Text = CommonFunctions.GetSettingValue("Principal");
+            txtSecertary.Text = CommonFunctions.GetSettingValue("Secertary");
+            txtTeacher.Text = CommonFunctions.GetSettingValue("Teacher");
+            txtSocialW.Text = CommonFunctions.GetSettingValue("SocialWorker");
+            txtJanitor.Text = CommonFunctions.GetSettingValue("Janitor");
+            txtOrgName.Text = CommonFunctions.GetSettingValue("OrganizationName");
+            txtAddress.Text = CommonFunctions.GetSettingValue("Address");
+            txtNationalNo.Text = CommonFunctions.GetSettingValue("NationalNo");
+            txtUnitNo.Text = CommonFunctions.GetSettingValue("UnitNo");
 
-            string businessType = DBConfig.GetValue("BusinessType");
-            txtFaceCode.Text = DBConfig.GetValue("Face");
+            string businessType = CommonFunctions.GetSettingValue("BusinessType");
+            txtFaceCode.Text = CommonFunctions.GetSettingValue("Face");
 
             // Only "School" shows the per-email group count and the organization settings.
             // "Company" or any other value hides both groups. A value matching neither leaves both
@@ -179,10 +178,10 @@ namespace Rennefen
             // Convert.ToDecimal throws FormatException for non-numeric text. Assigning a value
             // outside nupThreshold's Minimum..Maximum throws ArgumentOutOfRangeException. Either
             // exception stops the rest of this method, including RefreshTOs.
-            nupThreshold.Value = Convert.ToDecimal(DBConfig.GetValue("Threshold"));
-            txtOTRate.Text = DBConfig.GetValue("OTRate");
-            txtToAddress.Text = DBConfig.GetValue("ToAddress");
-            txtEmailBody.Text = DBConfig.GetValue("EmailBody");
+            nupThreshold.Value = Convert.ToDecimal(CommonFunctions.GetSettingValue("Threshold"));
+            txtOTRate.Text = CommonFunctions.GetSettingValue("OTRate");
+            txtToAddress.Text = CommonFunctions.GetSettingValue("ToAddress");
+            txtEmailBody.Text = CommonFunctions.GetSettingValue("EmailBody");
 
             // Runs last, once every field above holds its stored value.
             RefreshTOs();

@@ -23,7 +23,7 @@ namespace Rennefen
             // Only the leave-type grid is cleared here; rows in dgvSymbols are appended to
             // whatever it already holds, so calling this twice repeats the symbol rows.
             dgvTOTypes.Rows.Clear();
-            dtTOSyms = (DataTable)Rennefen.gdtGlobalDataSource.TOSObj.Get();
+            dtTOSyms = (DataTable)CommonFunctions.GetTOTypes();
 
             foreach (DataRow dr in dtTOSyms.Rows)
             {
@@ -41,7 +41,7 @@ namespace Rennefen
                 dgvTOTypes[clTypeSymbol.Index, iR].Value = dr[EncodedStrings.Get(100132)];
             }
 
-            dtGenSyms = (DataTable)Rennefen.gdtGlobalDataSource.GenSymsObj.Get();
+            dtGenSyms = (DataTable)CommonFunctions.GetGenSyms();
 
             foreach (DataRow dr in dtGenSyms.Rows)
             {
@@ -74,54 +74,54 @@ namespace Rennefen
             sVal += chklstbxWeekends.GetItemChecked(5) ? EncodedStrings.Get(100432) : "";
             sVal += chklstbxWeekends.GetItemChecked(6) ? EncodedStrings.Get(100450) : "";
 
-            CommonFunctions.SaveSetting(EncodedStrings.Get(100470), sVal);
-            MessageBox.Show(CommonFunctions.rm.GetString(EncodedStrings.Get(100490)));
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(100470), sVal);
+            MessageBox.Show(Program.ResourceManager.GetString(EncodedStrings.Get(100490)));
         }
 
         void btnSaveMode_Click(object sender, EventArgs e)
         {
             // The persisted value and the in-memory InOutMode are written from separate string
             // ids, so both must be kept in step when either changes.
-            CommonFunctions.SaveSetting(EncodedStrings.Get(100530), (rdoTime.Checked) ? EncodedStrings.Get(100558) : EncodedStrings.Get(100552));
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(100530), (rdoTime.Checked) ? EncodedStrings.Get(100558) : EncodedStrings.Get(100552));
             CommonFunctions.gs.InOutMode = (rdoTime.Checked) ? EncodedStrings.Get(100570) : EncodedStrings.Get(100564);
-            MessageBox.Show(CommonFunctions.rm.GetString(EncodedStrings.Get(100576)));
+            MessageBox.Show(Program.ResourceManager.GetString(EncodedStrings.Get(100576)));
         }
 
         void btnSaveReportParams_Click(object sender, EventArgs e)
         {
-            CommonFunctions.SaveSetting(EncodedStrings.Get(100616), txtPrincipal.Text);
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(100616), txtPrincipal.Text);
 
-            CommonFunctions.SaveSetting(EncodedStrings.Get(100652), txtSecertary.Text);
-            CommonFunctions.SaveSetting(EncodedStrings.Get(100688), txtTeacher.Text);
-            CommonFunctions.SaveSetting(EncodedStrings.Get(100720), txtSocialW.Text);
-            CommonFunctions.SaveSetting(EncodedStrings.Get(100752), txtJanitor.Text);
-            MessageBox.Show(CommonFunctions.rm.GetString(EncodedStrings.Get(100784)));
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(100652), txtSecertary.Text);
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(100688), txtTeacher.Text);
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(100720), txtSocialW.Text);
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(100752), txtJanitor.Text);
+            MessageBox.Show(Program.ResourceManager.GetString(EncodedStrings.Get(100784)));
         }
         void btnSaveInfo_Click(object sender, EventArgs e)
         {
-            CommonFunctions.SaveSetting(EncodedStrings.Get(100824), txtOrgName.Text);
-            CommonFunctions.SaveSetting(EncodedStrings.Get(100852), txtAddress.Text);
-            CommonFunctions.SaveSetting(EncodedStrings.Get(100868), txtNationalNo.Text);
-            CommonFunctions.SaveSetting(EncodedStrings.Get(100896), txtUnitNo.Text);
-            CommonFunctions.SaveSetting(EncodedStrings.Get(100916), txtDirectorate.Text);
-            MessageBox.Show(CommonFunctions.rm.GetString(EncodedStrings.Get(100958)));
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(100824), txtOrgName.Text);
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(100852), txtAddress.Text);
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(100868), txtNationalNo.Text);
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(100896), txtUnitNo.Text);
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(100916), txtDirectorate.Text);
+            MessageBox.Show(Program.ResourceManager.GetString(EncodedStrings.Get(100958)));
         }
 
         void btnSaveMisc_Click(object sender, EventArgs e)
         {
-            CommonFunctions.SaveSetting(EncodedStrings.Get(100998), (Convert.ToBoolean(chkWorkingDays.Checked)) ? EncodedStrings.Get(101038) : EncodedStrings.Get(101032));
-            CommonFunctions.SaveSetting(EncodedStrings.Get(101044), (Convert.ToBoolean(chkAbsentDays.Checked)) ? EncodedStrings.Get(101082) : EncodedStrings.Get(101076));
-            CommonFunctions.SaveSetting(EncodedStrings.Get(101088), (Convert.ToBoolean(chkLateDays.Checked)) ? EncodedStrings.Get(101122) : EncodedStrings.Get(101116));
-            MessageBox.Show(CommonFunctions.rm.GetString(EncodedStrings.Get(101128)));
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(100998), (Convert.ToBoolean(chkWorkingDays.Checked)) ? EncodedStrings.Get(101038) : EncodedStrings.Get(101032));
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(101044), (Convert.ToBoolean(chkAbsentDays.Checked)) ? EncodedStrings.Get(101082) : EncodedStrings.Get(101076));
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(101088), (Convert.ToBoolean(chkLateDays.Checked)) ? EncodedStrings.Get(101122) : EncodedStrings.Get(101116));
+            MessageBox.Show(Program.ResourceManager.GetString(EncodedStrings.Get(101128)));
         }
 
         void btnSaveBusinessType_Click(object sender, EventArgs e)
         {
             // As with the mode, the saved setting and gs.BusinessType are set separately, so the
             // running session sees the change without a reload.
-            CommonFunctions.SaveSetting(EncodedStrings.Get(101168), (rdoCompany.Checked) ? EncodedStrings.Get(101182) : EncodedStrings.Get(101176));
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(101168), (rdoCompany.Checked) ? EncodedStrings.Get(101182) : EncodedStrings.Get(101176));
             CommonFunctions.gs.BusinessType = (rdoCompany.Checked) ? EncodedStrings.Get(101194) : EncodedStrings.Get(101188);
-            MessageBox.Show(CommonFunctions.rm.GetString(EncodedStrings.Get(101200)));
+            MessageBox.Show(Program.ResourceManager.GetString(EncodedStrings.Get(101200)));
         }
 
         void rdoSchool_CheckedChanged(object sender, EventArgs e)
@@ -140,36 +140,36 @@ namespace Rennefen
             // value, is what gets saved.
             if (!decimal.TryParse(txtOTRate.Text, out rate))
             {
-                MessageBox.Show(CommonFunctions.rm.GetString(EncodedStrings.Get(101322)));
+                MessageBox.Show(Program.ResourceManager.GetString(EncodedStrings.Get(101322)));
                 return;
             }
 
-            CommonFunctions.SaveSetting(EncodedStrings.Get(101240), txtOTRate.Text);
-            CommonFunctions.SaveSetting(EncodedStrings.Get(101256), nupThreshold.Value.ToString());
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(101240), txtOTRate.Text);
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(101256), nupThreshold.Value.ToString());
 
             // The threshold is kept in memory as an int, so a fractional NumericUpDown value makes
             // Convert.ToInt32 fail after both settings have already been saved.
             CommonFunctions.gs.otthreshold = Convert.ToInt32(nupThreshold.Value.ToString());
 
-            MessageBox.Show(CommonFunctions.rm.GetString(EncodedStrings.Get(101282)));
+            MessageBox.Show(Program.ResourceManager.GetString(EncodedStrings.Get(101282)));
         }
 
         void btnSaveCodes_Click(object sender, EventArgs e)
         {
-            CommonFunctions.SaveSetting(EncodedStrings.Get(101450), txtNormalEnterCode.Text);
-            CommonFunctions.SaveSetting(EncodedStrings.Get(101472), txtNormalExitCode.Text);
-            CommonFunctions.SaveSetting(EncodedStrings.Get(101496), txtReturnCode.Text);
-            CommonFunctions.SaveSetting(EncodedStrings.Get(101516), txtLeaveCode.Text);
-            CommonFunctions.SaveSetting(EncodedStrings.Get(101538), txtAuto.Text);
-            CommonFunctions.SaveSetting(EncodedStrings.Get(101568), txtFPCode.Text);
-            CommonFunctions.SaveSetting(EncodedStrings.Get(101584), txtPassCode.Text);
-            CommonFunctions.SaveSetting(EncodedStrings.Get(101604), txtFaceCode.Text);
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(101450), txtNormalEnterCode.Text);
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(101472), txtNormalExitCode.Text);
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(101496), txtReturnCode.Text);
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(101516), txtLeaveCode.Text);
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(101538), txtAuto.Text);
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(101568), txtFPCode.Text);
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(101584), txtPassCode.Text);
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(101604), txtFaceCode.Text);
 
             // Reloads every setting so the new punch codes take effect in this session, rather
             // than updating single fields in gs as the other save buttons do.
-            CommonFunctions.LoadSettings();
+            CommonFunctions.LoadGlobalSettings();
 
-            MessageBox.Show(CommonFunctions.rm.GetString(EncodedStrings.Get(101624)));
+            MessageBox.Show(Program.ResourceManager.GetString(EncodedStrings.Get(101624)));
         }
 
         void btnMachineAdd_Click(object sender, EventArgs e)

@@ -86,7 +86,7 @@ namespace Rennefen
                 // Must be cleared before the cells are filled and set again only after the loop
                 // ends.
                 bDoneLoading = false;
-                dtMachines = App.GetMachines();
+                dtMachines = CommonFunctions.GetMachines();
                 foreach (DataRow row in dtMachines.Rows)
                 {
                     num = dgvMachines.Rows.Add();
@@ -129,12 +129,12 @@ namespace Rennefen
         {
             // The To address is required. The CC/Reply-To address is optional but must be valid
             // when given.
-            if (string.IsNullOrEmpty(txtToAddress.Text) || !IsValidEmail(txtToAddress.Text))
+            if (string.IsNullOrEmpty(txtToAddress.Text) || !CommonFunctions.IsValidEmail(txtToAddress.Text))
             {
                 _ = MessageBox.Show("Please enter email address.");
                 return;
             }
-            if (!string.IsNullOrEmpty(txtCCandReplyTo.Text) && !IsValidEmail(txtCCandReplyTo.Text))
+            if (!string.IsNullOrEmpty(txtCCandReplyTo.Text) && !CommonFunctions.IsValidEmail(txtCCandReplyTo.Text))
             {
                 _ = MessageBox.Show("Please enter replied email address.");
                 return;

@@ -1,25 +1,10 @@
 using System;
 using System.Windows.Forms;
-using TimeAttendance.Business.DBfile;
-using TimeAttendance.Business.BusinessData;
-using TimeAttendance.Common.Parameters;
 using System.Data;
-using TimeAttendance.Common.Settings;
-using Rennefen.BLL.Logic;
 using Syncfusion.XlsIO;
-using TimeAttendance.Common.Enumerators;
-using Rennefen.BLL.BusinessObjects;
-using Rennefen.Common.Settings;
-using Rennefen.DevicePortals.BLL;
 using zkemkeeper;
 using System.IO.Ports;
 using System.Net.NetworkInformation;
-using Rennefen.BLL.CustomCode;
-using Rennefen.BLL.Email;
-using Rennefen.BLL.CustomModels;
-using Rennefen.Business;
-using TimeAttendance.Common.Generic;
-using Rennefen.BLL.DataAccess;
 
 namespace Rennefen
 {
@@ -206,7 +191,7 @@ namespace Rennefen
                 // The message is shown only after the restore call has returned. Its text goes
                 // through Functions.Translate before display rather than being shown as the raw
                 // constant.
-                MessageBox.Show(Functions.Translate(Constants.RESTORE_DONE));
+                MessageBox.Show(Program.ResourceManager.GetString(Constants.RESTORE_DONE));
             }
         }
         #endregion

@@ -40,8 +40,7 @@ namespace Rennefen
 			{
 				return;
 			}
-			clsTransactionExec @do = new clsTransactionExec();
-			@do.ExecuteTransaction(Changes, "sp_SavePhantomGenSyms");
+			CommonFunctions.UpdateGenSyms(Changes);
 			MessageBox.Show("تم التحديث", "", MessageBoxButtons.OK);
 		}
 
@@ -178,8 +177,7 @@ namespace Rennefen
 			{
 				return;
 			}
-			clsTransactionExec @do = new clsTransactionExec();
-			if (@do.ExecuteTransaction(Changes, "sp_AddTOType"))
+			if (CommonFunctions.UpdateTOTypes(Changes))
 			{
 				MessageBox.Show("تم تحديث البيانات في النظام، مع العلم أن استعمال النظام لا يتطلب حفظ الجدول لأن التحديثات تنعكس من تلقاء نفسها.", "");
 				// The grid is reloaded only when the transaction succeeds.

@@ -25,7 +25,7 @@ namespace Rennefen
         {
             // Runs before InitializeComponent, so the child controls do not exist yet during this
             // call.
-            PrepareForm(this);
+            Localizer.RightToLeftForm(this);
             InitializeComponent();
             pwid = wid;
             pwname = wname;

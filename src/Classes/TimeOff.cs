@@ -89,7 +89,7 @@ namespace Rennefen.Classes
                 range.Start = TOStart;
                 range.End = TOEnd;
                 // IsAbsent on the range is the inverse of this request's IsAbsent.
-                range.IsAbsent = IsAbsent ? false : true;
+                range.IsAbsent = IsAbsent ? "" : "Absent";
                 return range;
             }
 
@@ -112,7 +112,7 @@ namespace Rennefen.Classes
             RennefenTimeRange classRange = new RennefenTimeRange();
             classRange.Start = timeOverTime[0];
             classRange.End = timeOverTime[1];
-            classRange.IsAbsent = IsAbsent ? false : true;
+            classRange.IsAbsent = IsAbsent ? "" : "Absent";
             
             return classRange;
         }

@@ -34,6 +34,25 @@ namespace Rennefen.Classes
             get { return dayAfterEndDate; }
         }
         
+        public UserDayRecords(string wid, DateTime sd, DateTime ed, List<Holiday> hols)
+        {
+            user = new User(wid);
+            holidays = hols;
+            shifts = new List<UserShift>();
+            TOs = new List<TimeOff>();
+            Days = new List<Day>();
+            startDate = sd.Date;
+            endDate = ed.Date;
+            dayAfterEndDate = endDate.AddDays(1);
+            strStartDate = startDate.ToString("yyyy-MM-dd");
+            strEndDate = endDate.ToString("yyyy-MM-dd");
+            strDayAfterEndDate = dayAfterEndDate.ToString("yyyy-MM-dd") + " 23:59:59";
+            Records = new DataTable();
+            foreach (string c in new[] { "Id", "IDNO", "strDate", "OTDuration", "OTDurationMinutes", "shiftStart", "shiftEnd", "Late", "Early", "StartIn", "EndIn", "StartOut", "EndOut", "InLateLimit", "OutEarlyLimit", "InTime", "OutTime", "Duration", "DurationMinutes", "ActualExpectedDuration", "ExpectedDuration", "AcceptableDuration", "ActualExpectedDurationMinutes", "ExpectedDurationMinutes", "AcceptableDurationMinutes", "InMethod", "OutMethod", "Title", "Name", "Salary", "IDOnDevice", "Symbol", "VerifyModeIn", "VerifyModeOut", "IsHoliday", "IsMarked", "ReportOrder" })
+                Records.Columns.Add(c);
+            CalculateDayRecords();
+        }
+
         private void LoadShifts()
         {
             // The list is cleared first, so repeated recalculation does not duplicate shifts.

@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace Rennefen
+{
+    // PLACEHOLDER (issue "Departments and employees screen" writes it).
+    public class DeptMgmtDlg : Form
+    {
+        public DeptMgmtDlg(string deptName) { }
+    }
+}
