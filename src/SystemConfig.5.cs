@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 
 namespace Rennefen
@@ -1102,43 +1101,32 @@ namespace Rennefen
             ((System.ComponentModel.ISupportInitialize)(this.dgvMachines)).EndInit();
             this.tabSettings.ResumeLayout(false);
             this.tbUserSettings.ResumeLayout(false);
-            this.tbUserSettings.PerformLayout();
             this.grpOrganizationSettings.ResumeLayout(false);
             this.grpOrganizationSettings.PerformLayout();
             this.panel1.ResumeLayout(false);
-            this.panel1.PerformLayout();
             this.grpBusinessType.ResumeLayout(false);
             this.grpBusinessType.PerformLayout();
             this.grpEmpGroupCount.ResumeLayout(false);
             this.grpEmpGroupCount.PerformLayout();
             this.tbSystemSettings.ResumeLayout(false);
-            this.tbSystemSettings.PerformLayout();
             this.grpReports.ResumeLayout(false);
-            this.grpReports.PerformLayout();
             this.grpShowColumns.ResumeLayout(false);
             this.grpShowColumns.PerformLayout();
             this.grpOT.ResumeLayout(false);
             this.grpOT.PerformLayout();
             this.grpWeekends.ResumeLayout(false);
-            this.grpWeekends.PerformLayout();
             this.grpStorage.ResumeLayout(false);
-            this.grpStorage.PerformLayout();
             this.grpInOutMode.ResumeLayout(false);
             this.grpInOutMode.PerformLayout();
             this.grpAbsenceTypes.ResumeLayout(false);
-            this.grpAbsenceTypes.PerformLayout();
             this.grpReportSymbols.ResumeLayout(false);
-            this.grpReportSymbols.PerformLayout();
             this.tbDeviceSettings.ResumeLayout(false);
-            this.tbDeviceSettings.PerformLayout();
             this.grpMachines.ResumeLayout(false);
-            this.grpMachines.PerformLayout();
             this.grpDeviceCodes.ResumeLayout(false);
             this.grpDeviceCodes.PerformLayout();
             this.grpEmailSettings.ResumeLayout(false);
             this.grpEmailSettings.PerformLayout();
             this.grpLanguage.ResumeLayout(false);
-            this.grpLanguage.PerformLayout();
             this.ResumeLayout(false);
         }
 

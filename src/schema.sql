@@ -1,0 +1,205 @@
+-- Rennefen SQLite schema for a new, empty database: the tables and columns named by the SQL of the built sources, plus the Settings rows GlobalSettings.LoadSettings requires.
+
+-- Settings: CommonFunctions.3.cs, GlobalSettings.cs
+CREATE TABLE IF NOT EXISTS Settings (
+    Name TEXT NOT NULL UNIQUE,
+    Value TEXT,
+    Flag TEXT DEFAULT 'D',
+    IsActive INTEGER DEFAULT 1
+);
+
+-- Holidays: CommonFunctions.3.cs; read by Holidays.cs, ReportingFunctions.cs, CommonFunctions.7.cs
+CREATE TABLE IF NOT EXISTS Holidays (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    HolidayDate TEXT,
+    HolidayType TEXT,
+    description TEXT,
+    WeeklyOff TEXT,
+    Date TEXT,
+    HolidayName TEXT,
+    hidsd TEXT,
+    hidname TEXT
+);
+
+-- Departments: CommonFunctions.3.cs; DeptsEmps.cs reads columns 0 and 1 by position
+CREATE TABLE IF NOT EXISTS Departments (
+    Code INTEGER PRIMARY KEY,
+    Name TEXT,
+    IsActive INTEGER DEFAULT 1
+);
+
+-- TimeOffer: CommonFunctions.3.cs
+CREATE TABLE IF NOT EXISTS TimeOffer (
+    TimeOfferSymbol TEXT
+);
+
+-- TOTypes: CommonFunctions.cs; read by MonthlyAttendanceReport.cs, Holidays.cs, Holidays.2.cs, Holidays.3.cs
+CREATE TABLE IF NOT EXISTS TOTypes (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    TOType TEXT,
+    TypeCode INTEGER,
+    ShowOnReport INTEGER DEFAULT 0,
+    TO_STATUSES INTEGER,
+    idTrip INTEGER,
+    Absent INTEGER DEFAULT 0
+);
+
+-- Shifts: CommonFunctions.cs
+CREATE TABLE IF NOT EXISTS Shifts (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Name TEXT,
+    StartTime TEXT,
+    EndTime TEXT,
+    StartInMinutes INTEGER,
+    EndInMinutes INTEGER,
+    Status TEXT,
+    MarkLateAfter TEXT,
+    LunchTime TEXT,
+    RestNextDay TEXT,
+    OverTime TEXT,
+    StEmailStatus TEXT,
+    StMarkLateAfter TEXT,
+    StOverTime TEXT,
+    StLunchTime TEXT,
+    StRestNextDay TEXT
+);
+
+-- UserShifts: CommonFunctions.cs, Common.cs
+CREATE TABLE IF NOT EXISTS UserShifts (
+    WID INTEGER,
+    SID INTEGER,
+    AppliedDate TEXT,
+    Used INTEGER DEFAULT 0
+);
+
+-- USER_SHIFT_TIMELINE: CommonFunctions.Weekoff.cs
+CREATE TABLE IF NOT EXISTS USER_SHIFT_TIMELINE (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    USER_ID INTEGER,
+    SHIFT_ID INTEGER,
+    FROMDATE TEXT,
+    ENDDATE TEXT
+);
+
+-- Workers: CommonFunctions.8.cs; read by Classes/User.cs
+CREATE TABLE IF NOT EXISTS Workers (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    NAME TEXT,
+    IDNO TEXT,
+    TITLE TEXT,
+    REPORT_ORDER INTEGER DEFAULT 0,
+    IDONDEVICE TEXT,
+    NAMEONDEVICE TEXT,
+    SALARY NUMERIC DEFAULT 0,
+    SALARYPERHOUR NUMERIC DEFAULT 0
+);
+
+-- tblINOUT: CommonFunctions.5.cs (AddEvents)
+CREATE TABLE IF NOT EXISTS tblINOUT (
+    Wid INTEGER,
+    InOutMethodCode TEXT,
+    RTS TEXT,
+    MachineNo INTEGER
+);
+
+-- NEW_INOUT: CommonFunctions.5.cs (UpdateEmpsTOs)
+CREATE TABLE IF NOT EXISTS NEW_INOUT (
+    Wid INTEGER,
+    IdOnDevice TEXT,
+    RTS TEXT,
+    InOutMethodCode TEXT,
+    TO_PreShift TEXT,
+    TO_PostShift TEXT,
+    PL_TO_Punched INTEGER DEFAULT 0,
+    PL_StartTime TEXT,
+    PL_EndTime TEXT,
+    day TEXT,
+    TO_PreShift_Punched INTEGER DEFAULT 0,
+    "TO" TEXT,
+    DateFormat TEXT,
+    TimeFormat TEXT
+);
+
+-- tblRecordmanualmode: CommonFunctions.5.cs
+CREATE TABLE IF NOT EXISTS tblRecordmanualmode (
+    IsAbsent INTEGER NOT NULL DEFAULT 0,
+    Hide_In_Report INTEGER NOT NULL DEFAULT 0
+);
+
+-- DailyBreaks: CommonFunctions.9.cs
+CREATE TABLE IF NOT EXISTS DailyBreaks (
+    DailyBreakId INTEGER PRIMARY KEY AUTOINCREMENT,
+    breakName TEXT,
+    minTime TEXT,
+    maxTime TEXT,
+    payFixed NUMERIC,
+    minLimit INTEGER,
+    maxLimit INTEGER,
+    graceIn INTEGER
+);
+
+-- WorkerDailyBreaks: CommonFunctions.8.cs
+CREATE TABLE IF NOT EXISTS WorkerDailyBreaks (
+    workerId INTEGER,
+    breakType TEXT,
+    breakName TEXT,
+    timeStart TEXT,
+    timeEnd TEXT,
+    wts TEXT,
+    workerTimesegementsId INTEGER
+);
+
+-- Machines: CommonFunctions.9.cs; read by DeviceComm.cs, SystemConfig.4.cs
+CREATE TABLE IF NOT EXISTS Machines (
+    machineNo INTEGER PRIMARY KEY AUTOINCREMENT,
+    machineId TEXT,
+    machineIP TEXT,
+    machinePort INTEGER,
+    password TEXT,
+    M_MACHINENO INTEGER,
+    M_MACHINENAME TEXT,
+    M_IPADDRESS TEXT,
+    M_PORTNO INTEGER,
+    nID INTEGER,
+    strDescription TEXT,
+    strComPort TEXT,
+    strRemotes TEXT,
+    strMachineID TEXT
+);
+
+-- EmpAttendanceLogs: CommonFunctions.9.cs; read by TOTMINSReport.cs
+CREATE TABLE IF NOT EXISTS EmpAttendanceLogs (
+    workId INTEGER,
+    forDate TEXT,
+    breakType TEXT,
+    EmpId INTEGER,
+    FirstPunch TEXT,
+    LastPunch TEXT,
+    ShiftEndTime TEXT
+);
+
+-- iUseradd: base table only; CreateNewColumns (CommonFunctions.7.cs) adds SyncStatus, SyncDate at start
+CREATE TABLE IF NOT EXISTS iUseradd (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+-- DeviceLogs: base table only; CreateNewColumns (CommonFunctions.7.cs) adds DownloadStatus, Location at start
+CREATE TABLE IF NOT EXISTS DeviceLogs (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+-- Settings seeds: GlobalSettings.LoadSettings
+INSERT OR IGNORE INTO Settings (Name, Value, Flag, IsActive) VALUES
+    ('InOutMode', 'Manual', 'D', 1),
+    ('RegInCode', '0', 'D', 1),
+    ('RegOutCode', '1', 'D', 1),
+    ('OTInCode', '4', 'D', 1),
+    ('OTOutCode', '5', 'D', 1),
+    ('AutoInOutCode', '00-I01', 'D', 1),
+    ('FPCode', '1', 'D', 1),
+    ('PassCode', '0', 'D', 1),
+    ('FaceCode', '15', 'D', 1),
+    ('BusinessType', 'Company', 'D', 1),
+    ('HolidayCode', 'Holiday', 'D', 1),
+    ('otthreshold', '0', 'D', 1),
+    ('IsRTL', '0', 'D', 1);

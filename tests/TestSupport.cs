@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Rennefen;
+using Rennefen.Classes;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Rennefen.Tests
+{
+    // A new database from the shipped schema, opened and loaded as the start opens it.
+    internal static class TestDb
+    {
+        internal static string Folder => AppDomain.CurrentDomain.BaseDirectory;
+
+        internal static void Fresh()
+        {
+            Directory.SetCurrentDirectory(Folder);
+            if (CommonFunctions.conn != null)
+                CommonFunctions.conn.Close();
+            SQLiteConnection.ClearAllPools();
+            string path = Path.Combine(Folder, "test.db");
+            if (File.Exists(path))
+                File.Delete(path);
+            Global.AppDatabasePath = path;
+            Assert.True(CommonFunctions.ConnectDB());
+            Exec(File.ReadAllText(Path.Combine(Folder, "schema.sql")));
+            CommonFunctions.LoadGlobalSettings();
+            Program.ResourceManager = new SYVARAResourceManager("en");
+        }
+
+        internal static void Exec(string sql, params object[] args)
+        {
+            using (SQLiteCommand cmd = new SQLiteCommand(sql, CommonFunctions.conn))
+            {
+                for (int i = 0; i < args.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, args[i]);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        internal static object Scalar(string sql, params object[] args)
+        {
+            using (SQLiteCommand cmd = new SQLiteCommand(sql, CommonFunctions.conn))
+            {
+                for (int i = 0; i < args.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, args[i]);
+                return cmd.ExecuteScalar();
+            }
+        }
+    }
+
+    // Runs a screen's own members and answers the modal dialogs they open.
+    internal static class Ui
+    {
+        internal static object Call(object target, string method, params object[] args)
+        {
+            Type t = target as Type ?? target.GetType();
+            MethodInfo m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+            try
+            {
+                return m.Invoke(target is Type ? null : target, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        internal static T Field<T>(object target, string name)
+        {
+            Type t = target as Type ?? target.GetType();
+            FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+            return (T)f.GetValue(target is Type ? null : target);
+        }
+
+        internal static void Click(object form, string handler) => Call(form, handler, null, EventArgs.Empty);
+
+        // Runs action; each modal form it opens is handed to answer (or closed with OK) and
+        // the texts of the message boxes shown are returned.
+        internal static List<string> Dialogs(Action action, Func<Form, bool> answer = null)
+        {
+            List<string> shown = new List<string>();
+            HashSet<Form> seen = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in new List<Form>(EnumerateOpenForms()))
+                {
+                    bool box = f.GetType().Name == "MessageBoxForm";
+                    if ((!f.Modal && !box) || !f.Visible || seen.Contains(f))
+                        continue;
+                    seen.Add(f);
+                    if (box)
+                        shown.Add(MessageText(f));
+                    if (answer == null || !answer(f))
+                        f.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return shown;
+        }
+
+        internal static string MessageText(Form box)
+        {
+            FieldInfo f = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return f == null ? box.Text : (string)f.GetValue(box);
+        }
+
+        private static IEnumerable<Form> EnumerateOpenForms()
+        {
+            foreach (Form f in Application.OpenForms)
+                yield return f;
+        }
+    }
+}
