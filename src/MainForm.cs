@@ -176,10 +176,10 @@ namespace Rennefen
         {
             if (DialogResult.Cancel == ofdLicenseFile.ShowDialog())
                 return;
-            // The chosen file overwrites "Rennefen.lic" in the working directory, and the app
-            // restarts so the new license is read at startup; a failed copy throws before the
-            // restart.
-            File.Copy(ofdLicenseFile.FileName, "Rennefen.lic", true);
+            // The chosen file overwrites "1.OGH", the licence the start reads, in the working
+            // directory, and the app restarts so the new license is read at startup; a failed
+            // copy throws before the restart.
+            File.Copy(ofdLicenseFile.FileName, "1.OGH", true);
             Application.Restart();
             Environment.Exit(0);
         }

@@ -33,7 +33,7 @@ namespace Rennefen
                     MessageBox.Show(License.Message);
                 }
 
-                Thread.CurrentThread.CurrentCulture = new CultureInfo("<culture-name>");
+                try { Thread.CurrentThread.CurrentCulture = new CultureInfo("<culture-name>"); } catch (CultureNotFoundException) { }
                 bool CreatedNew;
                 Mutex AppMutex = new Mutex(true, "<single-instance-mutex-name>", out CreatedNew);
 

@@ -64,23 +64,23 @@ namespace Rennefen
             btnBackup.Text = Program.ResourceManager.GetString("Backup Now");
             clMachinePort.HeaderText = Program.ResourceManager.GetString("Port");
             clMachineIP.HeaderText = Program.ResourceManager.GetString("IP Address");
-            txtAuto.Text = CommonFunctions.GetSettingValue("Auto");
+            txtAuto.Text = CommonFunctions.GetSettingValue("AutoInOutCode");
             tbSystemSettings.Text = Program.ResourceManager.GetString("System Settings");
             clMachineName.HeaderText = Program.ResourceManager.GetString("Name");
             clMachineNo.HeaderText = Program.ResourceManager.GetString("Machine No.");
             // The button column shows the same translated word as its cell text and as its header.
             clMachineDelete.Text = clMachineDelete.HeaderText = Program.ResourceManager.GetString("Delete");
-            txtPassCode.Text = CommonFunctions.GetSettingValue("Pass");
-            txtFPCode.Text = CommonFunctions.GetSettingValue("Fingerprint");
-            txtReturnCode.Text = CommonFunctions.GetSettingValue("Return");
+            txtPassCode.Text = CommonFunctions.GetSettingValue("PassCode");
+            txtFPCode.Text = CommonFunctions.GetSettingValue("FPCode");
+            txtReturnCode.Text = CommonFunctions.GetSettingValue("OTInCode");
             // The column header and the button text share one translation.
             clDeleteType.Text = clDeleteType.HeaderText = Program.ResourceManager.GetString("Delete");
             clTypeName.HeaderText = Program.ResourceManager.GetString("Type Name");
-            txtCCandReplyTo.Text = CommonFunctions.GetSettingValue("CC, ReplyTo");
+            txtCCandReplyTo.Text = AppConfigJsonManager.GetSetting("CCandReplyTo");
             lblNormalEnter.Text = Program.ResourceManager.GetString("Normal Enter");
-            txtNormalEnterCode.Text = CommonFunctions.GetSettingValue("Normal Enter");
-            txtNormalExitCode.Text = CommonFunctions.GetSettingValue("Normal Exit");
-            txtLeaveCode.Text = CommonFunctions.GetSettingValue("Temp Leave");
+            txtNormalEnterCode.Text = CommonFunctions.GetSettingValue("RegInCode");
+            txtNormalExitCode.Text = CommonFunctions.GetSettingValue("RegOutCode");
+            txtLeaveCode.Text = CommonFunctions.GetSettingValue("OTOutCode");
             chkLateDays.Text = Program.ResourceManager.GetString("Late Early");
             chkAbsentDays.Text = Program.ResourceManager.GetString("Check absence Days Only");
             lblFace.Text = Program.ResourceManager.GetString("Face");
@@ -125,10 +125,9 @@ namespace Rennefen
                 Program.ResourceManager.GetString("Friday")
             });
 
-            // Only an exact match with the stored Arabic name selects index 0. Any other value,
-            // including an empty or missing one, selects index 1, so cbLanguage must keep that
-            // item order.
-            cbLanguage.SelectedIndex = CommonFunctions.GetSettingValue("Language") == "عربي" ? 0 : 1;
+            // Only the stored "Arabic" selects index 1. Any other value, including an empty or
+            // missing one, selects index 0 (English), so cbLanguage must keep that item order.
+            cbLanguage.SelectedIndex = AppConfigJsonManager.GetSetting("Language") == "Arabic" ? 1 : 0;
 
             // Stored weekend names are matched by substring in English, while the list items hold
             // translated text. Checking by index keeps this working in any language. The index
@@ -164,7 +163,7 @@ namespace Rennefen
             txtUnitNo.Text = CommonFunctions.GetSettingValue("UnitNo");
 
             string businessType = CommonFunctions.GetSettingValue("BusinessType");
-            txtFaceCode.Text = CommonFunctions.GetSettingValue("Face");
+            txtFaceCode.Text = CommonFunctions.GetSettingValue("FaceCode");
 
             // Only "School" shows the per-email group count and the organization settings.
             // "Company" or any other value hides both groups. A value matching neither leaves both
@@ -178,10 +177,10 @@ namespace Rennefen
             // Convert.ToDecimal throws FormatException for non-numeric text. Assigning a value
             // outside nupThreshold's Minimum..Maximum throws ArgumentOutOfRangeException. Either
             // exception stops the rest of this method, including RefreshTOs.
-            nupThreshold.Value = Convert.ToDecimal(CommonFunctions.GetSettingValue("Threshold"));
-            txtOTRate.Text = CommonFunctions.GetSettingValue("OTRate");
-            txtToAddress.Text = CommonFunctions.GetSettingValue("ToAddress");
-            txtEmailBody.Text = CommonFunctions.GetSettingValue("EmailBody");
+            nupThreshold.Value = Convert.ToDecimal(CommonFunctions.GetSettingValue("otthreshold"));
+            txtOTRate.Text = CommonFunctions.GetSettingValue("otRate");
+            txtToAddress.Text = AppConfigJsonManager.GetSetting("ToAddress");
+            txtEmailBody.Text = AppConfigJsonManager.GetSetting("BodyTemplate");
 
             // Runs last, once every field above holds its stored value.
             RefreshTOs();

@@ -37,7 +37,7 @@ namespace Rennefen
                 {
                     _ = MessageBox.Show("Please enter machine setting...!");
                 }
-                else
+                else if (CommonFunctions.UpdateMachines(dataTable))
                 {
                     _ = MessageBox.Show("Machine settings saved...!");
                     foreach (DataGridViewRow dataGridViewRow2 in dgvMachines.Rows)
@@ -67,11 +67,11 @@ namespace Rennefen
                 if (dgvMachines.Rows.Count != 0 && e.RowIndex != -1 && e.ColumnIndex != clMachineState.Index)
                 {
                     string state = dgvMachines[clMachineState.Index, e.RowIndex].Value.ToString();
-                    // States "2" and "3" are kept, so editing a row in either state does not reset
-                    // it to "1". Any other edited row becomes "1".
-                    if (state != "2" && state != "3")
+                    // States "1" (new) and "3" (deleted) are kept, so editing a row in either state
+                    // does not reset it to "2". Any other edited row becomes "2" (updated).
+                    if (state != "1" && state != "3")
                     {
-                        dgvMachines.Rows[e.RowIndex].Cells[clMachineState.Index].Value = "1";
+                        dgvMachines.Rows[e.RowIndex].Cells[clMachineState.Index].Value = "2";
                     }
                 }
             }
@@ -90,11 +90,11 @@ namespace Rennefen
                 foreach (DataRow row in dtMachines.Rows)
                 {
                     num = dgvMachines.Rows.Add();
-                    dgvMachines.Rows[num].Cells[clMachineID.Index].Value = row["nID"];
-                    dgvMachines.Rows[num].Cells[clMachineName.Index].Value = row["strDescription"].ToString();
-                    dgvMachines.Rows[num].Cells[clMachinePort.Index].Value = row["strComPort"];
-                    dgvMachines.Rows[num].Cells[clMachineIP.Index].Value = row["strRemotes"].ToString();
-                    dgvMachines.Rows[num].Cells[clMachineNo.Index].Value = row["strMachineID"].ToString();
+                    dgvMachines.Rows[num].Cells[clMachineID.Index].Value = row["machineNo"];
+                    dgvMachines.Rows[num].Cells[clMachineName.Index].Value = row["machineId"].ToString();
+                    dgvMachines.Rows[num].Cells[clMachinePort.Index].Value = row["machinePort"];
+                    dgvMachines.Rows[num].Cells[clMachineIP.Index].Value = row["machineIP"].ToString();
+                    dgvMachines.Rows[num].Cells[clMachineNo.Index].Value = row["machineNo"].ToString();
                     // Every loaded row starts in state "0".
                     dgvMachines.Rows[num].Cells[clMachineState.Index].Value = "0";
                 }
@@ -106,9 +106,9 @@ namespace Rennefen
         {
             if (e.ColumnIndex == clMachineDelete.Index && e.RowIndex >= 0)
             {
-                // A row in state "2" is removed from the grid at once after OK. Cancel leaves it
-                // unchanged.
-                if (dgvMachines[clMachineState.Index, e.RowIndex].Value.ToString() == "2")
+                // A row in state "1" (new, not saved yet) is removed from the grid at once after
+                // OK. Cancel leaves it unchanged.
+                if (dgvMachines[clMachineState.Index, e.RowIndex].Value.ToString() == "1")
                 {
                     if (MessageBox.Show("Are you sure to delete machine...?", "", MessageBoxButtons.OKCancel) != DialogResult.OK)
                     {
