@@ -42,17 +42,17 @@ namespace Rennefen
                 chklstWorkers.Items.Add(strAll);
                 foreach (DataRow dr in dtWorkers.Rows)
                 {
-                    chklstWorkers.Items.Add(dr.Field<string>("workerName"));
+                    chklstWorkers.Items.Add(dr.Field<string>("EmployeeName"));
                 }
                 // Both combo boxes bind to the same DataTable, so they share its row data; setting
-                // ValueMember to workerID makes SelectedValue return the worker ID rather than the
+                // ValueMember to EmployeeIDNo makes SelectedValue return the worker ID rather than the
                 // name.
                 cbUser.DataSource = dtWorkers;
-                cbUser.ValueMember = "workerID";
-                cbUser.DisplayMember = "workerName";
+                cbUser.ValueMember = "EmployeeIDNo";
+                cbUser.DisplayMember = "EmployeeName";
                 cbDBEmp.DataSource = dtWorkers;
-                cbDBEmp.DisplayMember = "workerName";
-                cbDBEmp.ValueMember = "workerID";
+                cbDBEmp.DisplayMember = "EmployeeName";
+                cbDBEmp.ValueMember = "EmployeeIDNo";
             }
             #endregion
 

@@ -27,7 +27,7 @@ namespace Rennefen
             {
                 dgvShifts.Rows[e.RowIndex].Visible = false;
             }
-            else if (dgvShifts[clStatus.Index, e.RowIndex].Value.ToString() != "new")
+            else if (dgvShifts[clStatus.Index, e.RowIndex].Value.ToString() != "1")
             {
                 dgvShifts[clStatus.Index, e.RowIndex].Value = "updated";
             }

@@ -147,6 +147,10 @@ namespace Rennefen
             dtEdited.Columns.Add(GlobalData.clOutEarlyLimit.ToString());
             dtEdited.Columns.Add(GlobalData.clWeekDays.ToString());
             dtEdited.Columns.Add(GlobalData.clStatus.ToString());
+            // SaveShifts also writes these shift flags, which this screen leaves empty.
+            dtEdited.Columns.Add("LunchTime");
+            dtEdited.Columns.Add("RestNextDay");
+            dtEdited.Columns.Add("OverTime");
             foreach (DataGridViewRow dr in dgvShifts.Rows)
             {
                 // Only rows whose status cell reads "1" are collected and saved. Every other row

@@ -70,7 +70,7 @@ namespace Rennefen
 
             sql = "";
             foreach (DataRow row in ((DataTable)dtGenSyms).Rows)
-            sql += string.Format(Resources.updgensyms, SqlText(row["raw_name"]), SqlText(row["real_name"]));
+            sql += string.Format(Resources.updgensyms, SqlText(row["TypeID"]), SqlText(row["NewName"]));
             SQLiteCommand cmd = new SQLiteCommand(sql, conn);
 
             try
@@ -94,36 +94,42 @@ namespace Rennefen
             {
                 string sql = Resources.updwksqry;
                 string rsql = "";
+                // Workers left out of the table were deleted on screen.
+                SQLiteCommand cmdd = new SQLiteCommand("", conn, mytrans);
+                string ids = "";
+                foreach (DataRow r in ((DataTable)dtEmps).Rows) ids += r[Resources.slbl135] + ",";
+                cmdd.CommandText = "DELETE FROM Workers WHERE Id NOT IN (" + AddListParameters(cmdd, "wid", ids) + ")";
+                cmdd.ExecuteNonQuery();
                 foreach (DataRow r in ((DataTable)dtEmps).Rows)
                 {
-                    if (r["sid"].ToString().Equals(Resources.slbl125))
+                    if (r["EmployeeIDNo"].ToString().Equals(Resources.slbl125))
                     {
                         string strUPF = string.Format(Resources.updsqlemps,
-                            SqlText(r["empno"]),
-                            SqlText(r["name"]),
-                            SqlText(r["display_name"]),
-                            SqlText(r["ssno"]),
-                            SqlText(r["jobtitle"]),
-                            SqlText(r["dept"]),
-                            r["active"],
-                            SqlText(r["status"]),
-                            r["uidv"]);
+                            SqlText(r["IDOnDevice"]),
+                            SqlText(r["EmployeeName"]),
+                            SqlText(r["EmployeeNameOnDevice"]),
+                            SqlText(r["MonthlySalary"]),
+                            SqlText(r["Role"]),
+                            SqlText(r["DeptID"]),
+                            r["DeviceID"],
+                            SqlText(r["HourlySalary"]),
+                            r["OrderInReport"]);
 
                         sql += strUPF;
                     }
                     else
                     {
                         rsql += string.Format(Resources.updspsqlemps,
-                                            SqlText(r["empno"]),
-                                            SqlText(r["name"]),
-                                            SqlText(r["allowance"]),
-                                            SqlText(r["payinterval"]),
-                                            SqlText(r["paytype"]),
-                                            SqlText(r["rate"]),
-                                            SqlText(r["rateperiod"]),
-                                            SqlText(r["ot_rate"]),
-                                            SqlText(r["remarks"]),
-                                            SqlText(r["sid"]));
+                                            SqlText(r["IDOnDevice"]),
+                                            SqlText(r["EmployeeName"]),
+                                            SqlText(r["MonthlySalary"]),
+                                            SqlText(r["EmployeeNameOnDevice"]),
+                                            SqlText(r["Role"]),
+                                            SqlText(r["HourlySalary"]),
+                                            SqlText(r["OrderInReport"]),
+                                            SqlText(r["DeptID"]),
+                                            SqlText(r["DeviceID"]),
+                                            SqlText(r["EmployeeIDNo"]));
                     }
                 }
 

@@ -29,7 +29,7 @@ namespace Rennefen
                 string str2 = row["OPTYPE"].ToString();
                 if (str2 != "E")
                     continue;
-                str = str + "UPDATE Holidays SET HolidayDate='" + EscapeSqlText(row["HolidayDate"]) + "', HolidayType='" + EscapeSqlText(row["HolidayType"]) + "' WHERE HolidayDate='" + EscapeSqlText(row["HolidayDate"]) + "'";
+                str = str + "UPDATE Holidays SET HolidayDate='" + EscapeSqlText(row["HolidayDate"]) + "', HolidayType='" + EscapeSqlText(row["HolidayType"]) + "' WHERE ID='" + EscapeSqlText(row["HolidayID"]) + "';";
             }
 
             foreach (DataRow row in ((DataTable) dtHolidays).Rows)
@@ -38,14 +38,14 @@ namespace Rennefen
                 if (str2 != "A")
                    continue;                
                 olddata = olddata + "INSERT INTO Holidays (HolidayDate,HolidayType,description,WeeklyOff) " +
-                  "VALUES ('" + EscapeSqlText(row["HolidayDate"]) + "','" + EscapeSqlText(row["HolidayType"]) + "','" + EscapeSqlText(row["Description"]) + "','" + EscapeSqlText(row["WeeklyOff"]) + "')";
+                  "VALUES ('" + EscapeSqlText(row["HolidayDate"]) + "','" + EscapeSqlText(row["HolidayType"]) + "','" + EscapeSqlText(row["Description"]) + "','" + EscapeSqlText(row["WeeklyOff"]) + "');";
             }
             foreach (DataRow row in ((DataTable) dtHolidays).Rows)
             {
                 string str2 = row["OPTYPE"].ToString();
                 if (str2 != "D")
                    continue;                
-                str1 = str1 + EscapeSqlText(row["HolidayDate"]) + "','";
+                str1 = str1 + "'" + EscapeSqlText(row["HolidayDate"]) + "',";
             }
             // The transaction starts only after all the SQL text is built. A bad cast or a missing
             // column above throws before anything reaches the database.

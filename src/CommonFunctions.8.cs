@@ -384,7 +384,7 @@ namespace Rennefen
                                     WHEN (strftime('%w', d.allWorkDays) = '5') THEN '1105'
                                     WHEN (strftime('%w', d.allWorkDays) = '6') THEN '1106'
                                     WHEN (strftime('%w', d.allWorkDays) = '0') THEN '1107'
-                                    END as wt
+                                    END as wts
                                     FROM Dates as d
                                     )) tabWts
 

@@ -7,7 +7,7 @@ namespace Rennefen
     {
         internal const string RESTORE_TITLE = "Restore database";
         internal const string RESTORE_DONE = "Database restored";
-        internal static readonly string DATABASE_NAME = Global.AppDatabasePath;
+        internal static string DATABASE_NAME => Global.AppDatabasePath;
     }
 
     internal static class DBOperations

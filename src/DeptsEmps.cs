@@ -68,7 +68,7 @@ namespace Rennefen
             // An empty filter shows every row when the root node is selected. Any other node
             // filters by its Name.
             dtEmpsLocal.DefaultView.RowFilter = e.Node.Name == "ALL-DEPTS"? "" : 
-                "IDNo=" + e.Node.Name;
+                "DeptID=" + e.Node.Name;
         }
 
         private void btnAddChild_Click(object sender, EventArgs e)
@@ -90,10 +90,10 @@ namespace Rennefen
             // New rows start at report order 1 with zero salaries, so the save step always has
             // numeric values for these fields.
             drNewEmp[OrderInReport] = 1;
-            // With the root selected, the new row gets a fixed default role. Otherwise it takes
-            // the selected node's Name.
-            drNewEmp[Role] = tvDepts.SelectedNode.Name == "ALL-DEPTS" ? 
-                "StandardAttendance" : tvDepts.SelectedNode.Name;
+            // The new row gets a fixed default role. Unless the root is selected, it joins the
+            // selected node's department.
+            drNewEmp[Role] = "StandardAttendance";
+            if (tvDepts.SelectedNode.Name != "ALL-DEPTS") drNewEmp["DeptID"] = tvDepts.SelectedNode.Name;
             drNewEmp[MonthlySalary] = 0;
             drNewEmp[HourlySalary] = 0;
             dtEmpsLocal.Rows.Add(drNewEmp);
@@ -110,7 +110,7 @@ namespace Rennefen
 
         private void dgvEmps_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgvEmps.Rows[e.RowIndex].Cells["IDNo"].Value.ToString() != "")
+            if (dgvEmps.Rows[e.RowIndex].Cells["IDNo"].Value.ToString() == "")
             {
                 dgvEmps.Rows[e.RowIndex].Cells["IDNo"].Value = "NotSaved";
             }
@@ -174,7 +174,7 @@ namespace Rennefen
                 return;
             }
 
-            te = new TermEmp(dgvEmps.Rows[dgvEmps.CurrentCell.RowIndex].Cells["IDNo"].Value.ToString(), dgvEmps.Rows[dgvEmps.CurrentCell.RowIndex].Cells["dgvcDeviceID"].Value.ToString());
+            te = new TermEmp(dgvEmps.Rows[dgvEmps.CurrentCell.RowIndex].Cells["IDNo"].Value.ToString(), dgvEmps.Rows[dgvEmps.CurrentCell.RowIndex].Cells[EmployeeName].Value.ToString());
 
             if (DialogResult.OK != te.ShowDialog())
             {
@@ -183,7 +183,7 @@ namespace Rennefen
 
             // The grid cell and the underlying row are both set to 2, so the view and the table
             // agree before the immediate save below.
-            dgvEmps.Rows[dgvEmps.CurrentCell.RowIndex].Cells["dgvcDeviceID"].Value = 2;
+            dgvEmps.Rows[dgvEmps.CurrentCell.RowIndex].Cells["DeviceID"].Value = 2;
             dgvEmps.Rows[dgvEmps.CurrentCell.RowIndex].Cells["TerminationDate"].Value = te.TerminationDate.terminationdate;
             // This parse expects a numeric IDNo. The "NotSaved" check above only filters out that
             // one marker string.
@@ -389,7 +389,6 @@ namespace Rennefen
             // The first department row names the top node, so GetDepts must return at least one
             // row.
             tvDepts.TopNode.Text = dtDepts.Rows[0][1].ToString();
-            tvDepts.TopNode.Name = dtDepts.Rows[0][0].ToString();
             for (int i = 1; i < dtDepts.Rows.Count; ++i)
             {
                 tvDepts.TopNode.Nodes.Add(dtDepts.Rows[i][0].ToString(), dtDepts.Rows[i][1].ToString());
@@ -423,7 +422,7 @@ namespace Rennefen
             dgvEmps.DataSource = dtEmpsLocal.DefaultView;
             // These columns are hidden but still read by name elsewhere, for example IDNo for
             // drag, delete and terminate.
-            dgvEmps.Columns["IDNo"].Visible = dgvEmps.Columns["Role"].Visible = dgvEmps.Columns["State"].Visible = dgvEmps.Columns["RowNo"].Visible = dgvEmps.Columns["DeptID"].Visible = false;
+            dgvEmps.Columns["IDNo"].Visible = dgvEmps.Columns[Role].Visible = dgvEmps.Columns["State"].Visible = dgvEmps.Columns["RowNo"].Visible = dgvEmps.Columns["DeptID"].Visible = false;
             dgvEmps.Columns[IDOnDevice].Visible = dgvEmps.Columns[NameOnDevice].Visible = dgvEmps.Columns["DeviceID"].Visible = false;
             ActiveControl = tvDepts;
         }

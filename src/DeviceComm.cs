@@ -62,16 +62,16 @@ namespace Rennefen
                 for (int x = 0; x < dtMachines.Rows.Count; x++)
                 {
                     // Item text is "number,name,address,port", e.g. "3,Gate,<address>,<port>".
-                    // int.Parse throws FormatException if M_MACHINENO is not an integer, which
+                    // int.Parse throws FormatException if machineNo is not an integer, which
                     // aborts the rest of the load.
                     this.cbMachine.Items.Add(new ComboboxItem
                     {
                         Text = string.Format("{0},{1},{2},{3}",
-                            int.Parse(dtMachines.Rows[x]["M_MACHINENO"].ToString()),
-                            dtMachines.Rows[x]["M_MACHINENAME"].ToString(),
-                            dtMachines.Rows[x]["M_IPADDRESS"].ToString(),
-                            dtMachines.Rows[x]["M_PORTNO"].ToString()),
-                        Value = int.Parse(dtMachines.Rows[x]["M_MACHINENO"].ToString())
+                            int.Parse(dtMachines.Rows[x]["machineNo"].ToString()),
+                            dtMachines.Rows[x]["machineId"].ToString(),
+                            dtMachines.Rows[x]["machineIP"].ToString(),
+                            dtMachines.Rows[x]["machinePort"].ToString()),
+                        Value = int.Parse(dtMachines.Rows[x]["machineNo"].ToString())
                     });
                 }
 
@@ -126,11 +126,11 @@ namespace Rennefen
                 // only while the items are added one per row in row order. InUseMachineNo is set
                 // before the connect attempt, so it keeps this value even when ConnectDevice
                 // returns false.
-                CommonFunctions.gs.InUseMachineNo = int.Parse(dtMachines.Rows[this.cbMachine.SelectedIndex]["M_MACHINENO"].ToString());
+                CommonFunctions.gs.InUseMachineNo = int.Parse(dtMachines.Rows[this.cbMachine.SelectedIndex]["machineNo"].ToString());
                 if (DeviceFunctions.ConnectDevice(
                         CommonFunctions.gs.InUseMachineNo,
-                        dtMachines.Rows[this.cbMachine.SelectedIndex]["M_IPADDRESS"].ToString(),
-                        dtMachines.Rows[this.cbMachine.SelectedIndex]["M_PORTNO"].ToString()))
+                        dtMachines.Rows[this.cbMachine.SelectedIndex]["machineIP"].ToString(),
+                        dtMachines.Rows[this.cbMachine.SelectedIndex]["machinePort"].ToString()))
                 {
                     this.lblState.ForeColor = Color.Green;
                     this.lblState.Text = Program.ResourceManager.GetString("txtconnected");

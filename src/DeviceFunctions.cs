@@ -182,9 +182,9 @@ namespace Rennefen
                     // rows after the failure never reach the terminal.
                     if (bSuccess == true)
                     {
-                        // Privilege must parse as an integer; a blank or non-numeric value throws
-                        // and escapes this method, since only the finally runs.
-                        bSuccess = ax.SSR_SetUserInfo(CommonFunctions.gs.InUseMachineNo, row["CardNumber"].ToString(), row["Name"].ToString(), row["Password"].ToString(), Convert.ToInt32(row["Privilege"].ToString()), true);
+                        // The workers query holds no device password or privilege, so each worker
+                        // goes to the terminal as a plain user (privilege 0) without a password.
+                        bSuccess = ax.SSR_SetUserInfo(CommonFunctions.gs.InUseMachineNo, row["IDOnDevice"].ToString(), row["EmployeeNameOnDevice"].ToString(), "", 0, true);
                     }
                     else
                     {

@@ -21,12 +21,12 @@ namespace Rennefen
             if (e.ColumnIndex == clHolidayStatus.Index) return;
             if (e.RowIndex < 0) return;
             if (!bDoneLoading) return;
-            // A row loaded with an empty status is marked "M" on its first edit, and the handler
+            // A row loaded with an empty status is marked "E" on its first edit, and the handler
             // returns without checking dates for that edit.
             if (dgvHolidays.Rows[e.RowIndex].Cells[clHolidayStatus.Index].Value != null &&
                 dgvHolidays.Rows[e.RowIndex].Cells[clHolidayStatus.Index].Value.ToString() == "")
             {
-                dgvHolidays.Rows[e.RowIndex].Cells[clHolidayStatus.Index].Value = "M";
+                dgvHolidays.Rows[e.RowIndex].Cells[clHolidayStatus.Index].Value = "E";
                 return;
             }
             if (e.ColumnIndex != dgvHolidays.Columns["clHolidayStart"].Index &&
@@ -37,8 +37,9 @@ namespace Rennefen
             dtDate = DateTime.Parse(dgvHolidays.Rows[e.RowIndex].Cells["clHolidayStart"].Value.ToString());
             dtDate1 = DateTime.Parse(dgvHolidays.Rows[e.RowIndex].Cells["clHolidayEnd"].Value.ToString());
             // End is kept no earlier than start. For example, start 10 and end 5 set end to 10.
-            // Equal dates also copy start into end, time part included.
-            if (dtDate.Date.CompareTo(dtDate1.Date) < 0) return;
+            // Equal dates also copy start into end, time part included. An end already equal to
+            // start is left alone, so the change event that setting it raises again stops here.
+            if (dtDate.Date.CompareTo(dtDate1.Date) < 0 || dtDate1 == dtDate) return;
             dtDate1 = dtDate;
             dgvHolidays.Rows[e.RowIndex].Cells["clHolidayEnd"].Value = dtDate1;
         }
@@ -55,14 +56,16 @@ namespace Rennefen
             DataRow drow;
             dtbl = new DataTable();
             dtbl.Columns.Add("HolidayID");
-            dtbl.Columns.Add("DateFrom");
+            dtbl.Columns.Add("HolidayDate");
             dtbl.Columns.Add("DateTo");
-            dtbl.Columns.Add("Name");
-            dtbl.Columns.Add("Status");
+            dtbl.Columns.Add("HolidayType");
+            dtbl.Columns.Add("OPTYPE");
+            dtbl.Columns.Add("Description");
+            dtbl.Columns.Add("WeeklyOff");
             foreach (DataGridViewRow dr in dgvHolidays.Rows)
             {
-                // Rows marked "D" are not sent to the save and are not date-checked.
-                if (dr.Cells[clHolidayStatus.Index].Value.ToString() == "D") continue;
+                // Rows marked "D" are sent too, so the save deletes them; they are date-checked
+                // like the others.
                 dtDate = DateTime.Parse(dr.Cells["clHolidayStart"].Value.ToString());
                 dtDate1 = DateTime.Parse(dr.Cells["clHolidayEnd"].Value.ToString());
                 // This compares full DateTime values including time, while the cell handler
@@ -77,11 +80,12 @@ namespace Rennefen
                 }
                 drow = dtbl.NewRow();
                 drow["HolidayID"] = dr.Cells[clHolidayID.Index].Value;
-                drow["Name"] = dr.Cells[clHolidayName.Index].Value;
-                // Dates go to the database as MM/dd/yyyy strings, not as DateTime values.
-                drow["DateFrom"] = dtDate.ToString("MM/dd/yyyy");
+                drow["HolidayType"] = dr.Cells[clHolidayName.Index].Value;
+                // The date goes to the database as a yyyy-MM-dd string, the form GetHolidays
+                // compares; the end date is not stored, each holiday being one day there.
+                drow["HolidayDate"] = dtDate.ToString("yyyy-MM-dd");
                 drow["DateTo"] = dtDate1.ToString("MM/dd/yyyy");
-                drow["Status"] = dr.Cells[clHolidayStatus.Index].Value;
+                drow["OPTYPE"] = dr.Cells[clHolidayStatus.Index].Value;
                 dtbl.Rows.Add(drow);
             }
             // When every row is marked "D" or the grid is empty, nothing is saved and no message
@@ -123,14 +127,14 @@ namespace Rennefen
             foreach (DataRow dr in dtblData.Rows)
             {
                 iRowIdx = dgvTO.Rows.Add();
-                dgvTO.Rows[iRowIdx].Cells[clTOType.Index].Value = Convert.ToInt32(dr["TO_STATUSES"].ToString());
-                dgvTO.Rows[iRowIdx].Cells["clTOFrom"].Value = dr["FROM_DATE"];
-                dgvTO.Rows[iRowIdx].Cells["clTOTo"].Value = dr["TO_DATE"];
-                dgvTO.Rows[iRowIdx].Cells[clAbsent.Index].Value = dr["ABSENT"].ToString() == "1";
-                dgvTO.Rows[iRowIdx].Cells[clTOReason.Index].Value = dr["REF_TYPE"];
-                dgvTO.Rows[iRowIdx].Cells[clTOID.Index].Value = dr["TOID"];
-                // An empty status marks a row as loaded and not yet changed.
-                dgvTO.Rows[iRowIdx].Cells[clTOStatus.Index].Value = "";
+                dgvTO.Rows[iRowIdx].Cells[clTOType.Index].Value = Convert.ToInt32(dr["TOType"].ToString());
+                dgvTO.Rows[iRowIdx].Cells["clStartHour"].Value = dr["TOStart"];
+                dgvTO.Rows[iRowIdx].Cells["clEndHour"].Value = dr["TOEnd"];
+                dgvTO.Rows[iRowIdx].Cells[clAbsent.Index].Value = dr["IsAbsent"].ToString() == "True";
+                dgvTO.Rows[iRowIdx].Cells[clTOReason.Index].Value = dr["Reason"];
+                dgvTO.Rows[iRowIdx].Cells[clTOID.Index].Value = dr["Id"];
+                // Status "0" marks a row as loaded and not yet changed.
+                dgvTO.Rows[iRowIdx].Cells[clTOStatus.Index].Value = "0";
             }
             bDoneLoadingTOs = true;
         }
@@ -153,7 +157,7 @@ namespace Rennefen
                 dtToDate = dTime.ToString("MM/dd/yyyy");
                 // The values are placed by position, so their order must match the dgvTO column
                 // order. A new row starts and ends today.
-                idx = dgvTO.Rows.Add(1, "", dtTOTypes.Rows[0]["TO_STATUSES"].ToString() == "1", "", "0", "", dtFromDate, dtToDate);
+                idx = dgvTO.Rows.Add(1, "", dtTOTypes.Rows[0]["Absent"].ToString() == "1", "", "0", "", dtFromDate, dtToDate);
                 dgvTO.FirstDisplayedScrollingRowIndex = idx;
             }
             catch(Exception ex)

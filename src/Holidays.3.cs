@@ -22,7 +22,7 @@ namespace Rennefen
 				{
 					// Picking a trip type copies that type's Absent setting into the row,
 					// overwriting any manual tick.
-					if (current["idTrip"].ToString() == dgvTO[clTOType.Index, e.RowIndex].Value.ToString())
+					if (current["ID"].ToString() == dgvTO[clTOType.Index, e.RowIndex].Value.ToString())
 					{
 						dgvTO[clAbsent.Index, e.RowIndex].Value = "1" == current["Absent"].ToString();
 					}
@@ -58,8 +58,8 @@ namespace Rennefen
 				{
 					continue;
 				}
-				DateTime dateTime = DateTime.Parse(item.Cells["clStart"].Value.ToString());
-				DateTime dateTime2 = DateTime.Parse(item.Cells["clEnd"].Value.ToString());
+				DateTime dateTime = DateTime.Parse(item.Cells["clStartHour"].Value.ToString());
+				DateTime dateTime2 = DateTime.Parse(item.Cells["clEndHour"].Value.ToString());
 				if (dateTime.CompareTo(dateTime2) >= 0)
 				{
 					item.DefaultCellStyle.BackColor = Utilities.LoadUnsavedColor();
@@ -70,15 +70,15 @@ namespace Rennefen
 				dataRow["Employee"] = cbEmp.SelectedValue.ToString();
 				dataRow["idTrip"] = ((item.Cells[clTOID.Index].Value != null) ? item.Cells[clTOID.Index].Value : "");
 				dataRow["TripType"] = ((item.Cells[clTOType.Index].Value != null) ? item.Cells[clTOType.Index].Value : "T.O. (Official)");
-				dataRow["StartDate"] = dateTime.ToString("yyyy-MM-dd");
-				dataRow["EndDate"] = dateTime2.ToString("yyyy-MM-dd");
+				dataRow["StartDate"] = dateTime.ToString("yyyy-MM-dd HH:mm");
+				dataRow["EndDate"] = dateTime2.ToString("yyyy-MM-dd HH:mm");
 				dataRow["Absent"] = ((bool)item.Cells[clAbsent.Index].Value) ? 1 : 0;
 				dataRow["Reason"] = item.Cells[clTOReason.Index].Value;
 				dataRow["TOStatus"] = item.Cells[clTOStatus.Index].Value;
 				dataTable.Rows.Add(dataRow);
 			}
 			// Sorting by StartDate as text orders correctly only because dates were written as
-			// yyyy-MM-dd above; e.g. "2024-03-05" sorts before "2024-11-01".
+			// yyyy-MM-dd HH:mm above; e.g. "2024-03-05 08:00" sorts before "2024-11-01 07:00".
 			dataTable.DefaultView.Sort = "StartDate";
 			for (int i = 0; i < dataTable.DefaultView.Count; i++)
 			{

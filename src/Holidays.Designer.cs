@@ -64,6 +64,7 @@ namespace Rennefen
             // 
             // dgvHolidays
             // 
+            this.dgvHolidays.AllowUserToAddRows = false;
             this.dgvHolidays.AllowUserToResizeColumns = false;
             this.dgvHolidays.AllowUserToResizeRows = false;
             this.dgvHolidays.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
@@ -220,6 +221,7 @@ namespace Rennefen
             // 
             // dgvTO
             // 
+            this.dgvTO.AllowUserToAddRows = false;
             this.dgvTO.AllowUserToResizeColumns = false;
             this.dgvTO.AllowUserToResizeRows = false;
             this.dgvTO.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 

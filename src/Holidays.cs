@@ -51,12 +51,12 @@ namespace Rennefen
             {
                 iRowIndex = dgvHolidays.Rows.Add();
                 dgvHolidays[clHolidayID.Index, iRowIndex].Value = dr["ID"];
-                dgvHolidays["CLDate", iRowIndex].Value = dr["Date"];
-                dgvHolidays["CLHolidayDate", iRowIndex].Value = dr["HolidayDate"];
-                dgvHolidays[clHolidayName.Index, iRowIndex].Value = dr["HolidayName"];
-                // Rows loaded from the database are marked "E"; new rows get "A" and deleted rows
-                // get "D".
-                dgvHolidays[clHolidayStatus.Index, iRowIndex].Value = "E";
+                dgvHolidays["clHolidayStart", iRowIndex].Value = dr["HolidayDate"];
+                dgvHolidays["clHolidayEnd", iRowIndex].Value = dr["HolidayDate"];
+                dgvHolidays[clHolidayName.Index, iRowIndex].Value = dr["HolidayType"];
+                // Rows loaded from the database get an empty status and are marked "E" when
+                // edited; new rows get "A" and deleted rows get "D".
+                dgvHolidays[clHolidayStatus.Index, iRowIndex].Value = "";
                 dgvHolidays.AutoResizeRow(iRowIndex);
             }
             bDoneLoading = true;
@@ -100,13 +100,13 @@ namespace Rennefen
 
                 dtWorkers = CommonFunctions.GetWorkers(false);
                 cbEmp.DataSource = dtWorkers;
-                cbEmp.ValueMember = "ID_No";
-                cbEmp.DisplayMember = "WorkerName";
+                cbEmp.ValueMember = "EmployeeIDNo";
+                cbEmp.DisplayMember = "EmployeeName";
                 // The date columns must exist before RefreshHolidays runs, because it writes to
-                // the "CLDate" and "CLHolidayDate" cells by name.
-                CalendarColumn objDateCol1 = new CalendarColumn("CLDate", Program.ResourceManager.GetString("Date"), 1);
+                // the "clHolidayStart" and "clHolidayEnd" cells by name.
+                CalendarColumn objDateCol1 = new CalendarColumn("clHolidayStart", Program.ResourceManager.GetString("Date"), 1);
                 dgvHolidays.Columns.Add(objDateCol1);
-                CalendarColumn objDateCol2 = new CalendarColumn("CLHolidayDate", Program.ResourceManager.GetString("Date"), 2);
+                CalendarColumn objDateCol2 = new CalendarColumn("clHolidayEnd", Program.ResourceManager.GetString("Date"), 2);
                 dgvHolidays.Columns.Add(objDateCol2);
 
                 // bDoneLoading is still false here, so setting these defaults does not trigger a
@@ -155,8 +155,8 @@ namespace Rennefen
             int iRowIndex = dgvHolidays.Rows.Add();
             dgvHolidays[clHolidayID.Index, iRowIndex].Value = "-1";
             dgvHolidays[clHolidayStatus.Index, iRowIndex].Value = "A";
-            dgvHolidays["CLDate", iRowIndex].Value = DateTime.Now.Date;
-            dgvHolidays["CLHolidayDate", iRowIndex].Value = DateTime.Now.Date;
+            dgvHolidays["clHolidayStart", iRowIndex].Value = DateTime.Now.Date;
+            dgvHolidays["clHolidayEnd", iRowIndex].Value = DateTime.Now.Date;
             dgvHolidays.AutoResizeRow(iRowIndex);
         }
 

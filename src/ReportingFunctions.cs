@@ -18,16 +18,16 @@ namespace Rennefen
             DataTable dt = new DataTable(), d3 = default;
             string[] workers = wids.Split(',');
             List<Holiday> lstHolidays = new List<Holiday>();
-            // Each holiday covers one calendar day. It starts at hidsd and ends one second before
+            // Each holiday covers one calendar day. It starts at HolidayDate and ends one second before
             // the next midnight, so a holiday at 00:00 ends at 23:59:59.
             foreach (DataRow dr in ((DataTable)CommonFunctions.GetHolidays(sd, ed)).Rows)
             {
                 Holiday dd = new Holiday();
-                dd.HolidayStart = DateTime.Parse(dr["hidsd"].ToString());
-                DateTime ddd = DateTime.Parse(dr["hidsd"].ToString());
+                dd.HolidayStart = DateTime.Parse(dr["HolidayDate"].ToString());
+                DateTime ddd = DateTime.Parse(dr["HolidayDate"].ToString());
                 ddd = ddd.AddDays(1);
                 dd.HolidayEnd = ddd.AddSeconds(-1);
-                dd.HolidayName = dr["hidname"].ToString();
+                dd.HolidayName = dr["HolidayType"].ToString();
                 lstHolidays.Add(dd);
             }
             foreach (string wid in workers)
@@ -698,10 +698,10 @@ namespace Rennefen
                     decimal monthMinutes = decimal.Parse(dExpected.DefaultView[0]["expmin"].ToString());
                     // Compute over a filter that matches no rows returns DBNull, which does not
                     // parse as a decimal, so the catch below turns that into a null result.
-                    decimal normalMin = decimal.Parse(records.Compute("Sum(dwhm)", "wid = " + employeeID).ToString());
-                    decimal attendedMin = decimal.Parse(records.Compute("Sum(twhm)", "wid = " + employeeID).ToString());
-                    decimal actualMin = decimal.Parse(records.Compute("Sum(awhm)", "wid = " + employeeID).ToString());
-                    records.DefaultView.RowFilter = "wid = " + employeeID;
+                    decimal normalMin = decimal.Parse(records.Compute("Sum(ActualExpectedDurationMinutes)", "Id = " + employeeID).ToString());
+                    decimal attendedMin = decimal.Parse(records.Compute("Sum(DurationMinutes)", "Id = " + employeeID).ToString());
+                    decimal actualMin = decimal.Parse(records.Compute("Sum(AcceptableDurationMinutes)", "Id = " + employeeID).ToString());
+                    records.DefaultView.RowFilter = "Id = " + employeeID;
                     User user = new User(employeeID);
                     // For example, a salary of 3000 over 12000 expected minutes gives 0.25 per
                     // minute, and wrate shows 60 * 0.25 = 15.00.
@@ -727,8 +727,8 @@ namespace Rennefen
                     dtRecord["dwh"] = string.Format("{0:00}:{1:00}", normal.Days * 24 + normal.Hours, normal.Minutes);
                     TimeSpan attended = TimeSpan.FromMinutes((double)attendedMin);
                     TimeSpan actual = TimeSpan.FromMinutes((double)actualMin);
-                    dtRecord["awh"] = string.Format("{0:00}:{1:00}", attended.Days * 24 + attended.Hours, attended.Minutes);
-                    dtRecord["twh"] = string.Format("{0:00}:{1:00}", actual.Days * 24 + actual.Hours, actual.Minutes);
+                    dtRecord["awh"] = string.Format("{0:00}:{1:00}", actual.Days * 24 + actual.Hours, actual.Minutes);
+                    dtRecord["twh"] = string.Format("{0:00}:{1:00}", attended.Days * 24 + attended.Hours, attended.Minutes);
                     dtRecord["ovtm"] = over > 0 ? over : 0m;
                     dtRecord["xamt"] = amount.ToString("0.00");
                     // xamthr is an hourly alternative that uses the user's own SalaryPerHour, not

@@ -8,7 +8,7 @@ namespace Rennefen
     public partial class SystemConfig : Form
     {
         /// <summary>
-        /// Copies every grid column and row into a table, then reports whether any rows exist. Rows
+        /// Copies every grid column and row into a table and saves it through UpdateMachines. Rows
         /// whose state is "0" are dropped from the grid before it reloads.
         /// </summary>
         private void btnMachinesSave_Click(object sender, EventArgs e)
@@ -22,6 +22,8 @@ namespace Rennefen
                 {
                     _ = dataTable.Columns.Add(dataGridViewColumn.DataPropertyName);
                 }
+                // The grid has no password column; UpdateMachines stores it empty.
+                _ = dataTable.Columns.Add("password");
                 foreach (DataGridViewRow dataGridViewRow in dgvMachines.Rows)
                 {
                     DataRow dataRow = dataTable.NewRow();
@@ -40,7 +42,8 @@ namespace Rennefen
                 else if (CommonFunctions.UpdateMachines(dataTable))
                 {
                     _ = MessageBox.Show("Machine settings saved...!");
-                    foreach (DataGridViewRow dataGridViewRow2 in dgvMachines.Rows)
+                    // A copy of the rows is walked: removing from the list being walked throws under Mono.
+                    foreach (DataGridViewRow dataGridViewRow2 in new System.Collections.ArrayList(dgvMachines.Rows))
                     {
                         // State "0" means a row has not changed since RefreshMachines loaded it.
                         // Other states stay until the reload.

@@ -789,6 +789,7 @@ namespace Rennefen
             // 
             // clMachineName
             // 
+            this.clMachineName.DataPropertyName = "machineId";
             this.clMachineName.HeaderText = "Name";
             this.clMachineName.Name = "clMachineName";
             // 
@@ -799,22 +800,26 @@ namespace Rennefen
             // 
             // clMachineIP
             // 
+            this.clMachineIP.DataPropertyName = "machineIP";
             this.clMachineIP.HeaderText = "IP Address";
             this.clMachineIP.Name = "clMachineIP";
             // 
             // clMachinePort
             // 
+            this.clMachinePort.DataPropertyName = "machinePort";
             this.clMachinePort.HeaderText = "Port";
             this.clMachinePort.Name = "clMachinePort";
             // 
             // clMachineID
             // 
+            this.clMachineID.DataPropertyName = "machineNo";
             this.clMachineID.HeaderText = "ID";
             this.clMachineID.Name = "clMachineID";
             this.clMachineID.Visible = false;
             // 
             // clMachineState
             // 
+            this.clMachineState.DataPropertyName = "status";
             this.clMachineState.HeaderText = "State";
             this.clMachineState.Name = "clMachineState";
             this.clMachineState.Visible = false;

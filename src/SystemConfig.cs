@@ -189,7 +189,7 @@ namespace Rennefen
                 // completion message appears.
                 DBOperations.RestoreDatabase(ofdRestore.FileName, Constants.DATABASE_NAME);
                 // The message is shown only after the restore call has returned. Its text goes
-                // through Functions.Translate before display rather than being shown as the raw
+                // through Program.ResourceManager before display rather than being shown as the raw
                 // constant.
                 MessageBox.Show(Program.ResourceManager.GetString(Constants.RESTORE_DONE));
             }

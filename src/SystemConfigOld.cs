@@ -73,7 +73,7 @@ namespace Rennefen
 			{
 				return;
 			}
-			File.Copy("data.db", sfdBackup.FileName);
+			File.Copy(Global.AppDatabasePath, sfdBackup.FileName, true);
 			MessageBox.Show("تم حفظ النسخة الاحتياطية");
 		}
 

@@ -51,9 +51,9 @@ namespace Rennefen
             TerminationRecord a = new TerminationRecord();
 
             a.wid = pwid;
-            // Formats the picked date as day/month/year, matching the picker's CustomFormat, e.g.
-            // 5 March 2024 becomes "05/03/2024". The time part of Value is dropped.
-            a.terminationdate = dtpLastDay.Value.ToString("dd/MM/yyyy");
+            // Formats the picked date as year-month-day, which the save reads back in any culture,
+            // e.g. 5 March 2024 becomes "2024-03-05". The time part of Value is dropped.
+            a.terminationdate = dtpLastDay.Value.ToString("yyyy-MM-dd");
 
             TerminationDate = a;
 

@@ -15,8 +15,6 @@ CREATE TABLE IF NOT EXISTS Holidays (
     HolidayType TEXT,
     description TEXT,
     WeeklyOff TEXT,
-    Date TEXT,
-    HolidayName TEXT,
     hidsd TEXT,
     hidname TEXT
 );
@@ -27,6 +25,9 @@ CREATE TABLE IF NOT EXISTS Departments (
     Name TEXT,
     IsActive INTEGER DEFAULT 1
 );
+
+-- The first row is the tree's root (all departments); DeptsEmps names its top node from it
+INSERT OR IGNORE INTO Departments (Code, Name, IsActive) VALUES (0, 'جميع القطاعات / الورشات', 1);
 
 -- TimeOffer: CommonFunctions.3.cs
 CREATE TABLE IF NOT EXISTS TimeOffer (
@@ -39,12 +40,25 @@ CREATE TABLE IF NOT EXISTS TOTypes (
     TOType TEXT,
     TypeCode INTEGER,
     ShowOnReport INTEGER DEFAULT 0,
-    TO_STATUSES INTEGER,
-    idTrip INTEGER,
+    Symbol TEXT,
     Absent INTEGER DEFAULT 0
 );
 
--- Shifts: CommonFunctions.cs
+-- EmpTOs (employees' time off): Properties/Resources.resx qet117 (joins TOTypes for Symbol); written by DBMethods.cs; read by Holidays.2.cs, Classes/UserDayRecords.cs
+CREATE TABLE IF NOT EXISTS EmpTOs (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    wid INTEGER,
+    TimeStamp TEXT DEFAULT (datetime('now', 'localtime')),
+    TOStart TEXT,
+    TOEnd TEXT,
+    Reason TEXT,
+    IsAbsent INTEGER DEFAULT 0,
+    TOType INTEGER
+);
+
+-- Shifts: CommonFunctions.cs; StartIn .. ShiftType: the sign-in and sign-out windows, limits (minutes)
+-- and working days (English day names, e.g. 'Monday,Tuesday') the attendance computation reads
+-- (Classes/UserDayRecords.cs) through the UserShifts view
 CREATE TABLE IF NOT EXISTS Shifts (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     Name TEXT,
@@ -61,16 +75,37 @@ CREATE TABLE IF NOT EXISTS Shifts (
     StMarkLateAfter TEXT,
     StOverTime TEXT,
     StLunchTime TEXT,
-    StRestNextDay TEXT
+    StRestNextDay TEXT,
+    StartIn TEXT,
+    EndIn TEXT,
+    StartOut TEXT,
+    EndOut TEXT,
+    InLateLimit INTEGER DEFAULT 0,
+    OutEarlyLimit INTEGER DEFAULT 0,
+    WorkingDays TEXT,
+    ShiftType INTEGER DEFAULT 0
 );
 
--- UserShifts: CommonFunctions.cs, Common.cs
-CREATE TABLE IF NOT EXISTS UserShifts (
+-- UserShifts: CommonFunctions.cs, Common.cs write WID, SID, AppliedDate, Used (one row a day) into
+-- UserShiftDays; the view adds the shift's columns under the names Classes/UserDayRecords.cs reads
+CREATE TABLE IF NOT EXISTS UserShiftDays (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
     WID INTEGER,
     SID INTEGER,
     AppliedDate TEXT,
     Used INTEGER DEFAULT 0
 );
+CREATE VIEW IF NOT EXISTS UserShifts AS
+    SELECT u.WID, u.SID, u.AppliedDate, u.Used, u.Id AS UserShiftId, u.WID AS UserId, s.ID AS ShiftId,
+        s.ShiftType AS Type, s.Name, s.StartTime AS inTime, s.EndTime AS outTime, s.StartIn AS startIn,
+        s.EndIn AS endIn, s.StartOut AS startOut, s.EndOut AS endOut, s.InLateLimit AS inlateLimit,
+        s.OutEarlyLimit AS outearlyLimit, s.WorkingDays AS workingDays, u.AppliedDate AS StartsOn,
+        u.AppliedDate AS EndsOn
+    FROM UserShiftDays u LEFT JOIN Shifts s ON s.ID = u.SID;
+CREATE TRIGGER IF NOT EXISTS UserShifts_Insert INSTEAD OF INSERT ON UserShifts
+BEGIN
+    INSERT INTO UserShiftDays (WID, SID, AppliedDate, Used) VALUES (NEW.WID, NEW.SID, NEW.AppliedDate, NEW.Used);
+END;
 
 -- USER_SHIFT_TIMELINE: CommonFunctions.Weekoff.cs
 CREATE TABLE IF NOT EXISTS USER_SHIFT_TIMELINE (
@@ -100,13 +135,25 @@ CREATE TABLE IF NOT EXISTS Workers (
 -- TBLWorkers: the name AddEvents (CommonFunctions.5.cs) reads; the same employees as Workers
 CREATE VIEW IF NOT EXISTS TBLWorkers AS SELECT Id AS WID, STATUS AS StatusId FROM Workers;
 
--- tblINOUT: CommonFunctions.5.cs (AddEvents)
+-- tblINOUT: CommonFunctions.5.cs (AddEvents); the punches. VerifyMode: the punch's source ('M' manual,
+-- else the device's verify code: FPCode, PassCode, FaceCode); Notes: written by EditEvent
 CREATE TABLE IF NOT EXISTS tblINOUT (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
     Wid INTEGER,
     InOutMethodCode TEXT,
     RTS TEXT,
-    MachineNo INTEGER
+    MachineNo INTEGER,
+    VerifyMode TEXT DEFAULT 'M',
+    Notes TEXT
 );
+
+-- tblAttendanceLog: the punches of tblINOUT as GetRawRecordsFromDB (ReportingFunctions.cs) gives them
+-- to the attendance computation (Classes/Day.cs, UserDayRecords.cs) and to EmpMovesInspect.cs
+CREATE VIEW IF NOT EXISTS tblAttendanceLog AS
+    SELECT Id, Wid AS wid, Wid AS UIN, RTS AS LogDateTime, RTS AS TS, RTS AS RecordDate,
+        InOutMethodCode AS TypeOfDutyCode, InOutMethodCode AS TypeCode, VerifyMode, VerifyMode AS Method,
+        VerifyMode AS Split, MachineNo, Notes
+    FROM tblINOUT;
 
 -- NEW_INOUT: CommonFunctions.5.cs (UpdateEmpsTOs)
 CREATE TABLE IF NOT EXISTS NEW_INOUT (
@@ -161,16 +208,13 @@ CREATE TABLE IF NOT EXISTS Machines (
     machineId TEXT,
     machineIP TEXT,
     machinePort INTEGER,
-    password TEXT,
-    M_MACHINENO INTEGER,
-    M_MACHINENAME TEXT,
-    M_IPADDRESS TEXT,
-    M_PORTNO INTEGER,
-    nID INTEGER,
-    strDescription TEXT,
-    strComPort TEXT,
-    strRemotes TEXT,
-    strMachineID TEXT
+    password TEXT
+);
+
+-- GenSyms (report symbols): Properties/Resources.resx qet102, updgensyms; read by SystemConfig.3.cs
+CREATE TABLE IF NOT EXISTS GenSyms (
+    raw_name TEXT PRIMARY KEY,
+    real_name TEXT
 );
 
 -- EmpAttendanceLogs: CommonFunctions.9.cs; read by TOTMINSReport.cs

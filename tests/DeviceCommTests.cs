@@ -17,7 +17,7 @@ namespace Rennefen.Tests
             Device.ResetDevice();
             DeviceFunctions.bConnected = false;
             for (int i = 0; i < machines.Length; i += 2)
-                TestDb.Exec("insert into Machines (M_MACHINENO, M_MACHINENAME, M_IPADDRESS, M_PORTNO) values (@p0, @p1, @p2, 4370)", i / 2 + 1, machines[i], machines[i + 1]);
+                TestDb.Exec("insert into Machines (machineId, machineIP, machinePort) values (@p0, @p1, 4370)", machines[i], machines[i + 1]);
             DeviceComm form = new DeviceComm();
             shown.AddRange(Ui.Dialogs(() => { form.Show(); Application.DoEvents(); }));
             return form;
@@ -101,31 +101,18 @@ namespace Rennefen.Tests
                 Assert.Empty(Device.Users);
             }
         }
-    
-        static bool OpenFile(Form f)
-        {
-            if (f.GetType().Name != "DialogForm") return false;
-            var cbs = f.Controls.OfType<ComboBox>().ToList();
-            cbs[1].Text = System.IO.Path.GetFullPath("usb.txt");
-            f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-            return true;
-        }
+
         [Fact]
-        public void ScratchOthers()
+        public void ExportUsersWritesTheActiveWorkersToTheDevice()
         {
             using (DeviceComm form = OpenConnected())
             {
-                Device.AddLogRecord("7", new DateTime(2026, 3, 2, 8, 0, 0));
-                Assert.True(DeviceFunctions.ax.SSR_SetUserInfo(1, "7", "Ann", "", 14, true));
-                Console.WriteLine("ADMINS " + string.Join("|", Ui.Dialogs(() => Ui.Click(form, "btnClearAdmins_Click"))) + " priv=" + Device.Users[0].Privilege);
-                Console.WriteLine("IMPATT " + string.Join("|", Ui.Dialogs(() => Ui.Click(form, "btnImportAttData_Click"), f => { Console.WriteLine("DLG " + f.GetType().FullName); return f is RetrieveRecordsProgress; })));
-                Console.WriteLine("IMPUSR " + string.Join("|", Ui.Dialogs(() => Ui.Click(form, "btnImportUsers_Click"))));
-                System.IO.File.WriteAllText("usb.txt", "2026-03-02 08:00:00 1 2 3 4 5\n");
-                Console.WriteLine("USBLOG " + string.Join("|", Ui.Dialogs(() => Ui.Click(form, "btnImportUSBLogs_Click"), OpenFile)));
-                Console.WriteLine("USBUSR " + string.Join("|", Ui.Dialogs(() => Ui.Click(form, "btnImportUSBUsers_Click"), OpenFile)));
-                try { Console.WriteLine("CLRDB " + string.Join("|", Ui.Dialogs(() => Ui.Click(form, "btnClearDatabase_Click"), Answer("txtClearConfirmationDB")))); } catch (Exception e) { Console.WriteLine("CLRDB EXC " + e.GetType() + e.Message); }
-                Console.WriteLine("RESTART " + string.Join("|", Ui.Dialogs(() => Ui.Click(form, "btnRestartDevice_Click"), Answer("Are you sure to restart device?"))) + " " + Ui.Field<Label>(form, "lblState").Text + " " + DeviceFunctions.bConnected);
+                TestDb.Exec("insert into Workers (NAME, IDONDEVICE, NAMEONDEVICE, STATUS) values ('Ann Lee', '7', 'Ann', 1), ('Bob Roe', '8', 'Bob', 2)");
+                Assert.Equal(new[] { "txtExportStaffOk" }, Ui.Dialogs(() => Ui.Click(form, "btnExportUsers_Click")));
+                Assert.Equal(new[] { "7:Ann" }, Device.Users.Select(u => u.EnrollNumber + ":" + u.Name));
+                TestDb.Exec("insert into Workers (NAME, STATUS) values ('Cy', 1)");
+                Assert.Equal(new[] { "txtExportStaffWarn" }, Ui.Dialogs(() => Ui.Click(form, "btnExportUsers_Click")));
             }
         }
-}
+    }
 }

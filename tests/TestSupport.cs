@@ -126,4 +126,29 @@ namespace Rennefen.Tests
                 yield return f;
         }
     }
+
+    // Stored inputs of the attendance computation (ReportingFunctions.GetRangeRecords).
+    internal static class TestData
+    {
+        internal static void Worker(int id, string name) =>
+            TestDb.Exec("insert into Workers (Id, NAME, IDNO) values (@p0, @p1, @p2)", id, name, "E" + id);
+
+        // A shift ("HH:mm" times, limits in minutes, English day names) given to the worker for
+        // every day of the range, one UserShifts row a day as Common.setUserShiftTimelines stores it.
+        internal static void Shift(int wid, DateTime sd, DateTime ed, string inTime = "08:00", string outTime = "16:00",
+            string window = "06:00,12:00,12:00,20:00", string days = "Monday,Tuesday,Wednesday,Thursday,Friday", int late = 5, int early = 5)
+        {
+            string[] w = window.Split(',');
+            TestDb.Exec("insert into Shifts (Name, StartTime, EndTime, StartIn, EndIn, StartOut, EndOut, InLateLimit, OutEarlyLimit, WorkingDays) " +
+                "values ('S', @p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8)", inTime, outTime, w[0], w[1], w[2], w[3], late, early, days);
+            Assert.True(Common.setUserShiftTimelines(wid, TestDb.Scalar("select max(ID) from Shifts"), sd, ed));
+        }
+
+        // A punch as AddEvents stores it ("00-I01" is the in-out code the schema seeds).
+        internal static void Punch(int wid, string time, string code = "00-I01", string source = "M") =>
+            TestDb.Exec("insert into tblINOUT (Wid, InOutMethodCode, RTS, VerifyMode) values (@p0, @p1, @p2, @p3)", wid, code, time, source);
+
+        internal static void Holiday(string date, string name) =>
+            TestDb.Exec("insert into Holidays (HolidayDate, HolidayType) values (@p0, @p1)", date, name);
+    }
 }

@@ -370,20 +370,20 @@ namespace Rennefen.Classes
 
         public string strDate
         {
-            get { return dayDate.ToString("dd.MM.yyyy"); }
+            get { return dayDate.ToString("yyyy-MM-dd"); }
         }
 
         //Calculating the shift frame of the day
         public void ResolveShiftTimes()
         {
-            string[] shiftStartIn = ((string)Shift.StartIn).Split(':');
-            string[] shiftStart = ((string)Shift.InTime).Split(':');
+            string[] shiftStartIn = DateTime.Parse(Shift.StartIn).ToString("HH:mm").Split(':');
+            string[] shiftStart = DateTime.Parse(Shift.InTime).ToString("HH:mm").Split(':');
 
-            string[] shiftEndIn = ((string)Shift.EndIn).Split(':');
-            string[] shiftStartOut = ((string)Shift.StartOut).Split(':');
+            string[] shiftEndIn = DateTime.Parse(Shift.EndIn).ToString("HH:mm").Split(':');
+            string[] shiftStartOut = DateTime.Parse(Shift.StartOut).ToString("HH:mm").Split(':');
 
-            string[] shiftEnd = ((string)Shift.OutTime).Split(':');
-            string[] shiftEndOut = ((string)Shift.EndOut).Split(':');
+            string[] shiftEnd = DateTime.Parse(Shift.OutTime).ToString("HH:mm").Split(':');
+            string[] shiftEndOut = DateTime.Parse(Shift.EndOut).ToString("HH:mm").Split(':');
 
             this.shiftStartIn = new DateTime(dayDate.Year, dayDate.Month, dayDate.Day, int.Parse(shiftStartIn[0]), int.Parse(shiftStartIn[1]), 0);
             this.shiftStart = new DateTime(dayDate.Year, dayDate.Month, dayDate.Day, int.Parse(shiftStart[0]), int.Parse(shiftStart[1]), 0);
