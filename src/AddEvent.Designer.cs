@@ -133,7 +133,7 @@ namespace Rennefen
             // 
             // dtpEvent
             // 
-            this.dtpEvent.CustomFormat = "dd/MM/yyyy";
+            this.dtpEvent.CustomFormat = "dd/MM/yyyy HH:mm";
             this.dtpEvent.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpEvent.Location = new System.Drawing.Point(245, 47);
             this.dtpEvent.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);

@@ -42,22 +42,20 @@ namespace Rennefen
             // Take a copy before adding the select-all row, so dtWorkers itself never holds it.
             dtWorkers = CommonFunctions.GetWorkers(true);
             cbWorkers.MaxDropDownItems = 10;
-            cbWorkers.DisplayMember = "Name";
+            cbWorkers.DisplayMember = "EmployeeName";
             DataTable dtb = dtWorkers.Copy();
             DataRow row = dtb.NewRow();
-            row["id"] = -1;
-            row["Name"] = Program.ResourceManager.GetString("Selectall");
-            row["Active"] = 1;
-            dtb.Rows.Add(row);
+            row["EmployeeIDNo"] = -1;
+            row["EmployeeName"] = Program.ResourceManager.GetString("Selectall");
+            row["DeviceID"] = 1;
+            dtb.Rows.InsertAt(row, 0);
             DataView dv = dtb.DefaultView;
-            dv.Sort = "Name ASC";
             for (int i = 0; i < dv.Count; i++)
             {
-                // Rows are added in sorted order, so item index i matches dv[i] and
-                // SetItemChecked(i) ticks the matching employee; the select-all row only ends up
-                // at index 0 if its name sorts first.
-                cbWorkers.Items.Add(new CCBoxItem(dv[i]["Name"].ToString(), int.Parse(dv[i]["id"].ToString())));
-                if (dv[i]["id"].ToString() == pwid)
+                // Rows are added in the workers query's order after the select-all row at index 0,
+                // so item index i matches dv[i] and SetItemChecked(i) ticks the matching employee.
+                cbWorkers.Items.Add(new CCBoxItem(dv[i]["EmployeeName"].ToString(), int.Parse(dv[i]["EmployeeIDNo"].ToString())));
+                if (dv[i]["EmployeeIDNo"].ToString() == pwid)
                     cbWorkers.SetItemChecked(i, true);
             }
             dtpEvent.Value = sd;
@@ -102,9 +100,9 @@ namespace Rennefen
             }
             // Drop the trailing comma, for example "4,7,9," becomes "4,7,9".
             studentIds = studentIds.TrimEnd(new char[] { ',' });
-            // The event type is sent as its list index (0 for on duty through 3 for leave), so the
-            // item order must match what AddEvents expects.
-            if (CommonFunctions.AddEvents(studentIds, cbEventType.SelectedIndex.ToString(), this.dtpEvent.Value.ToString("yyyyMMdd HH:mm")))
+            // The event type is sent as the AddEvents type at its list index (on duty is "InOut"),
+            // so the item order must match what AddEvents expects.
+            if (CommonFunctions.AddEvents(studentIds, new[] { "InOut", "BlueCardIN", "BlueCardOUT", "Shift_Punching" }[cbEventType.SelectedIndex], this.dtpEvent.Value.ToString("yyyy-MM-dd HH:mm")))
             {
                 MessageBox.Show(Program.ResourceManager.GetString("AddedScc"));
                 this.DialogResult = DialogResult.OK;

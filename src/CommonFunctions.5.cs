@@ -168,9 +168,9 @@ namespace Rennefen
 			}
 			string strWid = "";
 			string strSqlWidList = "INSERT INTO tblINOUT (Wid, InOutMethodCode, RTS, MachineNo) VALUES ";
-			using (SQLiteCommand cmdWid = new SQLiteCommand("SELECT WID FROM TBLWorkers WHERE StatusId=@StatusId", CommonFunctions.conn))
+			using (SQLiteCommand cmdWid = new SQLiteCommand(CommonFunctions.conn))
 			{
-				cmdWid.Parameters.AddWithValue("@StatusId", wids);
+				cmdWid.CommandText = "SELECT WID FROM TBLWorkers WHERE WID IN(" + AddListParameters(cmdWid, "WID", wids) + ")";
 				SQLiteDataReader reader = cmdWid.ExecuteReader();
 				while (reader.Read())
 				{

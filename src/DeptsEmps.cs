@@ -185,6 +185,8 @@ namespace Rennefen
             // agree before the immediate save below.
             dgvEmps.Rows[dgvEmps.CurrentCell.RowIndex].Cells["DeviceID"].Value = 2;
             dgvEmps.Rows[dgvEmps.CurrentCell.RowIndex].Cells["TerminationDate"].Value = te.TerminationDate.terminationdate;
+            // The two cells are committed, so the reload after the save rebuilds every grid row.
+            dgvEmps.EndEdit();
             // This parse expects a numeric IDNo. The "NotSaved" check above only filters out that
             // one marker string.
             idNo = int.Parse(dgvEmps.Rows[dgvEmps.CurrentCell.RowIndex].Cells["IDNo"].Value.ToString());

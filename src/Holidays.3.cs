@@ -29,8 +29,9 @@ namespace Rennefen
 				}
 			}
 			// Only rows still at status "0" become "1"; the flag waits for bDoneLoadingTOs so
-			// filling the grid does not mark rows changed, and other statuses are kept.
-			if (bDoneLoadingTOs && "0" == dgvTO[clTOStatus.Index, e.RowIndex].Value.ToString())
+			// filling the grid does not mark rows changed, and other statuses are kept. The status
+			// cell is still empty while Rows.Add fills a new row's cells one by one.
+			if (bDoneLoadingTOs && "0" == Convert.ToString(dgvTO[clTOStatus.Index, e.RowIndex].Value))
 			{
 				dgvTO[clTOStatus.Index, e.RowIndex].Value = "1";
 			}

@@ -56,7 +56,7 @@ namespace Rennefen
                 {
                     // A duplicate id or an unparsable salary throws here and ends the loop. The
                     // dictionary is then returned holding only the workers read so far.
-                    retdict.Add(dr["id"].ToString(), decimal.Parse(dr["salary"].ToString()));
+                    retdict.Add(dr["EmployeeIDNo"].ToString(), decimal.Parse(dr["HourlySalary"].ToString()));
                 }
             }
             catch (Exception ex)
@@ -81,15 +81,15 @@ namespace Rennefen
                     DataTable dt = dtResults.Copy();
                     Dictionary<string, string> dictColTranslation = new Dictionary<string, string>
             {
-                {"employeeID", (string)Program.ResourceManager.GetString(StringTemplates.WorkerId)},
-                {"Workers", EmployeeName},
-                {"date", Date},
-                {"checkin", Checkin},
-                {"checkout", Checkout},
-                {"lateattmins", LateAttInMins},
-                {"earlyatt", EarlyAttInMins},
+                {"Id", (string)Program.ResourceManager.GetString(StringTemplates.WorkerId)},
+                {"Name", EmployeeName},
+                {"strDate", Date},
+                {"InTime", Checkin},
+                {"OutTime", Checkout},
+                {"Late", LateAttInMins},
+                {"Early", EarlyAttInMins},
                 {"hourlysalary", HourlySalary},
-                {"acceptedminbeforecut", AcceptedMinsBeforeDeduction},
+                {"AcceptableDurationMinutes", AcceptedMinsBeforeDeduction},
                 {"latecut", LateDeductionInMins},
                 {"earlycut", EarlyDeductionInMins},
                 {"totalcut", TotalDeductioninMins},
@@ -104,11 +104,8 @@ namespace Rennefen
                     {
                         // A worker with no wage entry is exported with a wage of 0, which makes
                         // the payable amount 0.
-                        dt.Rows[i]["hourlysalary"] = dictWorkers.ContainsKey(dt.Rows[i]["employeeID"].ToString()) ? dictWorkers[dt.Rows[i]["employeeID"].ToString()] : 0;
-                        // The late and early minutes come from lateattmins and earlyatt. On load,
-                        // earlyatt may have been overwritten with early minutes plus early break
-                        // minutes.
-                        CutInfo cutInfo = CalculateCut(dt.Rows[i], cs.LateUnit, cs.EarlyUnit, cs.LateMultiply, cs.EarlyMultiply, dictWorkers.ContainsKey(dt.Rows[i]["employeeID"].ToString()) ? dictWorkers[dt.Rows[i]["employeeID"].ToString()] : 0, decimal.Parse(dt.Rows[i]["lateattmins"].ToString()), decimal.Parse(dt.Rows[i]["earlyatt"].ToString()), decimal.Parse(dt.Rows[i]["acceptedminbeforecut"].ToString()));
+                        dt.Rows[i]["hourlysalary"] = dictWorkers.ContainsKey(dt.Rows[i]["Id"].ToString()) ? dictWorkers[dt.Rows[i]["Id"].ToString()] : 0;
+                        CutInfo cutInfo = CalculateCut(dt.Rows[i], cs.LateUnit, cs.EarlyUnit, cs.LateMultiply, cs.EarlyMultiply, dictWorkers.ContainsKey(dt.Rows[i]["Id"].ToString()) ? dictWorkers[dt.Rows[i]["Id"].ToString()] : 0, decimal.Parse(dt.Rows[i]["Late"].ToString()), decimal.Parse(dt.Rows[i]["Early"].ToString()), decimal.Parse(dt.Rows[i]["AcceptableDurationMinutes"].ToString()));
                         dt.Rows[i]["latecut"] = cutInfo.LateCut;
                         dt.Rows[i]["earlycut"] = cutInfo.EarlyCut;
                         dt.Rows[i]["totalcut"] = cutInfo.TotalCuts;
@@ -134,7 +131,7 @@ namespace Rennefen
                     }
                     // employeeID survives until here only so wages can be looked up. After the
                     // rename it is addressed by its translated name.
-                    dt.Columns.Remove(dictColTranslation["employeeID"]);
+                    dt.Columns.Remove(dictColTranslation["Id"]);
                     IApplication application = excelEngine.Excel;
                     application.DefaultVersion = ExcelVersion.Excel2013;
                     IWorkbook workbook = application.Workbooks.Create(1);
@@ -194,7 +191,7 @@ namespace Rennefen
             {
                 DataView dv = ReportingFunctions.GetRangeRecords(wids, sd, ed).DefaultView;
                 // Rows are sorted by employeeID so each worker's days are grouped together.
-                dv.Sort = "employeeID";
+                dv.Sort = "Id";
                 dtResults = dv.ToTable();
                 dtResults.TableName = "تقرير التأخر والإنصراف";
                 dtResults.Columns.Add("remarks", typeof(string));
@@ -217,16 +214,9 @@ namespace Rennefen
                 for (int x = dtResults.Rows.Count - 1; x >= 0; x--)
                 {
                     dtResults.Rows[x]["remarks"] = "";
-                    // A non-empty time other than 00:00 is replaced by a whole number of minutes,
-                    // namely attendance minutes plus break minutes. An empty or zero value is left
-                    // as text.
-                    if (dtResults.Rows[x]["lateatt"] != null && dtResults.Rows[x]["lateatt"].ToString() != "" && dtResults.Rows[x]["lateatt"].ToString() != "00:00")
-                        dtResults.Rows[x]["lateatt"] = int.Parse(dtResults.Rows[x]["lateattmins"].ToString()) + int.Parse(dtResults.Rows[x]["latebreakmins"].ToString());
-                    if (dtResults.Rows[x]["earlyatt"] != null && dtResults.Rows[x]["earlyatt"].ToString() != "" && dtResults.Rows[x]["earlyatt"].ToString() != "00:00")
-                        dtResults.Rows[x]["earlyatt"] = int.Parse(dtResults.Rows[x]["earlyattmins"].ToString()) + int.Parse(dtResults.Rows[x]["earlybreakmins"].ToString());
                     // Days with a total attendance of "0" are dropped from both the view and the
                     // export.
-                    if (dtResults.Rows[x]["totalatt"].ToString() == "0")
+                    if (dtResults.Rows[x]["DurationMinutes"].ToString() == "0")
                         dtResults.Rows.RemoveAt(x);
                 }
                 // Refreshing comes after the row edits so the report shows the adjusted minutes
@@ -248,7 +238,7 @@ namespace Rennefen
         CutSettings GetCutSettings()
         {
             CutSettings cutSettings = new CutSettings();
-            string path = "utcut.ini";
+            string path = "PayCutParams.txt";
             if ((File.Exists(path)))
             {
                 string[] lines = File.ReadAllLines(path);

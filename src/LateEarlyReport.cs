@@ -36,8 +36,10 @@ namespace Rennefen
             try
             {
                 DataView view = ReportingFunctions.GetRangeRecords(wids, sd, ed).DefaultView;
-                view.Sort = "Wid";
+                view.Sort = "Id";
                 DataTable dt = view.ToTable();
+                dt.Columns.Add("LateMinutes", typeof(int), "Convert(Late, 'System.Int32')");
+                dt.Columns.Add("EarlyMinutes", typeof(int), "Convert(Early, 'System.Int32')");
 
                 DataTable dataTable = new DataTable();
                 dataTable.Columns.Add("Branch");
@@ -60,20 +62,16 @@ namespace Rennefen
                 // worker would appear once per run of records.
                 foreach (DataRow dr in dt.Rows) 
                 {
-                    if (lwid!= dr["Wid"].ToString())
+                    if (lwid!= dr["Id"].ToString())
                     {
                         row = dataTable.NewRow();
-                        lwid = dr["Wid"].ToString();
-                        row["Branch"] = dr["Branch"];
-                        row["Department"] = dr["Department"];
-                        row["Tev_code"] = dr["Tev_code"];
+                        lwid = dr["Id"].ToString();
+                        row["Tev_code"] = dr["IDNO"];
                         row["Name"] = dr["Name"];
-                        // Compute returns DBNull when no row matches, so a worker with no late
-                        // entries gets DBNull here rather than 0. Wid is joined into the filter
-                        // unquoted, so it must be numeric.
-                        row["Total_Late"] = dt.Compute("SUM(Penalty)", "PenaltyType LIKE 'L%' AND Wid = " + lwid);
-                        row["Total_Early"] = dt.Compute("SUM(Penalty)", "PenaltyType LIKE 'E%' AND Wid = " + lwid);
-                        row["Wid"] = dr["Wid"];
+                        // Id is joined into the filter unquoted, so it must be numeric.
+                        row["Total_Late"] = dt.Compute("SUM(LateMinutes)", "Id = " + lwid);
+                        row["Total_Early"] = dt.Compute("SUM(EarlyMinutes)", "Id = " + lwid);
+                        row["Wid"] = dr["Id"];
                         dataTable.Rows.Add(row);
                    }
                 }

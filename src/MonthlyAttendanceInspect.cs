@@ -34,8 +34,8 @@ namespace Rennefen
                 return;
             }
             // DateTime.Parse uses the current culture to read the date text shown in the grid.
-            DateTime date = DateTime.Parse(dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex].Cells["VacDate"].Value.ToString());
-            string wid = dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex].Cells["FlagWID"].Value.ToString();
+            DateTime date = DateTime.Parse(dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex].Cells["strDate"].Value.ToString());
+            string wid = dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex].Cells["Id"].Value.ToString();
             AddEvent dlg = new AddEvent(date, wid);
             if (DialogResult.OK == dlg.ShowDialog())
             {
@@ -55,15 +55,15 @@ namespace Rennefen
             DataGridViewRow row = (DataGridViewRow)dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex];
             // A row with neither a check-in nor a check-out time has nothing to edit, so the
             // dialog is not opened.
-            if (row.Cells["InstTime"].Value.ToString() == "" && row.Cells["OutstTime"].Value.ToString() == "")
+            if (row.Cells["InTime"].Value.ToString() == "" && row.Cells["OutTime"].Value.ToString() == "")
             {
                 MessageBox.Show(Program.ResourceManager.GetString("NoAttendanceRecord"));
                 return;
             }
             // EditEvent receives the cell values as strings together with the current calculation
             // mode.
-            EditEvent dlg = new EditEvent(row.Cells["ID"].Value.ToString(), row.Cells["InstTime"].Value.ToString(), row.Cells["OutstTime"].Value.ToString(), row.Cells["DayVac"].Value.ToString(),
-                                          row.Cells["Notes"].Value.ToString(), row.Cells["VacYear"].Value.ToString(), Mode);
+            EditEvent dlg = new EditEvent(row.Cells["Id"].Value.ToString(), row.Cells["InTime"].Value.ToString(), row.Cells["OutTime"].Value.ToString(), row.Cells["StartOut"].Value.ToString(),
+                                          row.Cells["Symbol"].Value.ToString(), row.Cells["ReportOrder"].Value.ToString(), Mode);
             if (DialogResult.OK == dlg.ShowDialog())
                 RefreshRecords();
         }
@@ -103,7 +103,7 @@ namespace Rennefen
         }
 
         /// <summary>
-        /// Runs after every rebind. Rows whose GS_FCode equals the fingerprint code turn aqua and
+        /// Runs after every rebind. Rows whose InMethod equals the fingerprint code turn aqua and
         /// rows equal to the password code turn yellow. All other rows keep the default colour.
         /// </summary>
         private void dgvRecords_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
@@ -115,9 +115,9 @@ namespace Rennefen
                 if (drv == null)
                     continue;
                 DataRow dr = (DataRow)drv.Row;
-                if (dr["GS_FCode"].ToString() == CommonFunctions.gs.FPCode)
+                if (dr["InMethod"].ToString() == CommonFunctions.gs.FPCode)
                     row.DefaultCellStyle.BackColor = System.Drawing.Color.Aqua;
-                else if (dr["GS_FCode"].ToString() == CommonFunctions.gs.PassCode)
+                else if (dr["InMethod"].ToString() == CommonFunctions.gs.PassCode)
                     row.DefaultCellStyle.BackColor = System.Drawing.Color.Yellow;
             }
         }
@@ -132,13 +132,13 @@ namespace Rennefen
             DataGridViewRow row = (DataGridViewRow)dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex];
             // The same check as in modify: time off can only be recorded against a day that has at
             // least one punch.
-            if (row.Cells["InstTime"].Value.ToString() == "" && row.Cells["OutstTime"].Value.ToString() == "")
+            if (row.Cells["InTime"].Value.ToString() == "" && row.Cells["OutTime"].Value.ToString() == "")
             {
                 MessageBox.Show(Program.ResourceManager.GetString("NoAttendanceRecord"));
                 return;
             }
-            RecordTimeOff dlg = new RecordTimeOff(row.Cells["ID"].Value.ToString(), row.Cells["FlagWID"].Value.ToString(),
-                                          row.Cells["VacDate"].Value.ToString());
+            RecordTimeOff dlg = new RecordTimeOff(row.Cells["Id"].Value.ToString(), row.Cells["Id"].Value.ToString(),
+                                          row.Cells["strDate"].Value.ToString());
             // Any result other than Cancel reloads the grid.
             if (DialogResult.Cancel == dlg.ShowDialog())
                 return;
@@ -153,7 +153,7 @@ namespace Rennefen
                 return;
             }
             DataGridViewRow row = (DataGridViewRow)dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex];
-            EmpMovesInspect dlg = new EmpMovesInspect(row.Cells["ID"].Value.ToString(), row.Cells["VacDate"].Value.ToString());
+            EmpMovesInspect dlg = new EmpMovesInspect(row.Cells["Id"].Value.ToString(), row.Cells["strDate"].Value.ToString());
             // Only OK reloads the grid. Closing the dialog any other way leaves the current rows
             // in place.
             if (DialogResult.OK != dlg.ShowDialog())
@@ -182,13 +182,13 @@ namespace Rennefen
                 // renamed to its localized header.
                 Dictionary<string, string> colsTranslation = new Dictionary<string, string>()
                 {
-                    {"00", dc0str },
-                    {"07", dc1str },
-                    {"08", dc2str },
-                    {"09", dc3str },
-                    {"10", dc4str },
-                    {"13", dc5str },
-                    {"14", dc6str },
+                    {"Name", dc0str },
+                    {"strDate", dc1str },
+                    {"InTime", dc2str },
+                    {"OutTime", dc3str },
+                    {"Duration", dc4str },
+                    {"Late", dc5str },
+                    {"Early", dc6str },
                 };
                 foreach (DataColumn dc in dt.Columns)
                     if (colsTranslation.ContainsKey(dc.ColumnName))
@@ -271,73 +271,82 @@ namespace Rennefen
                 string userNameText = Program.ResourceManager.GetString("UserName");
                 string dayStatusText = Program.ResourceManager.GetString("DayStatus");
                 // Sorting by VacDate lists each employee's days in date order.
-                dt.DefaultView.Sort = "VacDate";
+                dt.DefaultView.Sort = "strDate";
                 dgvRecords.DataSource = dt.DefaultView;
 
-                // Hidden columns stay in the grid so the button handlers can still read ID,
-                // FlagWID, VacDate, VacYear and the others by name.
-                dgvRecords.Columns["ID"].Visible = false;
-                dgvRecords.Columns["FlagWID"].Visible = false;
-                dgvRecords.Columns["EventID"].Visible = false;
-                dgvRecords.Columns["VacYear"].Visible = false;
-                dgvRecords.Columns["ShiftID"].Visible = false;
-                dgvRecords.Columns["GS_FCode"].Visible = false;
-                dgvRecords.Columns["ParentVac"].Visible = false;
-                dgvRecords.Columns["VacCost"].Visible = false;
+                // Hidden columns stay in the grid so the button handlers can still read Id,
+                // strDate, ReportOrder and the others by name.
+                dgvRecords.Columns["Id"].Visible = false;
+                dgvRecords.Columns["Id"].Visible = false;
+                dgvRecords.Columns["IDOnDevice"].Visible = false;
+                dgvRecords.Columns["ReportOrder"].Visible = false;
+                dgvRecords.Columns["Salary"].Visible = false;
+                dgvRecords.Columns["InMethod"].Visible = false;
+                dgvRecords.Columns["DurationMinutes"].Visible = false;
+                dgvRecords.Columns["OTDurationMinutes"].Visible = false;
 
                 // Each column takes the next ci value, so the order of these lines sets the
                 // on-screen column order, starting at 0 for EmpCode.
-                dgvRecords.Columns["EmpCode"].HeaderText = empCodeText;
-                dgvRecords.Columns["EmpCode"].DisplayIndex = ci++;
-                dgvRecords.Columns["EmpName"].HeaderText = empNameText;
-                dgvRecords.Columns["EmpName"].DisplayIndex = ci++;
-                dgvRecords.Columns["VacDate"].HeaderText = vacDateText;
-                dgvRecords.Columns["VacDate"].DisplayIndex = ci++;
-                dgvRecords.Columns["VacDateName"].HeaderText = vacDateNameText;
-                dgvRecords.Columns["VacDateName"].DisplayIndex = ci++;
-                dgvRecords.Columns["ShiftName"].HeaderText = shiftNameText;
-                dgvRecords.Columns["ShiftName"].DisplayIndex = ci++;
-                dgvRecords.Columns["InstTime"].HeaderText = instTimeText;
-                dgvRecords.Columns["InstTime"].DisplayIndex = ci++;
-                dgvRecords.Columns["InSource"].HeaderText = inSourceText;
-                dgvRecords.Columns["InSource"].DisplayIndex = ci++;
-                dgvRecords.Columns["InState"].HeaderText = inStateText;
-                dgvRecords.Columns["InState"].DisplayIndex = ci++;
-                dgvRecords.Columns["OutstTime"].HeaderText = outstTimeText;
-                dgvRecords.Columns["OutstTime"].DisplayIndex = ci++;
-                dgvRecords.Columns["OutSource"].HeaderText = outSourceText;
-                dgvRecords.Columns["OutSource"].DisplayIndex = ci++;
-                dgvRecords.Columns["OutState"].HeaderText = outStateText;
-                dgvRecords.Columns["OutState"].DisplayIndex = ci++;
-                dgvRecords.Columns["WorkHours"].HeaderText = workHoursText;
-                dgvRecords.Columns["WorkHours"].DisplayIndex = ci++;
-                dgvRecords.Columns["LateTime"].HeaderText = lateTimeText;
-                dgvRecords.Columns["LateTime"].DisplayIndex = ci++;
-                dgvRecords.Columns["EarlyTime"].HeaderText = earlyTimeText;
-                dgvRecords.Columns["EarlyTime"].DisplayIndex = ci++;
-                dgvRecords.Columns["OverTime"].HeaderText = overTimeText;
-                dgvRecords.Columns["OverTime"].DisplayIndex = ci++;
-                dgvRecords.Columns["DayVac"].HeaderText = dayVacText;
-                dgvRecords.Columns["DayVac"].DisplayIndex = ci++;
-                dgvRecords.Columns["VacType"].HeaderText = vacTypeText;
-                dgvRecords.Columns["VacType"].DisplayIndex = ci++;
-                dgvRecords.Columns["TimeOff"].HeaderText = timeOffText;
-                dgvRecords.Columns["TimeOff"].DisplayIndex = ci++;
-                dgvRecords.Columns["Notes"].HeaderText = notesText;
-                dgvRecords.Columns["Notes"].DisplayIndex = ci++;
-                dgvRecords.Columns["UserName"].HeaderText = userNameText;
-                dgvRecords.Columns["UserName"].DisplayIndex = ci++;
-                dgvRecords.Columns["DayStatus"].HeaderText = dayStatusText;
-                dgvRecords.Columns["DayStatus"].DisplayIndex = ci++;
+                dgvRecords.Columns["IDNO"].HeaderText = empCodeText;
+                dgvRecords.Columns["IDNO"].DisplayIndex = ci++;
+                dgvRecords.Columns["Name"].HeaderText = empNameText;
+                dgvRecords.Columns["Name"].DisplayIndex = ci++;
+                dgvRecords.Columns["strDate"].HeaderText = vacDateText;
+                dgvRecords.Columns["strDate"].DisplayIndex = ci++;
+                dgvRecords.Columns["StartIn"].HeaderText = vacDateNameText;
+                dgvRecords.Columns["StartIn"].DisplayIndex = ci++;
+                dgvRecords.Columns["ExpectedDuration"].HeaderText = shiftNameText;
+                dgvRecords.Columns["ExpectedDuration"].DisplayIndex = ci++;
+                dgvRecords.Columns["InTime"].HeaderText = instTimeText;
+                dgvRecords.Columns["InTime"].DisplayIndex = ci++;
+                dgvRecords.Columns["VerifyModeIn"].HeaderText = inSourceText;
+                dgvRecords.Columns["VerifyModeIn"].DisplayIndex = ci++;
+                dgvRecords.Columns["EndIn"].HeaderText = inStateText;
+                dgvRecords.Columns["EndIn"].DisplayIndex = ci++;
+                dgvRecords.Columns["OutTime"].HeaderText = outstTimeText;
+                dgvRecords.Columns["OutTime"].DisplayIndex = ci++;
+                dgvRecords.Columns["VerifyModeOut"].HeaderText = outSourceText;
+                dgvRecords.Columns["VerifyModeOut"].DisplayIndex = ci++;
+                dgvRecords.Columns["OutMethod"].HeaderText = outStateText;
+                dgvRecords.Columns["OutMethod"].DisplayIndex = ci++;
+                dgvRecords.Columns["Duration"].HeaderText = workHoursText;
+                dgvRecords.Columns["Duration"].DisplayIndex = ci++;
+                dgvRecords.Columns["Late"].HeaderText = lateTimeText;
+                dgvRecords.Columns["Late"].DisplayIndex = ci++;
+                dgvRecords.Columns["Early"].HeaderText = earlyTimeText;
+                dgvRecords.Columns["Early"].DisplayIndex = ci++;
+                dgvRecords.Columns["OTDuration"].HeaderText = overTimeText;
+                dgvRecords.Columns["OTDuration"].DisplayIndex = ci++;
+                dgvRecords.Columns["StartOut"].HeaderText = dayVacText;
+                dgvRecords.Columns["StartOut"].DisplayIndex = ci++;
+                dgvRecords.Columns["EndOut"].HeaderText = vacTypeText;
+                dgvRecords.Columns["EndOut"].DisplayIndex = ci++;
+                dgvRecords.Columns["OutEarlyLimit"].HeaderText = timeOffText;
+                dgvRecords.Columns["OutEarlyLimit"].DisplayIndex = ci++;
+                dgvRecords.Columns["Symbol"].HeaderText = notesText;
+                dgvRecords.Columns["Symbol"].DisplayIndex = ci++;
+                dgvRecords.Columns["Title"].HeaderText = userNameText;
+                dgvRecords.Columns["Title"].DisplayIndex = ci++;
+                dgvRecords.Columns["IsMarked"].HeaderText = dayStatusText;
+                dgvRecords.Columns["IsMarked"].DisplayIndex = ci++;
 
-                dgvRecords.Columns["DeptID"].Visible = false;
-                dgvRecords.Columns["ShiftStart"].Visible = false;
-                dgvRecords.Columns["ShiftEnd"].Visible = false;
-                dgvRecords.Columns["MinWorkHours"].Visible = false;
-                dgvRecords.Columns["GraceMinutes"].Visible = false;
+                dgvRecords.Columns["ExpectedDurationMinutes"].Visible = false;
+                dgvRecords.Columns["shiftStart"].Visible = false;
+                dgvRecords.Columns["shiftEnd"].Visible = false;
+                dgvRecords.Columns["ActualExpectedDuration"].Visible = false;
+                dgvRecords.Columns["InLateLimit"].Visible = false;
                 dgvRecords.Columns["IsHoliday"].Visible = false;
-                dgvRecords.Columns["IsWeekend"].Visible = false;
-                dgvRecords.Columns["RecordType"].Visible = false;
+                dgvRecords.Columns["ActualExpectedDurationMinutes"].Visible = false;
+                dgvRecords.Columns["AcceptableDurationMinutes"].Visible = false;
+                // Columns of the computation that stand for names with no counterpart (VacDateName,
+                // InState, DayVac, VacType, TimeOff, UserName), and one left over, are hidden too.
+                dgvRecords.Columns["StartIn"].Visible = false;
+                dgvRecords.Columns["EndIn"].Visible = false;
+                dgvRecords.Columns["StartOut"].Visible = false;
+                dgvRecords.Columns["EndOut"].Visible = false;
+                dgvRecords.Columns["OutEarlyLimit"].Visible = false;
+                dgvRecords.Columns["Title"].Visible = false;
+                dgvRecords.Columns["AcceptableDuration"].Visible = false;
 
                 string fingerPrintText = Program.ResourceManager.GetString("FingerPrint");
                 string faceText = Program.ResourceManager.GetString("Face");
@@ -351,7 +360,7 @@ namespace Rennefen
                 string autoText = Program.ResourceManager.GetString("AutoOut");
                 string s;
                 // The codes are rewritten in the DataTable after it is bound. The grid shows the
-                // table's DefaultView, so the readable text replaces the codes on screen. GS_FCode
+                // table's DefaultView, so the readable text replaces the codes on screen. InMethod
                 // is never rewritten, so the row colouring still sees the raw code.
                 for (int r = 0; r < dt.Rows.Count; r++)
                 {
@@ -362,55 +371,55 @@ namespace Rennefen
                     // both state columns as they came.
                     if (Mode == "1")
                     {
-                        s = row["InState"].ToString();
+                        s = row["EndIn"].ToString();
                         if (s == "1")
-                            row["InState"] = lateText;
+                            row["EndIn"] = lateText;
                         else if (s == "2")
-                            row["InState"] = noCheckInText;
-                        s = row["OutState"].ToString();
+                            row["EndIn"] = noCheckInText;
+                        s = row["OutMethod"].ToString();
                         if (s == "1")
-                            row["OutState"] = earlyLeaveText;
+                            row["OutMethod"] = earlyLeaveText;
                         else if (s == "2")
-                            row["OutState"] = noCheckOutText;
+                            row["OutMethod"] = noCheckOutText;
                     }
                     else if (Mode == "2")
                     {
-                        if (row["LateTime"].ToString() != "")
-                            row["InState"] = lateText;
-                        if (row["EarlyTime"].ToString() != "")
-                            row["OutState"] = earlyLeaveText;
+                        if (row["Late"].ToString() != "")
+                            row["EndIn"] = lateText;
+                        if (row["Early"].ToString() != "")
+                            row["OutMethod"] = earlyLeaveText;
                     }
 
                     // InSource is matched against the configured gs codes, with "M" as the only
                     // literal. Anything else, including an empty value, becomes the "other" text.
-                    s = row["InSource"].ToString();
+                    s = row["VerifyModeIn"].ToString();
                     if (s == "M")
-                        row["InSource"] = manualText;
+                        row["VerifyModeIn"] = manualText;
                     else if (s == CommonFunctions.gs.FaceCode)
-                        row["InSource"] = faceText;
+                        row["VerifyModeIn"] = faceText;
                     else if (s == CommonFunctions.gs.FPCode)
-                        row["InSource"] = fingerPrintText;
+                        row["VerifyModeIn"] = fingerPrintText;
                     else if (s == CommonFunctions.gs.PassCode)
-                        row["InSource"] = passwordText;
+                        row["VerifyModeIn"] = passwordText;
                     else
-                        row["InSource"] = otherSourceText;
+                        row["VerifyModeIn"] = otherSourceText;
 
                     // OutSource is matched against fixed letters, and "S" marks an automatic
                     // check-out. An empty value stays empty so that a missing check-out shows a
                     // blank cell.
-                    s = row["OutSource"].ToString();
+                    s = row["VerifyModeOut"].ToString();
                     if (s == "S")
-                        row["OutSource"] = autoText;
+                        row["VerifyModeOut"] = autoText;
                     else if (s == "M")
-                        row["OutSource"] = manualText;
+                        row["VerifyModeOut"] = manualText;
                     else if (s == "F")
-                        row["OutSource"] = fingerPrintText;
+                        row["VerifyModeOut"] = fingerPrintText;
                     else if (s == "P")
-                        row["OutSource"] = passwordText;
+                        row["VerifyModeOut"] = passwordText;
                     else if (s == "C")
-                        row["OutSource"] = faceText;
+                        row["VerifyModeOut"] = faceText;
                     else if (s != "")
-                        row["OutSource"] = otherSourceText;
+                        row["VerifyModeOut"] = otherSourceText;
                 }
             }
             catch (Exception ex)

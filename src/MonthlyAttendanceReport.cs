@@ -49,19 +49,19 @@ namespace Rennefen
                 return;
             }
 
-            string mimeType = "";
+            string format = "";
 
             if (rdoWord.Checked)
             {
-                mimeType = "application/vnd.openxmlformats-officedocument.wordprocessingml.document";
+                format = "Word";
             }
             else if (rdoExcel.Checked)
             {
-                mimeType = "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet";
+                format = "Excel";
             }
             else
             {
-                mimeType = "application/pdf";
+                format = "PDF";
             }
 
             string renderedMimeType;
@@ -69,15 +69,15 @@ namespace Rennefen
             string encoding;
             string[] streamids;
             Warning[] warnings;
-            // The bytes are in the format picked by the radio buttons, and the same MIME type is
+            // The bytes are in the format picked by the radio buttons, and the same format is
             // passed on to the mail call.
-            byte[] bytes = reportViewer1.LocalReport.Render(mimeType, null, out renderedMimeType, out extension, out encoding, out streamids, out warnings);
+            byte[] bytes = reportViewer1.LocalReport.Render(format, null, out renderedMimeType, out extension, out encoding, out streamids, out warnings);
 
             // strMonth, strYear and strFacilityName are filled only by a successful load, so the
             // subject relies on the form having loaded first.
             string subject = string.Format("Monthly Attendance - {0} - {1}", strMonth + " " + strYear, strFacilityName);
-            string emailTo = (string)CommonFunctions.GetSettingValue(CommonStrings.MONTHLYATT_REPORT_EMAIL);
-            CommonFunctions.SendEmail(bytes, subject, emailTo, mimeType);
+            string body = AppConfigJsonManager.GetSetting("BodyTemplate");
+            CommonFunctions.SendEmail(bytes, subject, body, format);
         }
 
         private void MonthlyAttendanceReport_Load(object sender, EventArgs e)
@@ -110,9 +110,9 @@ namespace Rennefen
                 string strReportName = "Rennefen." + ((ed.Date).Subtract(sd.Date).Days+1).ToString() + ".rdlc";
                 strFacilityName = (string)CommonFunctions.GetSettingValue(CommonStrings.FACILITYNAME);
 
-                // Rows go to the report ordered by wrkno ascending; ToTable copies them in the
+                // Rows go to the report ordered by wid ascending; ToTable copies them in the
                 // view's sort order.
-                dt.DefaultView.Sort = "wrkno asc";
+                dt.DefaultView.Sort = "wid asc";
                 DataTable dtSorted;
                 dtSorted = dt.DefaultView.ToTable();
 

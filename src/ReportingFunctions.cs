@@ -55,7 +55,7 @@ namespace Rennefen
                 // DayStatus decides whether time off covers this worker on this day. Days it
                 // covers get a time-off remark and a zero difference, and all other days keep
                 // their values.
-                DayStatus ds = CommonFunctions.GetDateSymbol(d["tsday"].ToString(), dtTOs, d["wid"].ToString());
+                DayStatus ds = CommonFunctions.GetDateSymbol(d["wid"].ToString(), dtTOs, d["tsday"].ToString());
                 d["tsstatus"] = ds.Symbol;
                 d["tssd"] = ds.IsSet ? "Yes" : "No";
                 if (!ds.IsSet)
@@ -464,7 +464,7 @@ namespace Rennefen
             int g = ed.Day - sd.Day + 1;
             for (int counter = 1; counter <= g; counter++)
                 report.Columns.Add("d" + counter.ToString()).DefaultValue = "";
-            DataTable dtTOs = (DataTable)CommonFunctions.GetTOSyms();
+            DataTable dtTOs = (DataTable)CommonFunctions.GetTOTypes();
             bool showAttendance = "True" == (string)CommonFunctions.GetSettingValue("shlShowAttnd");
             bool showTardies = "True" == (string)CommonFunctions.GetSettingValue("shlShowTardy");
             bool showExcuse = "True" == (string)CommonFunctions.GetSettingValue("shlShowExcuse");
@@ -474,37 +474,33 @@ namespace Rennefen
                 int attendance = 0, tardies = 0, absents = 0, excuse = 0, anualLeave = 0, sickLeave = 0,
                     trip = 0, communitBasedLearning = 0, leaveOutside = 0, onLeavingInsideSchool = 0;
                 DataRow dataRow = report.NewRow();
-                d.DefaultView.RowFilter = "wid=" + wid;
+                d.DefaultView.RowFilter = "Id=" + wid;
                 if (d.DefaultView.Count == 0)
                     continue;
-                d.DefaultView.Sort = "tsday ASC";
-                dataRow["wid"] = d.DefaultView[0]["wid"];
-                dataRow["wname"] = d.DefaultView[0]["wname"];
-                dataRow["wtitle"] = d.DefaultView[0]["wtitle"];
-                dataRow["wdept"] = d.DefaultView[0]["wdept"];
-                dataRow["widno"] = d.DefaultView[0]["widno"];
-                d.DefaultView.RowFilter = "wid=" + wid;
-                d.DefaultView.Sort = "tsday ASC";
+                d.DefaultView.Sort = "strDate ASC";
+                dataRow["wid"] = d.DefaultView[0]["Id"];
+                dataRow["wname"] = d.DefaultView[0]["Name"];
+                dataRow["wtitle"] = d.DefaultView[0]["Title"];
+                dataRow["widno"] = d.DefaultView[0]["IDNO"];
+                d.DefaultView.RowFilter = "Id=" + wid;
+                d.DefaultView.Sort = "strDate ASC";
                 foreach (DataRowView dr in d.DefaultView)
                 {
-                    DateTime tsday = DateTime.Parse(dr["tsday"].ToString());
-                    // A holiday is marked "H" and not counted. An "OFF" schedule day stays blank
-                    // and is not counted.
-                    if (dr["hid"].ToString() == "Yes")
+                    DateTime tsday = DateTime.Parse(dr["strDate"].ToString());
+                    // A holiday is marked "H" and not counted.
+                    if (dr["IsHoliday"].ToString() == "1")
                     {
                         dataRow["d" + tsday.Day.ToString()] = "H";
                         continue;
                     }
-                    if (dr["tsschd"].ToString() == "OFF")
-                        continue;
-                    if (dr["tssymbol"].ToString() != "")
+                    if (dr["Symbol"].ToString() != "")
                     {
-                        // The symbol is written to the grid only when its tsshow flag is "True".
+                        // The symbol is written to the grid only when its ShowOnReport flag is 1.
                         // It is counted either way.
-                        dtTOs.DefaultView.RowFilter = "tssymbol='" + dr["tssymbol"].ToString() + "'";
-                        if (dtTOs.DefaultView[0]["tsshow"].ToString() == "True")
-                            dataRow["d" + tsday.Day.ToString()] = dr["tssymbol"].ToString();
-                        switch (dr["tssymbol"].ToString())
+                        dtTOs.DefaultView.RowFilter = "Symbol='" + dr["Symbol"].ToString() + "'";
+                        if (dtTOs.DefaultView[0]["ShowOnReport"].ToString() == "1")
+                            dataRow["d" + tsday.Day.ToString()] = dr["Symbol"].ToString();
+                        switch (dr["Symbol"].ToString())
                         {
                             case "EXCUSE":
                                 excuse++;
@@ -532,7 +528,7 @@ namespace Rennefen
                                 break;
                         }
                     }
-                    else if (dr["tsstatus"].ToString() == "ABSENT")
+                    else if (dr["IsMarked"].ToString() == "Absent" || (dr["InTime"].ToString() == "" && dr["OutTime"].ToString() == ""))
                     {
                         absents++;
                     }
@@ -540,15 +536,15 @@ namespace Rennefen
                     {
                         dataRow["d" + tsday.Day.ToString()] = "P";
                         attendance++;
-                        // A present day counts as a tardy when either tslate or tsearly is
+                        // A present day counts as a tardy when either Late or Early is
                         // anything other than "0", and that includes empty.
-                        if (dr["tslate"].ToString() != "0" | dr["tsearly"].ToString() != "0")
+                        if (dr["Late"].ToString() != "0" | dr["Early"].ToString() != "0")
                             tardies++;
                     }
                 }
                 for (DateTime i = sd; i.CompareTo(ed) <= 0; i = i.AddDays(1))
                 {
-                    dHolidays.DefaultView.RowFilter = string.Format("hidsd = '{0}'", i.ToString("yyyy-MM-dd"));
+                    dHolidays.DefaultView.RowFilter = string.Format("HolidayDate = '{0}'", i.ToString("yyyy-MM-dd"));
                     // Holidays fill only the cells that are still blank. Weekend days named in
                     // shlGrcsCfg then overwrite any cell with "W".
                     if (dHolidays.DefaultView.Count != 0 && dataRow["d" + i.Day.ToString()].ToString() == "")

@@ -49,23 +49,22 @@ namespace Rennefen
             // GetWorkers.
             DataTable dtAllWorkers = dtWorkers.Copy();
             DataRow dr = dtAllWorkers.NewRow();
-            // ID -1 and DepartmentID -1 are outside the real worker IDs. The row still has to
+            // ID -1 and DeptID -1 are outside the real worker IDs. The row still has to
             // satisfy the table's columns for Rows.Add to succeed.
-            dr["ID"] = -1;
+            dr["EmployeeIDNo"] = -1;
             dr["EmployeeName"] = strAll;
-            dr["Active"] = 1;
-            dr["DepartmentID"] = -1;
-            dtAllWorkers.Rows.Add(dr);
+            dr["DeviceID"] = 1;
+            dr["DeptID"] = -1;
+            dtAllWorkers.Rows.InsertAt(dr, 0);
             DataView dvWorkers = dtAllWorkers.DefaultView;
-            // The combo items are filled in sorted-name order, so item indexes follow the view
-            // order rather than the table order.
-            dvWorkers.Sort = "EmployeeName asc";
+            // The combo items are filled in the workers query's order after the "all" row at
+            // index 0, so item indexes follow the table order.
             for (int ar = 0; ar < dvWorkers.Count; ar++)
             {
-                cbWorkers.Items.Add(new CCBoxItem(dvWorkers[ar]["EmployeeName"].ToString(), int.Parse(dvWorkers[ar]["ID"].ToString())));
-                // An item starts checked unless its Checked column reads exactly "0". A null or
-                // missing value therefore starts checked.
-                cbWorkers.SetItemChecked(ar, "0" != dvWorkers[ar]["Checked"].ToString());
+                cbWorkers.Items.Add(new CCBoxItem(dvWorkers[ar]["EmployeeName"].ToString(), int.Parse(dvWorkers[ar]["EmployeeIDNo"].ToString())));
+                // An item starts checked unless its status (DeviceID) reads exactly "0". A null
+                // value therefore starts checked.
+                cbWorkers.SetItemChecked(ar, "0" != dvWorkers[ar]["DeviceID"].ToString());
             }
 
             // The default range is the whole current month, e.g. 1 March 00:00 to 31 March

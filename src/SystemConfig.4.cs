@@ -70,8 +70,8 @@ namespace Rennefen
                 if (dgvMachines.Rows.Count != 0 && e.RowIndex != -1 && e.ColumnIndex != clMachineState.Index)
                 {
                     string state = dgvMachines[clMachineState.Index, e.RowIndex].Value.ToString();
-                    // States "1" (new) and "3" (deleted) are kept, so editing a row in either state
-                    // does not reset it to "2". Any other edited row becomes "2" (updated).
+                    // States "1" and "3" are kept, so editing a row in either state does not reset
+                    // it to "2". Any other edited row becomes "2".
                     if (state != "1" && state != "3")
                     {
                         dgvMachines.Rows[e.RowIndex].Cells[clMachineState.Index].Value = "2";
@@ -109,8 +109,8 @@ namespace Rennefen
         {
             if (e.ColumnIndex == clMachineDelete.Index && e.RowIndex >= 0)
             {
-                // A row in state "1" (new, not saved yet) is removed from the grid at once after
-                // OK. Cancel leaves it unchanged.
+                // A row in state "1" is removed from the grid at once after OK. Cancel leaves it
+                // unchanged.
                 if (dgvMachines[clMachineState.Index, e.RowIndex].Value.ToString() == "1")
                 {
                     if (MessageBox.Show("Are you sure to delete machine...?", "", MessageBoxButtons.OKCancel) != DialogResult.OK)

@@ -71,7 +71,7 @@ namespace Rennefen
                     {
                         // TrDate is matched as text in yyyy-MM-dd form, so this filter only finds
                         // rows whose date is stored in that exact format.
-                        string filter = String.Format("EmpId = '{0}' AND TrDate = '{1}'",r["EmpId"].ToString(),time.ToString("yyyy-MM-dd"));
+                        string filter = String.Format("Id = '{0}' AND strDate = '{1}'",r["EmpId"].ToString(),time.ToString("yyyy-MM-dd"));
                         // The view is shared through dt.DefaultView, so each new RowFilter
                         // replaces the previous one; dataView[0] is the first match for this
                         // employee and day.
@@ -81,12 +81,12 @@ namespace Rennefen
                         {
                             row = totals.NewRow();
                             row["EmpID"] = r["EmpId"];
-                            row["EmpName"] = dataView[0]["EmpName"];
-                            row["Date"] = dataView[0]["TrDate"];
-                            row["ShiftStartTime"] = dataView[0]["ShiftStartTime"];
-                            row["FirstPunch"] = dataView[0]["TrTime"];
+                            row["EmpName"] = dataView[0]["Name"];
+                            row["Date"] = dataView[0]["strDate"];
+                            row["ShiftStartTime"] = dataView[0]["shiftStart"];
+                            row["FirstPunch"] = dataView[0]["InTime"];
                             row["LastPunch"] = r["LastPunch"];
-                            row["ShiftEndTime"] = r["ShiftEndTime"];
+                            row["ShiftEndTime"] = dataView[0]["shiftEnd"];
                             // The minutes come from the whole FirstPunch-to-LastPunch span of the
                             // range row, not from this day, so every day emitted for the same row
                             // repeats the same total; for example, 08:00 to 16:30 gives 510.

@@ -28,7 +28,8 @@ namespace Rennefen
                 Text = Program.ResourceManager.GetString("EmployeeTimeoff");
             try
             {
-                DataTable dataTable = CommonFunctions.GetEmpsTO(wids, sd, ed).DefaultView.ToTable(false, "wid", "TOType", "TOStart", "TOEnd", "Reason");
+                // Each time off of the chosen workers that overlaps the range, with the worker's name.
+                DataTable dataTable = CommonFunctions.GetEmpsTO(wids, sd, ed).DefaultView.ToTable(false, "wid", "TOType", "Symbol", "TOStart", "TOEnd", "Reason");
                 dataTable.Columns.Add("Name");
                 foreach (DataRow dr in dataTable.Rows)
                     dr["Name"] = new User(dr["wid"].ToString()).Name;

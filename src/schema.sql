@@ -56,6 +56,10 @@ CREATE TABLE IF NOT EXISTS EmpTOs (
     TOType INTEGER
 );
 
+-- EmpAttendanceLogs: the time off of EmpTOs as GetTOInRange (CommonFunctions.9.cs) gives it to TOTMINSReport.cs
+CREATE VIEW IF NOT EXISTS EmpAttendanceLogs AS
+    SELECT wid AS workId, wid AS EmpId, TOStart AS forDate, TOStart AS FirstPunch, TOEnd AS LastPunch, TOType AS breakType FROM EmpTOs;
+
 -- Shifts: CommonFunctions.cs; StartIn .. ShiftType: the sign-in and sign-out windows, limits (minutes)
 -- and working days (English day names, e.g. 'Monday,Tuesday') the attendance computation reads
 -- (Classes/UserDayRecords.cs) through the UserShifts view

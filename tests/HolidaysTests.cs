@@ -1,48 +1,201 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
+using Rennefen.Classes;
 using Xunit;
 
 namespace Rennefen.Tests
 {
     public class HolidaysTests
     {
+        static readonly DateTime Today = DateTime.Today;
+
+        static Holidays Open()
+        {
+            Holidays form = new Holidays();
+            Assert.Empty(Ui.Dialogs(() => { form.Show(); Application.DoEvents(); }));
+            return form;
+        }
+
+        static string[] Names(Holidays form) =>
+            Ui.Field<DataGridView>(form, "dgvHolidays").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["clHolidayName"].Value + "@" + r.Cells["clHolidayStart"].Value).ToArray();
+
+        static void SeedWorkers()
+        {
+            TestDb.Exec("insert into Workers (Id, NAME, REPORT_ORDER) values (7, 'Sara', 1), (8, 'Omar', 2)");
+            TestDb.Exec("insert into TOTypes (ID, TOType, Symbol, Absent) values (1, 'Sick', 'S', 1), (2, 'Trip', 'T', 0)");
+        }
+
+        static string Day(int d) => Today.AddDays(d).ToString("yyyy-MM-dd");
+
         [Fact]
-        public void Explore()
+        public void HolidaysOfThePickedRangeAreListedAndReloaded()
         {
             TestDb.Fresh();
-            Console.WriteLine("CULTURE " + System.Globalization.CultureInfo.CurrentCulture.Name);
-            TestDb.Exec("insert into Workers (Id, NAME) values (7, 'Sara')");
-            TestDb.Exec("insert into TOTypes (TOType, Symbol, Absent) values ('Sick', 'S', 1), ('Trip', 'T', 0)");
-            string today = DateTime.Now.ToString("yyyy-MM-dd");
-            TestDb.Exec("insert into Holidays (HolidayDate, HolidayType) values (@p0, 'Feast')", today);
-            TestDb.Exec("insert into EmpTOs (wid, TOStart, TOEnd, Reason, IsAbsent, TOType) values (7, @p0, @p1, 'flu', 1, 1)", today + " 08:00", today + " 12:00");
-            using (Holidays form = new Holidays())
+            TestDb.Exec("insert into Holidays (HolidayDate, HolidayType) values (@p0, 'Near'), (@p1, 'Far')", Day(3), Day(300));
+            using (Holidays form = Open())
             {
-                List<string> shown = Ui.Dialogs(() => { form.Show(); Application.DoEvents(); });
-                Console.WriteLine("SHOWN " + string.Join("|", shown));
-                DataGridView h = Ui.Field<DataGridView>(form, "dgvHolidays");
-                DataGridView t = Ui.Field<DataGridView>(form, "dgvTO");
-                Dump(h); Dump(t);
-                shown = Ui.Dialogs(() => Ui.Click(form, "btnHolidayAddNew_Click"));
-                Console.WriteLine("ADD " + string.Join("|", shown));
-                Dump(h);
-                shown = Ui.Dialogs(() => Ui.Click(form, "btnAddTO_Click"));
-                Console.WriteLine("ADDTO " + string.Join("|", shown));
-                Dump(t);
+                Assert.Equal(new[] { "Near@" + Day(3) }, Names(form));
+                DateTimePicker start = Ui.Field<DateTimePicker>(form, "dtpHolidayRangeStart");
+                DateTimePicker end = Ui.Field<DateTimePicker>(form, "dtpHolidayRangeEnd");
+                end.Value = Today.AddDays(400);
+                Assert.Equal(new[] { "Near@" + Day(3), "Far@" + Day(300) }, Names(form));
+                // A start past the end pushes the end a month after the start.
+                start.Value = Today.AddDays(500);
+                Assert.Equal(Today.AddDays(500).AddMonths(1).Date, end.Value.Date);
+                Assert.Empty(Names(form));
             }
         }
 
-        static void Dump(DataGridView g)
+        [Fact]
+        public void HolidaysAreAddedEditedDeletedAndSaved()
         {
-            Console.WriteLine("GRID " + g.Name + " rows=" + g.Rows.Count + " addrows=" + g.AllowUserToAddRows);
-            foreach (DataGridViewRow r in g.Rows)
+            TestDb.Fresh();
+            using (Holidays form = Open())
             {
-                string s = "";
-                foreach (DataGridViewCell c in r.Cells) s += g.Columns[c.ColumnIndex].Name + "=" + (c.Value == null ? "null" : c.Value + ":" + c.Value.GetType().Name) + " ";
-                Console.WriteLine("  " + s);
+                DataGridView g = Ui.Field<DataGridView>(form, "dgvHolidays");
+                Ui.Click(form, "btnHolidayAddNew_Click");
+                Ui.Click(form, "btnHolidayAddNew_Click");
+                g[0, 0].Value = "Feast"; g["clHolidayStart", 0].Value = Today.AddDays(2);
+                g[0, 1].Value = "Fast"; g["clHolidayStart", 1].Value = Today.AddDays(4);
+                Assert.Equal(new[] { "067" }, Ui.Dialogs(() => Ui.Click(form, "btnSaveHoliday_Click")));
+                Assert.Equal(new[] { "Feast@" + Day(2), "Fast@" + Day(4) }, Names(form));
+
+                g[0, 0].Value = "New Feast"; g["clHolidayStart", 0].Value = Today.AddDays(3);
+                Assert.Equal(2, Ui.Dialogs(() => Ui.Call(form, "dgvHolidays_CellContentClick", g, new DataGridViewCellEventArgs(1, 1))).Count);
+                Assert.False(g.Rows[1].Visible);
+                Assert.Equal(new[] { "067" }, Ui.Dialogs(() => Ui.Click(form, "btnSaveHoliday_Click")));
             }
+            // The deleted holiday is gone; the edited one has its new name and date.
+            using (Holidays form = Open())
+                Assert.Equal(new[] { "New Feast@" + Day(3) }, Names(form));
+            Assert.Equal(1L, TestDb.Scalar("select count(*) from Holidays"));
+        }
+
+        [Fact]
+        public void EndBeforeStartIsRefusedAndNothingSaved()
+        {
+            TestDb.Fresh();
+            TestDb.Exec("insert into Holidays (HolidayDate, HolidayType) values (@p0, 'Feast')", Day(5));
+            using (Holidays form = Open())
+            {
+                DataGridView g = Ui.Field<DataGridView>(form, "dgvHolidays");
+                // The first edit of a loaded row only marks it, so its end may fall before its start.
+                g["clHolidayEnd", 0].Value = Today.AddDays(4);
+                g[0, 0].Value = "Renamed";
+                Assert.Equal(new[] { "038" }, Ui.Dialogs(() => Ui.Click(form, "btnSaveHoliday_Click")));
+                Assert.Equal(Color.Red, g.Rows[0].DefaultCellStyle.BackColor);
+                Assert.Equal("Feast", TestDb.Scalar("select HolidayType from Holidays"));
+                // Later edits pull an end before the start back to the start.
+                g["clHolidayEnd", 0].Value = Today.AddDays(1);
+                Assert.Equal(Day(5), ((DateTime)g["clHolidayEnd", 0].Value).ToString("yyyy-MM-dd"));
+            }
+        }
+
+        static DataGridView ChooseSara(Holidays form)
+        {
+            Ui.Field<ComboBox>(form, "cbEmp").SelectedValue = 7L;
+            return Ui.Field<DataGridView>(form, "dgvTO");
+        }
+
+        static string[] TOs(DataGridView t) =>
+            t.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["clTOType"].Value + " " + r.Cells["clTOReason"].Value + " " + r.Cells["clAbsent"].Value + " " + r.Cells["clStartHour"].Value + "-" + r.Cells["clEndHour"].Value).ToArray();
+
+        [Fact]
+        public void ChoosingAnEmployeeListsTheirTimeOffInTheRange()
+        {
+            TestDb.Fresh();
+            SeedWorkers();
+            TestDb.Exec("insert into EmpTOs (wid, TOStart, TOEnd, Reason, IsAbsent, TOType) values (7, @p0, @p1, 'flu', 1, 1), (7, @p2, @p2, 'far', 0, 2), (8, @p0, @p1, 'other', 0, 2)",
+                Day(1) + " 08:00", Day(1) + " 12:00", Day(300) + " 08:00");
+            using (Holidays form = Open())
+                Assert.Equal(new[] { "1 flu True " + Day(1) + " 08:00-" + Day(1) + " 12:00" }, TOs(ChooseSara(form)));
+        }
+
+        static void AddTO(Holidays form, DataGridView t, int type, string reason, DateTime start, DateTime end)
+        {
+            Assert.Empty(Ui.Dialogs(() => Ui.Click(form, "btnAddTO_Click")));
+            int r = t.Rows.Count - 1;
+            t["clTOType", r].Value = type;
+            t["clTOReason", r].Value = reason;
+            t["clStartHour", r].Value = start;
+            t["clEndHour", r].Value = end;
+        }
+
+        [Fact]
+        public void TimeOffIsAddedSavedDeletedAndReachesTheComputation()
+        {
+            TestDb.Fresh();
+            SeedWorkers();
+            using (Holidays form = Open())
+            {
+                DataGridView t = ChooseSara(form);
+                AddTO(form, t, 1, "flu", Today.AddHours(8), Today.AddHours(12));
+                AddTO(form, t, 2, "visit", Today.AddDays(1), Today.AddDays(2));
+                Assert.Equal(new[] { "Trip Order saved!" }, Ui.Dialogs(() => Ui.Click(form, "btnSaveTO_Click")));
+            }
+            string[] saved = { "1 flu True " + Day(0) + " 08:00-" + Day(0) + " 12:00", "2 visit False " + Day(1) + " 00:00-" + Day(2) + " 00:00" };
+            using (Holidays form = Open())
+            {
+                DataGridView t = ChooseSara(form);
+                Assert.Equal(saved, TOs(t));
+                t["clTOReason", 0].Value = "cold";
+                Ui.Dialogs(() => Ui.Call(form, "dgvTO_CellClick", t, new DataGridViewCellEventArgs(t.Columns["clTODelRow"].Index, 1)));
+                Assert.Equal(new[] { "Trip Order saved!" }, Ui.Dialogs(() => Ui.Click(form, "btnSaveTO_Click")));
+                Assert.Equal(new[] { saved[0].Replace("flu", "cold") }, TOs(t));
+            }
+            // The attendance computation reads the same time off, absent, with its type's symbol.
+            TimeOff to = new UserDayRecords("7", Today, Today, new List<Holiday>()).TOs.Single();
+            Assert.Equal(new object[] { "cold", true, "S", Today.AddHours(12) }, new object[] { to.Reason, to.IsAbsent, to.Symbol, to.TOEnd });
+        }
+
+        [Fact]
+        public void OverlappingOrEmptyTimeOffIsRefused()
+        {
+            TestDb.Fresh();
+            SeedWorkers();
+            using (Holidays form = Open())
+            {
+                DataGridView t = ChooseSara(form);
+                AddTO(form, t, 1, "a", Today.AddHours(8), Today.AddHours(12));
+                AddTO(form, t, 2, "b", Today.AddHours(11), Today.AddHours(14));
+                Assert.Equal(new[] { "Trip Order dates overlap. Please verify data." }, Ui.Dialogs(() => Ui.Click(form, "btnSaveTO_Click")));
+                // Touching counts as overlap too.
+                t["clStartHour", 1].Value = Today.AddHours(12);
+                Assert.Equal(new[] { "Trip Order dates overlap. Please verify data." }, Ui.Dialogs(() => Ui.Click(form, "btnSaveTO_Click")));
+                t["clStartHour", 1].Value = Today.AddHours(14);
+                Assert.Equal(new[] { "Start Date should be earlier than End Date. Please verify data." }, Ui.Dialogs(() => Ui.Click(form, "btnSaveTO_Click")));
+                Assert.Equal(0L, TestDb.Scalar("select count(*) from EmpTOs"));
+            }
+        }
+    }
+}
+namespace Rennefen.Tests
+{
+    public class HolShotTmp
+    {
+        [Fact]
+        public void Shot()
+        {
+            TestDb.Fresh();
+            TestDb.Exec("insert into Workers (Id, NAME, REPORT_ORDER) values (7, 'Sara', 1), (8, 'Omar', 2)");
+            TestDb.Exec("insert into TOTypes (ID, TOType, Symbol, Absent) values (1, 'Sick', 'S', 1), (2, 'Trip', 'T', 0)");
+            TestDb.Exec("insert into Holidays (HolidayDate, HolidayType) values ('2026-12-20', 'Feast')");
+            TestDb.Exec("insert into EmpTOs (wid, TOStart, TOEnd, Reason, IsAbsent, TOType) values (7, '2026-12-15 08:00', '2026-12-15 12:00', 'flu', 1, 1)");
+            Holidays f = new Holidays();
+            Ui.Dialogs(() => { f.Show(); Application.DoEvents(); });
+            Ui.Field<System.Windows.Forms.ComboBox>(f, "cbEmp").SelectedValue = 7L;
+            Ui.Dialogs(() => Ui.Click(f, "btnAddTO_Click"));
+            for (int k = 0; k < 20; k++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            var g = Ui.Field<DataGridView>(f, "dgvHolidays"); var t = Ui.Field<DataGridView>(f, "dgvTO");
+            System.Console.WriteLine("H edit=" + g.IsCurrentCellInEditMode + " cur=" + g.CurrentCellAddress + " ctl=" + (g.EditingControl == null ? "null" : g.EditingControl.Text) + " val=" + g[0,0].Value);
+            System.Console.WriteLine("T edit=" + t.IsCurrentCellInEditMode + " cur=" + t.CurrentCellAddress + " ctl=" + (t.EditingControl == null ? "null" : t.EditingControl.Text) + " v1=" + t[0,1].Value + " fv=" + t[0,1].FormattedValue + " fv0=" + t[0,0].FormattedValue);
+            g.Focus(); g.CurrentCell = g[3, 0]; Application.DoEvents();
+            System.Console.WriteLine("H after move val=" + g[0,0].Value + " status=" + g[5,0].Value);
+            System.Diagnostics.Process.Start("sh", "-c \"xwd -root -silent -display $DISPLAY | convert xwd:- /tmp/h4/hol.png\"").WaitForExit();
+            f.Close();
         }
     }
 }

@@ -12,12 +12,19 @@ namespace Rennefen.Tests
     {
         static readonly DateTime Sd = new DateTime(2024, 3, 4), Ed = new DateTime(2024, 3, 5, 23, 59, 59);
 
-        // Ann (1) and Bob (2); Ann punches in and out on Monday 4 March 2024 and only in on the 5th.
+        // Ann (1) and Bob (2) on the 08:00-16:00 shift; Ann works 07:55-17:00 on Monday 4 March 2024
+        // (65 minutes overtime) and punches only in on the 5th; Bob punches nothing.
         static void Seed()
         {
             TestDb.Fresh();
-            TestDb.Exec("INSERT INTO Workers (Id, NAME, SALARY) VALUES (1, 'Ann', 3000), (2, 'Bob', 3000)");
-            TestDb.Exec("INSERT INTO tblINOUT (Wid, InOutMethodCode, RTS, VerifyMode) VALUES (1, '0', '2024-03-04 07:55:00', 'F'), (1, '1', '2024-03-04 18:00:00', 'F'), (1, '0', '2024-03-05 08:00:00', 'M'), (1, '0', '2024-03-06 08:00:00', 'F')");
+            TestData.Worker(1, "Ann");
+            TestData.Worker(2, "Bob");
+            TestData.Shift(1, Sd, Ed);
+            TestData.Shift(2, Sd, Ed);
+            TestData.Punch(1, "2024-03-04 07:55:00", "0", "F");
+            TestData.Punch(1, "2024-03-04 17:00:00", "1", "F");
+            TestData.Punch(1, "2024-03-05 08:00:00", "0");
+            TestData.Punch(1, "2024-03-06 08:00:00", "0", "F");
         }
 
         // Opens the window as the reports screen does; the messages it showed and the rows of its report.
@@ -28,6 +35,45 @@ namespace Rennefen.Tests
         }
 
         [Fact]
+        public void MonthlySalaryInspect_RestsOnTheHiddenExpectedMinutes()
+        {
+            Seed();
+            using (MonthlySalaryInspect f = new MonthlySalaryInspect("1,2", Sd, Ed))
+            {
+                // The wages rest on GetWorkerMonthlyExpectedMinutes, whose names are hidden strings.
+                List<string> shown = Ui.Dialogs(() => { f.Show(); Application.DoEvents(); });
+                Assert.Equal(new[] { "Hidden string 29356 is not available." }, shown);
+                Assert.Null(Ui.Field<DataGridView>(f, "dgvRecords").DataSource);
+            }
+        }
+
+        [Fact]
+        public void OverTimeReport_ShowsEachDayWithOvertime()
+        {
+            Seed();
+            using (OverTimeReport f = new OverTimeReport("1,2", Sd, Ed))
+            {
+                DataTable rows = Open(f, out List<string> shown);
+                Assert.Empty(shown);
+                Assert.Equal(new[] { "Ann 2024-03-04 01:05 65" },
+                    rows.Rows.Cast<DataRow>().Select(r => r["Name"] + " " + r["strDate"] + " " + r["OTDuration"] + " " + r["OTDurationMinutes"]));
+            }
+        }
+
+        [Fact]
+        public void IncorrectInputsReport_ShowsEachDayWithAnIncompletePunchPair()
+        {
+            Seed();
+            using (IncorrectInputsReport f = new IncorrectInputsReport("1,2", Sd, Ed))
+            {
+                DataTable rows = Open(f, out List<string> shown);
+                Assert.Empty(shown);
+                Assert.Equal(new[] { "Ann 2024-03-05 2024-03-05 08:00:00 " },
+                    rows.Rows.Cast<DataRow>().Select(r => r["Name"] + " " + r["strDate"] + " " + r["InTime"] + " " + r["OutTime"]));
+            }
+        }
+
+        [Fact]
         public void EmpMovesReport_ShowsEachPunchOfTheRange()
         {
             Seed();
@@ -35,7 +81,7 @@ namespace Rennefen.Tests
             {
                 DataTable rows = Open(f, out List<string> shown);
                 Assert.Empty(shown);
-                Assert.Equal(new[] { "Ann 2024-03-04 07:55:00 0 F", "Ann 2024-03-04 18:00:00 1 F", "Ann 2024-03-05 08:00:00 0 M" },
+                Assert.Equal(new[] { "Ann 2024-03-04 07:55:00 0 F", "Ann 2024-03-04 17:00:00 1 F", "Ann 2024-03-05 08:00:00 0 M" },
                     rows.Rows.Cast<DataRow>().Select(r => r["Name"] + " " + r["LogDateTime"] + " " + r["TypeOfDutyCode"] + " " + r["VerifyMode"]));
             }
         }
@@ -44,13 +90,14 @@ namespace Rennefen.Tests
         public void TimeoffReport_ShowsEachTimeOffWithTypeDatesAndReason()
         {
             Seed();
+            TestDb.Exec("INSERT INTO TOTypes (TOType, Symbol) VALUES ('Sick', 'S')");
             TestDb.Exec("INSERT INTO EmpTOs (wid, TOStart, TOEnd, Reason, TOType) VALUES (2, '2024-03-05 09:00:00', '2024-03-05 11:00:00', 'Doctor', 1), (2, '2024-03-08 09:00:00', '2024-03-08 11:00:00', 'Later', 1)");
             using (TimeoffReport f = new TimeoffReport("1,2", Sd, Ed))
             {
                 DataTable rows = Open(f, out List<string> shown);
                 Assert.Empty(shown);
-                Assert.Equal(new[] { "Bob 1 2024-03-05 09:00:00 2024-03-05 11:00:00 Doctor" },
-                    rows.Rows.Cast<DataRow>().Select(r => r["Name"] + " " + r["TOType"] + " " + r["TOStart"] + " " + r["TOEnd"] + " " + r["Reason"]));
+                Assert.Equal(new[] { "Bob 1 S 2024-03-05 09:00:00 2024-03-05 11:00:00 Doctor" },
+                    rows.Rows.Cast<DataRow>().Select(r => r["Name"] + " " + r["TOType"] + " " + r["Symbol"] + " " + r["TOStart"] + " " + r["TOEnd"] + " " + r["Reason"]));
             }
         }
     }

@@ -43,20 +43,16 @@ namespace Rennefen.Tests
                 form.DialogResult = DialogResult.Yes;
             else
             {
-                Console.WriteLine("EXPLORE form " + form.GetType().FullName + " vis=" + form.Visible);
                 BindingFlags own = BindingFlags.Instance | BindingFlags.NonPublic;
                 ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", own).GetValue(d)).Text = path;
-                Button b = (Button)typeof(FileDialog).GetField("openSaveButton", own).GetValue(d);
-                Console.WriteLine("EXPLORE button " + b.Text + " en=" + b.Enabled + " vis=" + b.Visible);
-                b.PerformClick();
-                Console.WriteLine("EXPLORE after click vis=" + form.Visible + " res=" + form.DialogResult);
-                if (form.Visible) form.DialogResult = DialogResult.Cancel;
+                Button button = (Button)typeof(FileDialog).GetField("openSaveButton", own).GetValue(d);
+                form.BeginInvoke((Action)button.PerformClick);
             }
             return true;
         };
 
-        private static string Machines() => string.Join(";", Enumerable.Range(0, Convert.ToInt32(TestDb.Scalar("select count(*) from Machines")))
-            .Select(i => TestDb.Scalar("select machineNo || ',' || machineId || ',' || machineIP || ',' || machinePort from Machines order by machineNo limit 1 offset " + i)));
+        private static string Machines() => Convert.ToString(TestDb.Scalar(
+            "select group_concat(machineNo || ',' || machineId || ',' || machineIP || ',' || machinePort, ';') from (select * from Machines order by machineNo)"));
 
         [Fact]
         public void OpeningShowsTheStoredSettings()
@@ -89,6 +85,12 @@ namespace Rennefen.Tests
                 Assert.Equal(new[] { "Machine settings saved...!" }, Ui.Dialogs(() => Ui.Click(f, "btnMachinesSave_Click")));
             }
             Assert.Equal("1,Gate,127.0.0.1,4370", Machines());
+            // The device screen offers the machine saved here.
+            using (DeviceComm d = new DeviceComm())
+            {
+                Ui.Dialogs(() => { d.Show(); Application.DoEvents(); });
+                Assert.Equal("1,Gate,127.0.0.1,4370", Ui.Field<ComboBox>(d, "cbMachine").Text);
+            }
             using (SystemConfig f = Open())
             {
                 DataGridView g = Ui.Field<DataGridView>(f, "dgvMachines");
@@ -154,7 +156,8 @@ namespace Rennefen.Tests
             {
                 string backup = Path.Combine(TestDb.Folder, "Backup");
                 File.WriteAllText(backup, "an older backup");
-                Assert.Equal(new[] { "تم حفظ النسخة الاحتياطية" }, Ui.Dialogs(() => Ui.Click(f, "btnBackup_Click"), Choose(Ui.Field<FileDialog>(f, "sfdBackup"), backup)));
+                // The older backup is replaced once the user agrees.
+                Assert.Equal("تم حفظ النسخة الاحتياطية", Ui.Dialogs(() => Ui.Click(f, "btnBackup_Click"), Choose(Ui.Field<FileDialog>(f, "sfdBackup"), backup)).Last());
                 AddMachine(f, "Gate", "127.0.0.1", 4370);
                 Ui.Dialogs(() => Ui.Click(f, "btnMachinesSave_Click"));
                 Assert.Equal(1L, TestDb.Scalar("select count(*) from Machines"));
