@@ -55,6 +55,10 @@ namespace Rennefen
             int rows = Math.Max(1, Math.Min(Items.Count, MaxDropDownItems));
             list.Size = new System.Drawing.Size(Width, rows * list.ItemHeight + 4);
             dropDown.Items[0].Size = list.Size;
+            // The combo box's own list is closed; the checked list drops down in its place.
+            DroppedDown = false;
+            dropDown.AutoSize = false;
+            dropDown.Size = list.Size;
             dropDown.Show(this, 0, Height);
         }
 

@@ -139,7 +139,7 @@ namespace Rennefen
             }
 
             DataView dvEmps = new DataView(dtEmpsLocal);
-            dvEmps.RowFilter = "IDNO=" + idNo.ToString();
+            dvEmps.RowFilter = "IDNO='" + idNo.ToString() + "'";
             // Only the first row that matches the id is deleted, even when several rows share it.
             foreach (DataRowView drV in dvEmps)
             {
@@ -185,14 +185,12 @@ namespace Rennefen
             // agree before the immediate save below.
             dgvEmps.Rows[dgvEmps.CurrentCell.RowIndex].Cells["DeviceID"].Value = 2;
             dgvEmps.Rows[dgvEmps.CurrentCell.RowIndex].Cells["TerminationDate"].Value = te.TerminationDate.terminationdate;
-            // The two cells are committed, so the reload after the save rebuilds every grid row.
-            dgvEmps.EndEdit();
             // This parse expects a numeric IDNo. The "NotSaved" check above only filters out that
             // one marker string.
             idNo = int.Parse(dgvEmps.Rows[dgvEmps.CurrentCell.RowIndex].Cells["IDNo"].Value.ToString());
 
             dvEmps = new DataView(dtEmpsLocal);
-            dvEmps.RowFilter = "IDNO=" + idNo.ToString();
+            dvEmps.RowFilter = "IDNO='" + idNo.ToString() + "'";
             if (dvEmps.Count == 0)
             {
                 return;
@@ -322,7 +320,7 @@ namespace Rennefen
             }
 
             DataView dvEmps = new DataView(dtEmpsLocal);
-            dvEmps.RowFilter = "IDNO=" + dragedItemID;
+            dvEmps.RowFilter = "IDNO='" + dragedItemID + "'";
             DataRowView drV = dvEmps[0];
             // Every node below the root must have a numeric Name, which RefreshAll sets from the
             // department id.

@@ -59,6 +59,9 @@ namespace Rennefen
                 dgvHolidays[clHolidayStatus.Index, iRowIndex].Value = "";
                 dgvHolidays.AutoResizeRow(iRowIndex);
             }
+            // The first cell went into edit mode empty when its row was added; its editor is
+            // refilled, or leaving the cell would write the empty text over the holiday name.
+            dgvHolidays.RefreshEdit();
             bDoneLoading = true;
         }
 

@@ -339,7 +339,8 @@ namespace Rennefen
                 dgvRecords.Columns["ActualExpectedDurationMinutes"].Visible = false;
                 dgvRecords.Columns["AcceptableDurationMinutes"].Visible = false;
                 // Columns of the computation that stand for names with no counterpart (VacDateName,
-                // InState, DayVac, VacType, TimeOff, UserName), and one left over, are hidden too.
+                // InState, OutState, DayVac, VacType, TimeOff, UserName), and one left over, are
+                // hidden too.
                 dgvRecords.Columns["StartIn"].Visible = false;
                 dgvRecords.Columns["EndIn"].Visible = false;
                 dgvRecords.Columns["StartOut"].Visible = false;
@@ -347,6 +348,7 @@ namespace Rennefen
                 dgvRecords.Columns["OutEarlyLimit"].Visible = false;
                 dgvRecords.Columns["Title"].Visible = false;
                 dgvRecords.Columns["AcceptableDuration"].Visible = false;
+                dgvRecords.Columns["OutMethod"].Visible = false;
 
                 string fingerPrintText = Program.ResourceManager.GetString("FingerPrint");
                 string faceText = Program.ResourceManager.GetString("Face");

@@ -61,7 +61,7 @@ namespace Rennefen
             // 
             // dtpStart
             // 
-            this.dtpStart.CustomFormat = "";
+            this.dtpStart.CustomFormat = "dd/MM/yyyy";
             this.dtpStart.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dtpStart.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpStart.Location = new System.Drawing.Point(209, 79);
@@ -74,7 +74,7 @@ namespace Rennefen
             // 
             // dtpEnd
             // 
-            this.dtpEnd.CustomFormat = "";
+            this.dtpEnd.CustomFormat = "dd/MM/yyyy";
             this.dtpEnd.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dtpEnd.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpEnd.Location = new System.Drawing.Point(209, 118);

@@ -45,10 +45,9 @@ namespace Rennefen
         internal const string WorkerId = "WorkerId";
     }
 
-    // Settings keys of the monthly attendance report.
+    // Settings key of the monthly attendance report.
     internal static class CommonStrings
     {
         internal const string FACILITYNAME = "FacilityName";
-        internal const string MONTHLYATT_REPORT_EMAIL = "MonthlyAttReportEmail";
     }
 }

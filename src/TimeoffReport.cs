@@ -30,7 +30,7 @@ namespace Rennefen
             {
                 // Each time off of the chosen workers that overlaps the range, with the worker's name.
                 DataTable dataTable = CommonFunctions.GetEmpsTO(wids, sd, ed).DefaultView.ToTable(false, "wid", "TOType", "Symbol", "TOStart", "TOEnd", "Reason");
-                dataTable.Columns.Add("Name");
+                dataTable.Columns.Add("Name").SetOrdinal(1);
                 foreach (DataRow dr in dataTable.Rows)
                     dr["Name"] = new User(dr["wid"].ToString()).Name;
                 reportViewer1.LocalReport.DataSources.Clear();

@@ -56,10 +56,6 @@ CREATE TABLE IF NOT EXISTS EmpTOs (
     TOType INTEGER
 );
 
--- EmpAttendanceLogs: the time off of EmpTOs as GetTOInRange (CommonFunctions.9.cs) gives it to TOTMINSReport.cs
-CREATE VIEW IF NOT EXISTS EmpAttendanceLogs AS
-    SELECT wid AS workId, wid AS EmpId, TOStart AS forDate, TOStart AS FirstPunch, TOEnd AS LastPunch, TOType AS breakType FROM EmpTOs;
-
 -- Shifts: CommonFunctions.cs; StartIn .. ShiftType: the sign-in and sign-out windows, limits (minutes)
 -- and working days (English day names, e.g. 'Monday,Tuesday') the attendance computation reads
 -- (Classes/UserDayRecords.cs) through the UserShifts view
@@ -221,16 +217,9 @@ CREATE TABLE IF NOT EXISTS GenSyms (
     real_name TEXT
 );
 
--- EmpAttendanceLogs: CommonFunctions.9.cs; read by TOTMINSReport.cs
-CREATE TABLE IF NOT EXISTS EmpAttendanceLogs (
-    workId INTEGER,
-    forDate TEXT,
-    breakType TEXT,
-    EmpId INTEGER,
-    FirstPunch TEXT,
-    LastPunch TEXT,
-    ShiftEndTime TEXT
-);
+-- EmpAttendanceLogs: CommonFunctions.9.cs (GetTOInRange); the time off of EmpTOs, read by TOTMINSReport.cs
+CREATE VIEW IF NOT EXISTS EmpAttendanceLogs AS
+    SELECT wid AS workId, wid AS EmpId, TOStart AS forDate, TOStart AS FirstPunch, TOEnd AS LastPunch, TOType AS breakType FROM EmpTOs;
 
 -- iUseradd: base table only; CreateNewColumns (CommonFunctions.7.cs) adds SyncStatus, SyncDate at start
 CREATE TABLE IF NOT EXISTS iUseradd (

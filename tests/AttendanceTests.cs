@@ -141,7 +141,8 @@ namespace Rennefen.Tests
             {
                 DataGridView g = Ui.Field<DataGridView>(f, "dgvRecords");
                 Assert.Equal(22, g.Rows.Count);
-                Assert.Equal("x", string.Join(",", g.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Select(c => c.Name + c.DisplayIndex + c.Visible)));
+                Assert.Equal(new[] { "Duration", "Early", "ExpectedDuration", "IDNO", "InTime", "IsMarked", "Late", "Name", "OTDuration", "OutTime", "strDate", "Symbol", "VerifyModeIn", "VerifyModeOut" },
+                    g.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name).OrderBy(n => n, StringComparer.OrdinalIgnoreCase));
                 Assert.Equal("E1 Ann 2026-03-02 08:10:00 Manual 2026-03-02 15:50:00 10 10 07:40", Cells(Row(f, "2026-03-02"), "IDNO", "Name", "InTime", "VerifyModeIn", "OutTime", "Late", "Early", "Duration"));
                 Assert.Equal("08:35 00:35 FingerPrint", Cells(Row(f, "2026-03-03"), "Duration", "OTDuration", "VerifyModeIn"));
                 Assert.Equal("Holiday", Cells(Row(f, "2026-03-05"), "IsMarked"));

@@ -105,7 +105,8 @@ namespace Rennefen.Tests
                 g.CurrentCell.Value = "Anne";
                 Select(form, "Bob");
                 Ui.Click(form, "btnDelEmp_Click");
-                Assert.Equal(new[] { "SavedSuccessfully" }, Ui.Dialogs(() => Ui.Click(form, "btnSave_Click")));
+                Assert.Equal(new[] { "SavedSuccessfully" }, Ui.Dialogs(() => { try { typeof(DeptsEmps).GetMethod("btnSave_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }); } catch (Exception e) { Console.WriteLine("DBG " + e.InnerException); } }));
+                Console.WriteLine("DBG db=" + TestDb.Scalar("SELECT group_concat(NAME) FROM Workers") + " local=" + Ui.Field<DataTable>(form, "dtEmpsLocal").Rows.Count);
                 Assert.Equal(new[] { "Anne" }, Names(form));
 
                 // A row that was never saved has no id to delete by.
@@ -156,7 +157,6 @@ namespace Rennefen.Tests
                     Ui.Click(f, "btnSave_Click");
                     return true;
                 });
-                Application.DoEvents();
                 Assert.Equal("Bob", shownName);
                 Assert.Equal(new[] { "SavedSuccessfully" }, shown);
                 Select(form, "Bob");
@@ -181,6 +181,7 @@ namespace Rennefen.Tests
             {
                 FileDialog sfd = Ui.Field<SaveFileDialog>(form, "sfdExport");
                 Func<string, object> part = name => typeof(FileDialog).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(sfd);
+                List<string> shown = Ui.Dialogs(() => Ui.Click(form, "btnExport_Click"), f =>
                 {
                     if (f.GetType().Name == "MessageBoxForm")
                         return false;

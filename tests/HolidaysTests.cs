@@ -38,6 +38,10 @@ namespace Rennefen.Tests
             using (Holidays form = Open())
             {
                 Assert.Equal(new[] { "Near@" + Day(3) }, Names(form));
+                // Leaving the first cell, in edit mode since the row was added, keeps the name.
+                DataGridView g = Ui.Field<DataGridView>(form, "dgvHolidays");
+                g.CurrentCell = g[1, 0];
+                Assert.Equal("Near", g[0, 0].Value);
                 DateTimePicker start = Ui.Field<DateTimePicker>(form, "dtpHolidayRangeStart");
                 DateTimePicker end = Ui.Field<DateTimePicker>(form, "dtpHolidayRangeEnd");
                 end.Value = Today.AddDays(400);
@@ -169,33 +173,6 @@ namespace Rennefen.Tests
                 Assert.Equal(new[] { "Start Date should be earlier than End Date. Please verify data." }, Ui.Dialogs(() => Ui.Click(form, "btnSaveTO_Click")));
                 Assert.Equal(0L, TestDb.Scalar("select count(*) from EmpTOs"));
             }
-        }
-    }
-}
-namespace Rennefen.Tests
-{
-    public class HolShotTmp
-    {
-        [Fact]
-        public void Shot()
-        {
-            TestDb.Fresh();
-            TestDb.Exec("insert into Workers (Id, NAME, REPORT_ORDER) values (7, 'Sara', 1), (8, 'Omar', 2)");
-            TestDb.Exec("insert into TOTypes (ID, TOType, Symbol, Absent) values (1, 'Sick', 'S', 1), (2, 'Trip', 'T', 0)");
-            TestDb.Exec("insert into Holidays (HolidayDate, HolidayType) values ('2026-12-20', 'Feast')");
-            TestDb.Exec("insert into EmpTOs (wid, TOStart, TOEnd, Reason, IsAbsent, TOType) values (7, '2026-12-15 08:00', '2026-12-15 12:00', 'flu', 1, 1)");
-            Holidays f = new Holidays();
-            Ui.Dialogs(() => { f.Show(); Application.DoEvents(); });
-            Ui.Field<System.Windows.Forms.ComboBox>(f, "cbEmp").SelectedValue = 7L;
-            Ui.Dialogs(() => Ui.Click(f, "btnAddTO_Click"));
-            for (int k = 0; k < 20; k++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-            var g = Ui.Field<DataGridView>(f, "dgvHolidays"); var t = Ui.Field<DataGridView>(f, "dgvTO");
-            System.Console.WriteLine("H edit=" + g.IsCurrentCellInEditMode + " cur=" + g.CurrentCellAddress + " ctl=" + (g.EditingControl == null ? "null" : g.EditingControl.Text) + " val=" + g[0,0].Value);
-            System.Console.WriteLine("T edit=" + t.IsCurrentCellInEditMode + " cur=" + t.CurrentCellAddress + " ctl=" + (t.EditingControl == null ? "null" : t.EditingControl.Text) + " v1=" + t[0,1].Value + " fv=" + t[0,1].FormattedValue + " fv0=" + t[0,0].FormattedValue);
-            g.Focus(); g.CurrentCell = g[3, 0]; Application.DoEvents();
-            System.Console.WriteLine("H after move val=" + g[0,0].Value + " status=" + g[5,0].Value);
-            System.Diagnostics.Process.Start("sh", "-c \"xwd -root -silent -display $DISPLAY | convert xwd:- /tmp/h4/hol.png\"").WaitForExit();
-            f.Close();
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Rennefen.Tests
 {
     public class MonthlyReportTests
     {
-        static readonly DateTime Sd = new DateTime(2026, 3, 1), Ed = new DateTime(2026, 3, 31);
+        static readonly DateTime Sd = new DateTime(2026, 3, 1), Ed = new DateTime(2026, 3, 31, 23, 59, 59);
 
         // Ann on weekdays 08:00-16:00 in March 2026: Mon 2 late and early, Tue 3 on time,
         // Wed 4 on sick leave, Thu 5 a holiday, no punches on the other 18 weekdays.
