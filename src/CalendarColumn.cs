@@ -45,7 +45,8 @@ namespace Rennefen
     {
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // The text box cell's own set-up is left out: under Mono it puts its text box in
+            // the picker's place.
             CalendarEditingControl ctl = (CalendarEditingControl)DataGridView.EditingControl;
             CalendarColumn column = OwningColumn as CalendarColumn;
             if (column != null)

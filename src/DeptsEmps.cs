@@ -140,6 +140,7 @@ namespace Rennefen
 
             DataView dvEmps = new DataView(dtEmpsLocal);
             dvEmps.RowFilter = "IDNO='" + idNo.ToString() + "'";
+            dgvEmps.CurrentCell = null; //EXPERIMENT
             // Only the first row that matches the id is deleted, even when several rows share it.
             foreach (DataRowView drV in dvEmps)
             {
@@ -384,6 +385,7 @@ namespace Rennefen
         {
             tvDepts.TopNode.Nodes.Clear();
             tvDepts.TopNode = new TreeNode();
+            dgvEmps.CurrentCell = null; //EXPERIMENT
             dtEmpsLocal.Clear();
             dtDepts = CommonFunctions.GetDepts();
             // The first department row names the top node, so GetDepts must return at least one
