@@ -53,13 +53,13 @@ namespace Rennefen
             base.OnDropDown(e);
             SyncItems();
             int rows = Math.Max(1, Math.Min(Items.Count, MaxDropDownItems));
-            list.Size = new System.Drawing.Size(Width, rows * list.ItemHeight + 4);
-            dropDown.Items[0].Size = list.Size;
-            // The combo box's own list is closed; the checked list drops down in its place.
+            // The combo box's own list is closed; the checked list drops down in its place and is
+            // sized once shown (Mono lays the host out again when the drop-down opens).
             DroppedDown = false;
-            dropDown.AutoSize = false;
-            dropDown.Size = list.Size;
             dropDown.Show(this, 0, Height);
+            System.Drawing.Size size = new System.Drawing.Size(Width, rows * list.ItemHeight + 4);
+            dropDown.Size = dropDown.Items[0].Size = size;
+            list.Bounds = new System.Drawing.Rectangle(System.Drawing.Point.Empty, size);
         }
 
         // The checked list follows the combo box's own Items, which the callers fill.

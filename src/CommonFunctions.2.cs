@@ -95,11 +95,13 @@ namespace Rennefen
                 string sql = Resources.updwksqry;
                 string rsql = "";
                 // Workers left out of the table were deleted on screen.
-                SQLiteCommand cmdd = new SQLiteCommand("", conn, mytrans);
-                string ids = "";
-                foreach (DataRow r in ((DataTable)dtEmps).Rows) ids += r[Resources.slbl135] + ",";
-                cmdd.CommandText = "DELETE FROM Workers WHERE Id NOT IN (" + AddListParameters(cmdd, "wid", ids) + ")";
-                cmdd.ExecuteNonQuery();
+                using (SQLiteCommand cmdd = new SQLiteCommand("", conn, mytrans))
+                {
+                    string ids = "";
+                    foreach (DataRow r in ((DataTable)dtEmps).Rows) ids += r[Resources.slbl135] + ",";
+                    cmdd.CommandText = "DELETE FROM Workers WHERE Id NOT IN (" + AddListParameters(cmdd, "wid", ids) + ")";
+                    cmdd.ExecuteNonQuery();
+                }
                 foreach (DataRow r in ((DataTable)dtEmps).Rows)
                 {
                     if (r["EmployeeIDNo"].ToString().Equals(Resources.slbl125))

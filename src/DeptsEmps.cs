@@ -66,7 +66,8 @@ namespace Rennefen
         private void tvDepts_AfterSelect(object sender, TreeViewEventArgs e)
         {
             // An empty filter shows every row when the root node is selected. Any other node
-            // filters by its Name.
+            // filters by its Name. No cell stays current in a row the filter takes away.
+            dgvEmps.CurrentCell = null;
             dtEmpsLocal.DefaultView.RowFilter = e.Node.Name == "ALL-DEPTS"? "" : 
                 "DeptID=" + e.Node.Name;
         }
@@ -118,7 +119,7 @@ namespace Rennefen
 
         private void btnDelEmp_Click(object sender, EventArgs e)
         {
-            if (dgvEmps.Rows.Count == 0)
+            if (dgvEmps.CurrentCell == null)
             {
                 return;
             }
@@ -140,7 +141,8 @@ namespace Rennefen
 
             DataView dvEmps = new DataView(dtEmpsLocal);
             dvEmps.RowFilter = "IDNO='" + idNo.ToString() + "'";
-            dgvEmps.CurrentCell = null; //EXPERIMENT
+            // The current cell is let go before its row goes, so none is left past the last row.
+            dgvEmps.CurrentCell = null;
             // Only the first row that matches the id is deleted, even when several rows share it.
             foreach (DataRowView drV in dvEmps)
             {
@@ -157,7 +159,7 @@ namespace Rennefen
             int idNo;
             DataView dvEmps;
 
-            if (dgvEmps.Rows.Count == 0)
+            if (dgvEmps.CurrentCell == null)
             {
                 return;
             }
@@ -385,7 +387,9 @@ namespace Rennefen
         {
             tvDepts.TopNode.Nodes.Clear();
             tvDepts.TopNode = new TreeNode();
-            dgvEmps.CurrentCell = null; //EXPERIMENT
+            // No cell stays current while the rows are rebuilt, so the grid takes every reloaded
+            // row.
+            dgvEmps.CurrentCell = null;
             dtEmpsLocal.Clear();
             dtDepts = CommonFunctions.GetDepts();
             // The first department row names the top node, so GetDepts must return at least one

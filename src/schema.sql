@@ -56,9 +56,10 @@ CREATE TABLE IF NOT EXISTS EmpTOs (
     TOType INTEGER
 );
 
--- Shifts: CommonFunctions.cs; StartIn .. ShiftType: the sign-in and sign-out windows, limits (minutes)
--- and working days (English day names, e.g. 'Monday,Tuesday') the attendance computation reads
--- (Classes/UserDayRecords.cs) through the UserShifts view
+-- Shifts: CommonFunctions.cs; the attendance computation (Classes/UserDayRecords.cs) reads, through the
+-- UserShifts view, StartTime/EndTime, the sign-in window StartInMinutes/EndInMinutes and late limit
+-- MarkLateAfter as the shift screen saves them, and StartOut .. ShiftType: the sign-out window, early
+-- limit (minutes) and working days (English day names, e.g. 'Monday,Tuesday')
 CREATE TABLE IF NOT EXISTS Shifts (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     Name TEXT,
@@ -76,11 +77,8 @@ CREATE TABLE IF NOT EXISTS Shifts (
     StOverTime TEXT,
     StLunchTime TEXT,
     StRestNextDay TEXT,
-    StartIn TEXT,
-    EndIn TEXT,
     StartOut TEXT,
     EndOut TEXT,
-    InLateLimit INTEGER DEFAULT 0,
     OutEarlyLimit INTEGER DEFAULT 0,
     WorkingDays TEXT,
     ShiftType INTEGER DEFAULT 0
@@ -97,8 +95,9 @@ CREATE TABLE IF NOT EXISTS UserShiftDays (
 );
 CREATE VIEW IF NOT EXISTS UserShifts AS
     SELECT u.WID, u.SID, u.AppliedDate, u.Used, u.Id AS UserShiftId, u.WID AS UserId, s.ID AS ShiftId,
-        s.ShiftType AS Type, s.Name, s.StartTime AS inTime, s.EndTime AS outTime, s.StartIn AS startIn,
-        s.EndIn AS endIn, s.StartOut AS startOut, s.EndOut AS endOut, s.InLateLimit AS inlateLimit,
+        s.ShiftType AS Type, s.Name, s.StartTime AS inTime, s.EndTime AS outTime,
+        CAST(s.StartInMinutes AS TEXT) AS startIn, CAST(s.EndInMinutes AS TEXT) AS endIn,
+        s.StartOut AS startOut, s.EndOut AS endOut, s.MarkLateAfter AS inlateLimit,
         s.OutEarlyLimit AS outearlyLimit, s.WorkingDays AS workingDays, u.AppliedDate AS StartsOn,
         u.AppliedDate AS EndsOn
     FROM UserShiftDays u LEFT JOIN Shifts s ON s.ID = u.SID;

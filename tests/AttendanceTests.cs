@@ -79,7 +79,8 @@ namespace Rennefen.Tests
         public void Computation_LimitsThresholdAbsenceAndNightShift()
         {
             TestDb.Fresh();
-            CommonFunctions.gs.otthreshold = 30;
+            CommonFunctions.SaveSettingValue("otthreshold", "30");
+            CommonFunctions.LoadGlobalSettings();
             TestData.Worker(1, "Ann");
             TestData.Shift(1, Sd, Ed);
             TestData.Punch(1, "2026-03-02 08:05:00"); // at the limits

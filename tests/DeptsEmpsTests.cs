@@ -39,16 +39,21 @@ namespace Rennefen.Tests
             TestDb.Fresh();
             AddWorkers();
             TestDb.Exec("INSERT INTO Workers (NAME, STATUS, TERMINATION_DATE) VALUES ('Cid', 2, '2026-01-31')");
+            TestDb.Exec("INSERT INTO Departments (Code, Name) VALUES (2, 'Empty')");
             using (DeptsEmps form = Open())
             {
                 TreeView tv = Ui.Field<TreeView>(form, "tvDepts");
                 Assert.Equal("ALL-DEPTS", tv.Nodes[0].Name);
-                Assert.Equal(new[] { "Sales" }, tv.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "Sales", "Empty" }, tv.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Equal(new[] { "Ann", "Bob", "Cid" }, Names(form));
                 tv.SelectedNode = tv.Nodes[0].Nodes[0];
                 Assert.Equal(new[] { "Ann" }, Names(form));
                 tv.SelectedNode = tv.Nodes[0];
                 Assert.Equal(3, Names(form).Length);
+                // A new employee joins the selected department, though it had no one yet.
+                tv.SelectedNode = tv.Nodes[0].Nodes[1];
+                Ui.Click(form, "btnAddEmp_Click");
+                Assert.Equal(2, Ui.Field<DataGridView>(form, "dgvEmps").Rows[0].Cells["DeptID"].Value);
             }
             // Terminated employees are left out of the active list the other screens read.
             Assert.Equal(new[] { "Ann", "Bob" }, CommonFunctions.GetWorkers(false).Rows.Cast<DataRow>().Select(r => r["EmployeeName"].ToString()));
@@ -102,11 +107,10 @@ namespace Rennefen.Tests
                 Assert.Equal("1500", TestDb.Scalar("SELECT SALARY FROM Workers WHERE NAME='Bob'").ToString());
 
                 Select(form, "Ann");
-                g.CurrentCell.Value = "Anne";
+                g.EditingControl.Text = "Anne";
                 Select(form, "Bob");
                 Ui.Click(form, "btnDelEmp_Click");
-                Assert.Equal(new[] { "SavedSuccessfully" }, Ui.Dialogs(() => { try { typeof(DeptsEmps).GetMethod("btnSave_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }); } catch (Exception e) { Console.WriteLine("DBG " + e.InnerException); } }));
-                Console.WriteLine("DBG db=" + TestDb.Scalar("SELECT group_concat(NAME) FROM Workers") + " local=" + Ui.Field<DataTable>(form, "dtEmpsLocal").Rows.Count);
+                Assert.Equal(new[] { "SavedSuccessfully" }, Ui.Dialogs(() => Ui.Click(form, "btnSave_Click")));
                 Assert.Equal(new[] { "Anne" }, Names(form));
 
                 // A row that was never saved has no id to delete by.

@@ -139,7 +139,7 @@ namespace Rennefen.Tests
             string window = "06:00,12:00,12:00,20:00", string days = "Monday,Tuesday,Wednesday,Thursday,Friday", int late = 5, int early = 5)
         {
             string[] w = window.Split(',');
-            TestDb.Exec("insert into Shifts (Name, StartTime, EndTime, StartIn, EndIn, StartOut, EndOut, InLateLimit, OutEarlyLimit, WorkingDays) " +
+            TestDb.Exec("insert into Shifts (Name, StartTime, EndTime, StartInMinutes, EndInMinutes, StartOut, EndOut, MarkLateAfter, OutEarlyLimit, WorkingDays) " +
                 "values ('S', @p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8)", inTime, outTime, w[0], w[1], w[2], w[3], late, early, days);
             Assert.True(Common.setUserShiftTimelines(wid, TestDb.Scalar("select max(ID) from Shifts"), sd, ed));
         }
