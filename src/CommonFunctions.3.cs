@@ -301,7 +301,7 @@ namespace Rennefen
             {
                 // Because of the short-circuit &&, once one assignment fails the remaining ids are
                 // not processed at all.
-                flag1 = flag1 && Common.setUserShiftTimelines(strArray[index1], shiftid, sd, ed);
+                flag1 = flag1 && UpdateUserShiftTimeline(strArray[index1], shiftid, sd, ed);
             }
             return flag1;
         }

@@ -14,7 +14,7 @@ namespace Rennefen
         internal static string Get(int id) => StringTable.Get(id);
     }
 
-    internal static partial class Common
+    internal static class Common
     {
         internal static readonly HiddenStringList CURRENT_ORGNAME = new HiddenStringList();
     }

@@ -84,7 +84,7 @@ CREATE TABLE IF NOT EXISTS Shifts (
     ShiftType INTEGER DEFAULT 0
 );
 
--- UserShifts: CommonFunctions.cs, Common.cs write WID, SID, AppliedDate, Used (one row a day) into
+-- UserShifts: CommonFunctions.cs writes WID, SID, AppliedDate, Used (one row a day) into
 -- UserShiftDays; the view adds the shift's columns under the names Classes/UserDayRecords.cs reads
 CREATE TABLE IF NOT EXISTS UserShiftDays (
     Id INTEGER PRIMARY KEY AUTOINCREMENT,

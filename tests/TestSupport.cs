@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.SQLite;
 using System.IO;
 using System.Reflection;
@@ -134,14 +135,22 @@ namespace Rennefen.Tests
             TestDb.Exec("insert into Workers (Id, NAME, IDNO) values (@p0, @p1, @p2)", id, name, "E" + id);
 
         // A shift ("HH:mm" times, limits in minutes, English day names) given to the worker for
-        // every day of the range, one UserShifts row a day as Common.setUserShiftTimelines stores it.
+        // every day of the range, one UserShifts row a day, stored through UpdateUserShifts.
         internal static void Shift(int wid, DateTime sd, DateTime ed, string inTime = "08:00", string outTime = "16:00",
             string window = "06:00,12:00,12:00,20:00", string days = "Monday,Tuesday,Wednesday,Thursday,Friday", int late = 5, int early = 5)
         {
             string[] w = window.Split(',');
             TestDb.Exec("insert into Shifts (Name, StartTime, EndTime, StartInMinutes, EndInMinutes, StartOut, EndOut, MarkLateAfter, OutEarlyLimit, WorkingDays) " +
                 "values ('S', @p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8)", inTime, outTime, w[0], w[1], w[2], w[3], late, early, days);
-            Assert.True(Common.setUserShiftTimelines(wid, TestDb.Scalar("select max(ID) from Shifts"), sd, ed));
+            DataTable assigned = new DataTable();
+            assigned.Columns.Add("WID");
+            assigned.Columns.Add("SID");
+            assigned.Columns.Add("AppliedDate");
+            assigned.Columns.Add("Used");
+            object sid = TestDb.Scalar("select max(ID) from Shifts");
+            for (DateTime d = sd.Date; d <= ed.Date; d = d.AddDays(1))
+                assigned.Rows.Add(wid, sid, d.ToString("yyyy-MM-dd"), "0");
+            Assert.True(CommonFunctions.UpdateUserShifts(assigned));
         }
 
         // A punch as AddEvents stores it ("00-I01" is the in-out code the schema seeds).
