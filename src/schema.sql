@@ -14,9 +14,7 @@ CREATE TABLE IF NOT EXISTS Holidays (
     HolidayDate TEXT,
     HolidayType TEXT,
     description TEXT,
-    WeeklyOff TEXT,
-    hidsd TEXT,
-    hidname TEXT
+    WeeklyOff TEXT
 );
 
 -- Departments: CommonFunctions.3.cs; DeptsEmps.cs reads columns 0 and 1 by position
