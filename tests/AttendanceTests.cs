@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -232,15 +231,7 @@ namespace Rennefen.Tests
             using (MonthlyAttendanceInspect f = Window())
             {
                 SaveFileDialog sfd = Ui.Field<SaveFileDialog>(f, "sfd");
-                Assert.Equal(new[] { "SuccessfulExport" }, Ui.Dialogs(() => Ui.Click(f, "btnEmployeeDailyReport_Click"), d =>
-                {
-                    if (d.GetType().Name == "MessageBoxForm")
-                        return false;
-                    BindingFlags own = BindingFlags.Instance | BindingFlags.NonPublic;
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", own).GetValue(sfd)).Text = path;
-                    d.BeginInvoke((Action)((Button)typeof(FileDialog).GetField("openSaveButton", own).GetValue(sfd)).PerformClick);
-                    return true;
-                }));
+                Assert.Equal(new[] { "SuccessfulExport" }, Ui.Dialogs(() => Ui.Click(f, "btnEmployeeDailyReport_Click"), Ui.ChooseFile(sfd, path)));
             }
             using (var book = new ClosedXML.Excel.XLWorkbook(path))
             {

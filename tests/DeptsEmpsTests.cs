@@ -184,15 +184,7 @@ namespace Rennefen.Tests
             using (DeptsEmps form = Open())
             {
                 FileDialog sfd = Ui.Field<SaveFileDialog>(form, "sfdExport");
-                Func<string, object> part = name => typeof(FileDialog).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(sfd);
-                List<string> shown = Ui.Dialogs(() => Ui.Click(form, "btnExport_Click"), f =>
-                {
-                    if (f.GetType().Name == "MessageBoxForm")
-                        return false;
-                    ((ComboBox)part("fileNameComboBox")).Text = file;
-                    ((Button)part("openSaveButton")).PerformClick();
-                    return true;
-                });
+                List<string> shown = Ui.Dialogs(() => Ui.Click(form, "btnExport_Click"), Ui.ChooseFile(sfd, file));
                 Assert.Equal(new[] { "Exported" }, shown);
             }
             DataSet ds = new DataSet();

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using Xunit;
@@ -66,15 +65,7 @@ namespace Rennefen.Tests
                     return true;
                 });
                 SaveFileDialog sfd = Ui.Field<SaveFileDialog>(f, "sfdExport");
-                Assert.Equal(new[] { "ReportSuccessDesc" }, Ui.Dialogs(() => Ui.Click(f, "btnExport_Click"), d =>
-                {
-                    if (d.GetType().Name == "MessageBoxForm")
-                        return false;
-                    BindingFlags own = BindingFlags.Instance | BindingFlags.NonPublic;
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", own).GetValue(sfd)).Text = path;
-                    d.BeginInvoke((Action)((Button)typeof(FileDialog).GetField("openSaveButton", own).GetValue(sfd)).PerformClick);
-                    return true;
-                }));
+                Assert.Equal(new[] { "ReportSuccessDesc" }, Ui.Dialogs(() => Ui.Click(f, "btnExport_Click"), Ui.ChooseFile(sfd, path)));
             }
             using (var book = new ClosedXML.Excel.XLWorkbook(path))
             {

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -39,15 +38,9 @@ namespace Rennefen.Tests
         // the replace question).
         private static Func<Form, bool> Choose(FileDialog d, string path) => form =>
         {
-            if (form.GetType().Name == "MessageBoxForm")
-                form.DialogResult = DialogResult.Yes;
-            else
-            {
-                BindingFlags own = BindingFlags.Instance | BindingFlags.NonPublic;
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", own).GetValue(d)).Text = path;
-                Button button = (Button)typeof(FileDialog).GetField("openSaveButton", own).GetValue(d);
-                form.BeginInvoke((Action)button.PerformClick);
-            }
+            if (form.GetType().Name != "MessageBoxForm")
+                return Ui.ChooseFile(d, path)(form);
+            form.DialogResult = DialogResult.Yes;
             return true;
         };
 

@@ -115,6 +115,18 @@ namespace Rennefen.Tests
             return shown;
         }
 
+        // Answers a file dialog as a user does: types the path and presses Open/Save. Other
+        // modal forms are left to Dialogs.
+        internal static Func<Form, bool> ChooseFile(FileDialog dialog, string path) => form =>
+        {
+            if (form.GetType().Name == "MessageBoxForm")
+                return false;
+            BindingFlags own = BindingFlags.Instance | BindingFlags.NonPublic;
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", own).GetValue(dialog)).Text = path;
+            form.BeginInvoke((Action)((Button)typeof(FileDialog).GetField("openSaveButton", own).GetValue(dialog)).PerformClick);
+            return true;
+        };
+
         internal static string MessageText(Form box)
         {
             FieldInfo f = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
