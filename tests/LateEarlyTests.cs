@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.Reporting.WinForms;
 using Xunit;
 
 namespace Rennefen.Tests
@@ -31,8 +30,9 @@ namespace Rennefen.Tests
 
         static DataTable Open(Form f)
         {
-            Assert.Empty(Ui.Dialogs(() => { f.Show(); Application.DoEvents(); }));
-            return (DataTable)Ui.Field<ReportViewer>(f, "reportViewer1").Grid.DataSource;
+            DataTable rows = Ui.ShowReport(f, out List<string> shown);
+            Assert.Empty(shown);
+            return rows;
         }
 
         static IEnumerable<string> Rows(DataTable t, params string[] cols) =>

@@ -7,7 +7,6 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Microsoft.Reporting.WinForms;
 using Xunit;
 
 namespace Rennefen.Tests
@@ -34,20 +33,13 @@ namespace Rennefen.Tests
                 CommonFunctions.SaveSettingValue(s[0], s[1]);
         }
 
-        // Opens the window as the monthly attendance window's report button does.
-        static DataTable Open(MonthlyAttendanceReport f, out List<string> shown)
-        {
-            shown = Ui.Dialogs(() => { f.Show(); Application.DoEvents(); });
-            return (DataTable)Ui.Field<ReportViewer>(f, "reportViewer1").Grid.DataSource;
-        }
-
         [Fact]
         public void Sheet_HasOneRowWithDayCellsAndCounters()
         {
             Seed();
             using (var f = new MonthlyAttendanceReport("1", Sd, Ed))
             {
-                DataTable rows = Open(f, out List<string> shown);
+                DataTable rows = Ui.ShowReport(f, out List<string> shown);
                 Assert.Empty(shown);
                 DataRow r = Assert.Single(rows.Select());
                 Func<string[], string> cells = cols => string.Join(" ", Array.ConvertAll(cols, c => "[" + r[c] + "]"));
@@ -63,7 +55,7 @@ namespace Rennefen.Tests
             Seed();
             using (var f = new MonthlyAttendanceReport("1", Sd.AddDays(1), Ed))
             {
-                Assert.Null(Open(f, out List<string> shown));
+                Assert.Null(Ui.ShowReport(f, out List<string> shown));
                 Assert.Equal(new[] { "This report can only be shown for one whole calendar month." }, shown);
             }
         }
@@ -101,7 +93,7 @@ namespace Rennefen.Tests
             AppConfigJsonManager.SetSetting("BodyTemplate", "Report attached");
             using (var f = new MonthlyAttendanceReport("1", Sd, Ed))
             {
-                Open(f, out _);
+                Ui.ShowReport(f, out _);
                 var l = new TcpListener(IPAddress.Loopback, 2525);
                 l.Start();
                 string mail = null;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.Reporting.WinForms;
 using Xunit;
 
 namespace Rennefen.Tests
@@ -27,13 +26,6 @@ namespace Rennefen.Tests
             TestData.Punch(1, "2024-03-06 08:00:00", "0", "F");
         }
 
-        // Opens the window as the reports screen does; the messages it showed and the rows of its report.
-        static DataTable Open(Form f, out List<string> shown)
-        {
-            shown = Ui.Dialogs(() => { f.Show(); Application.DoEvents(); });
-            return (DataTable)Ui.Field<ReportViewer>(f, "reportViewer1").Grid.DataSource;
-        }
-
         [Fact]
         public void MonthlySalaryInspect_RestsOnTheHiddenExpectedMinutes()
         {
@@ -53,7 +45,7 @@ namespace Rennefen.Tests
             Seed();
             using (OverTimeReport f = new OverTimeReport("1,2", Sd, Ed))
             {
-                DataTable rows = Open(f, out List<string> shown);
+                DataTable rows = Ui.ShowReport(f, out List<string> shown);
                 Assert.Empty(shown);
                 Assert.Equal(new[] { "Ann 2024-03-04 01:05 65" },
                     rows.Rows.Cast<DataRow>().Select(r => r["Name"] + " " + r["strDate"] + " " + r["OTDuration"] + " " + r["OTDurationMinutes"]));
@@ -66,7 +58,7 @@ namespace Rennefen.Tests
             Seed();
             using (IncorrectInputsReport f = new IncorrectInputsReport("1,2", Sd, Ed))
             {
-                DataTable rows = Open(f, out List<string> shown);
+                DataTable rows = Ui.ShowReport(f, out List<string> shown);
                 Assert.Empty(shown);
                 Assert.Equal(new[] { "Ann 2024-03-05 2024-03-05 08:00:00 " },
                     rows.Rows.Cast<DataRow>().Select(r => r["Name"] + " " + r["strDate"] + " " + r["InTime"] + " " + r["OutTime"]));
@@ -79,7 +71,7 @@ namespace Rennefen.Tests
             Seed();
             using (EmpMovesReport f = new EmpMovesReport("1,2", Sd, Ed))
             {
-                DataTable rows = Open(f, out List<string> shown);
+                DataTable rows = Ui.ShowReport(f, out List<string> shown);
                 Assert.Empty(shown);
                 Assert.Equal(new[] { "Ann 2024-03-04 07:55:00 0 F", "Ann 2024-03-04 17:00:00 1 F", "Ann 2024-03-05 08:00:00 0 M" },
                     rows.Rows.Cast<DataRow>().Select(r => r["Name"] + " " + r["LogDateTime"] + " " + r["TypeOfDutyCode"] + " " + r["VerifyMode"]));
@@ -94,7 +86,7 @@ namespace Rennefen.Tests
             TestDb.Exec("INSERT INTO EmpTOs (wid, TOStart, TOEnd, Reason, TOType) VALUES (2, '2024-03-05 09:00:00', '2024-03-05 11:00:00', 'Doctor', 1), (2, '2024-03-08 09:00:00', '2024-03-08 11:00:00', 'Later', 1)");
             using (TimeoffReport f = new TimeoffReport("1,2", Sd, Ed))
             {
-                DataTable rows = Open(f, out List<string> shown);
+                DataTable rows = Ui.ShowReport(f, out List<string> shown);
                 Assert.Empty(shown);
                 Assert.Equal(new[] { "Bob 1 S 2024-03-05 09:00:00 2024-03-05 11:00:00 Doctor" },
                     rows.Rows.Cast<DataRow>().Select(r => r["Name"] + " " + r["TOType"] + " " + r["Symbol"] + " " + r["TOStart"] + " " + r["TOEnd"] + " " + r["Reason"]));

@@ -115,6 +115,14 @@ namespace Rennefen.Tests
             return shown;
         }
 
+        // Shows a report window as its launcher does; the messages it showed and the rows of its
+        // report viewer.
+        internal static DataTable ShowReport(Form window, out List<string> shown)
+        {
+            shown = Dialogs(() => { window.Show(); Application.DoEvents(); });
+            return (DataTable)Field<Microsoft.Reporting.WinForms.ReportViewer>(window, "reportViewer1").Grid.DataSource;
+        }
+
         // Answers a file dialog as a user does: types the path and presses Open/Save. Other
         // modal forms are left to Dialogs.
         internal static Func<Form, bool> ChooseFile(FileDialog dialog, string path) => form =>
