@@ -318,7 +318,7 @@ namespace Rennefen
             {
                 using (var cmd = new SQLiteCommand(conn))
                 {
-                    cmd.CommandText = @"DELETE FROM tblINOUT WHERE Id IN(" + AddListParameters(cmd, "Id", strConvert) + ")";
+                    cmd.CommandText = @"DELETE FROM EmpAttendance WHERE empId IN(" + AddListParameters(cmd, "empId", strConvert) + ")";
                     // Returns true only if at least one attendance row was removed; zero matches
                     // reports false, as does an error.
                     return cmd.ExecuteNonQuery() != 0;

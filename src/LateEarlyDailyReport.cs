@@ -129,7 +129,7 @@ namespace Rennefen
                     {
                         dc.ColumnName = dictColTranslation[dc.ColumnName];
                     }
-                    // employeeID survives until here only so wages can be looked up. After the
+                    // Id survives until here only so wages can be looked up. After the
                     // rename it is addressed by its translated name.
                     dt.Columns.Remove(dictColTranslation["Id"]);
                     IApplication application = excelEngine.Excel;
@@ -190,7 +190,7 @@ namespace Rennefen
             try
             {
                 DataView dv = ReportingFunctions.GetRangeRecords(wids, sd, ed).DefaultView;
-                // Rows are sorted by employeeID so each worker's days are grouped together.
+                // Rows are sorted by Id so each worker's days are grouped together.
                 dv.Sort = "Id";
                 dtResults = dv.ToTable();
                 dtResults.TableName = "تقرير التأخر والإنصراف";

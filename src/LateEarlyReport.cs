@@ -57,8 +57,8 @@ namespace Rennefen
                 string lwid = "";
                 DataRow row;
 
-                // Rows were sorted by Wid above, so each worker's records are adjacent. One
-                // summary row is added at the first record of each new Wid. Without the sort, a
+                // Rows were sorted by Id above, so each worker's records are adjacent. One
+                // summary row is added at the first record of each new Id. Without the sort, a
                 // worker would appear once per run of records.
                 foreach (DataRow dr in dt.Rows) 
                 {

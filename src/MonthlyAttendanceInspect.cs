@@ -270,7 +270,7 @@ namespace Rennefen
                 string notesText = Program.ResourceManager.GetString("Notes");
                 string userNameText = Program.ResourceManager.GetString("UserName");
                 string dayStatusText = Program.ResourceManager.GetString("DayStatus");
-                // Sorting by VacDate lists each employee's days in date order.
+                // Sorting by strDate lists each employee's days in date order.
                 dt.DefaultView.Sort = "strDate";
                 dgvRecords.DataSource = dt.DefaultView;
 
@@ -286,7 +286,7 @@ namespace Rennefen
                 dgvRecords.Columns["OTDurationMinutes"].Visible = false;
 
                 // Each column takes the next ci value, so the order of these lines sets the
-                // on-screen column order, starting at 0 for EmpCode.
+                // on-screen column order, starting at 0 for IDNO.
                 dgvRecords.Columns["IDNO"].HeaderText = empCodeText;
                 dgvRecords.Columns["IDNO"].DisplayIndex = ci++;
                 dgvRecords.Columns["Name"].HeaderText = empNameText;
@@ -367,9 +367,9 @@ namespace Rennefen
                 for (int r = 0; r < dt.Rows.Count; r++)
                 {
                     DataRow row = dt.Rows[r];
-                    // Mode "1" takes InState and OutState as codes, where 1 means late or early
+                    // Mode "1" takes EndIn and OutMethod as codes, where 1 means late or early
                     // and 2 means no punch. Mode "2" ignores those codes and marks a row as late
-                    // or early whenever LateTime or EarlyTime is not empty. Any other mode leaves
+                    // or early whenever Late or Early is not empty. Any other mode leaves
                     // both state columns as they came.
                     if (Mode == "1")
                     {
@@ -392,7 +392,7 @@ namespace Rennefen
                             row["OutMethod"] = earlyLeaveText;
                     }
 
-                    // InSource is matched against the configured gs codes, with "M" as the only
+                    // VerifyModeIn is matched against the configured gs codes, with "M" as the only
                     // literal. Anything else, including an empty value, becomes the "other" text.
                     s = row["VerifyModeIn"].ToString();
                     if (s == "M")
@@ -406,7 +406,7 @@ namespace Rennefen
                     else
                         row["VerifyModeIn"] = otherSourceText;
 
-                    // OutSource is matched against fixed letters, and "S" marks an automatic
+                    // VerifyModeOut is matched against fixed letters, and "S" marks an automatic
                     // check-out. An empty value stays empty so that a missing check-out shows a
                     // blank cell.
                     s = row["VerifyModeOut"].ToString();

@@ -152,6 +152,23 @@ CREATE VIEW IF NOT EXISTS tblAttendanceLog AS
         VerifyMode AS Split, MachineNo, Notes
     FROM tblINOUT;
 
+-- EmpAttendance: the ids of the punches of tblINOUT, under the names DeleteRecordsFromDB
+-- (CommonFunctions.9.cs) deletes them by; a table, not a view, so that the delete counts its rows.
+-- Triggers keep it beside tblINOUT and a row deleted here deletes its punch.
+CREATE TABLE IF NOT EXISTS EmpAttendance (empId INTEGER PRIMARY KEY);
+CREATE TRIGGER IF NOT EXISTS tblINOUT_Insert AFTER INSERT ON tblINOUT
+BEGIN
+    INSERT INTO EmpAttendance (empId) VALUES (NEW.Id);
+END;
+CREATE TRIGGER IF NOT EXISTS tblINOUT_Delete AFTER DELETE ON tblINOUT
+BEGIN
+    DELETE FROM EmpAttendance WHERE empId = OLD.Id;
+END;
+CREATE TRIGGER IF NOT EXISTS EmpAttendance_Delete AFTER DELETE ON EmpAttendance
+BEGIN
+    DELETE FROM tblINOUT WHERE Id = OLD.empId;
+END;
+
 -- NEW_INOUT: CommonFunctions.5.cs (UpdateEmpsTOs)
 CREATE TABLE IF NOT EXISTS NEW_INOUT (
     Wid INTEGER,

@@ -38,9 +38,6 @@ namespace Microsoft.Reporting.WinForms
         public LocalReport LocalReport { get; } = new LocalReport();
         public ServerReport ServerReport { get; } = new ServerReport();
 
-        /// <summary>The grid the rows are shown in (read it to see what the report shows).</summary>
-        public DataGridView Grid => grid;
-
         public void RefreshReport()
         {
             grid.DataSource = LocalReport.FirstSourceAsTable();

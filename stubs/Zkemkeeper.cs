@@ -12,8 +12,7 @@ namespace zkemkeeper
 {
     public class CZKEMClass
     {
-        /// <summary>A user as the stand-in device stores it (for tests).</summary>
-        public sealed class User
+        private sealed class User
         {
             public User(string enrollNumber, string name, string password, int privilege, bool enabled)
             {
@@ -44,28 +43,10 @@ namespace zkemkeeper
         private Queue<LogRecord> logsRead;
         private Queue<User> usersRead;
 
-        /// <summary>Test hook: empties the device (no users, no logs, clock = this computer's) and drops all connections.</summary>
-        public static void ResetDevice()
+        /// <summary>The device's own terminal: a punch made at the device now, stamped with the device's clock.</summary>
+        public static void AddLogRecord(string enrollNumber)
         {
-            lock (Sync) { DeviceUsers.Clear(); DeviceLogs.Clear(); clockOffset = TimeSpan.Zero; boot++; }
-        }
-
-        /// <summary>Test hook: records a punch on the device, as if a user had verified at the terminal.</summary>
-        public static void AddLogRecord(string enrollNumber, DateTime time, int verifyMode = 1, int inOutMode = 0, int workCode = 0)
-        {
-            lock (Sync) DeviceLogs.Add(new LogRecord { EnrollNumber = enrollNumber, Time = time, VerifyMode = verifyMode, InOutMode = inOutMode, WorkCode = workCode });
-        }
-
-        /// <summary>Test hook: the device clock's current time.</summary>
-        public static DateTime DeviceTime
-        {
-            get { lock (Sync) return DateTime.Now + clockOffset; }
-        }
-
-        /// <summary>Test hook: the users stored on the device, names as they were set.</summary>
-        public static IList<User> Users
-        {
-            get { lock (Sync) return DeviceUsers.ToList(); }
+            lock (Sync) DeviceLogs.Add(new LogRecord { EnrollNumber = enrollNumber, Time = DateTime.Now + clockOffset, VerifyMode = 1 });
         }
 
         private bool Ready

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -9,12 +10,14 @@ namespace Rennefen.Tests
 {
     public class DeviceCommTests
     {
-        // A fresh database holding the given machines (name, address), an empty device, and the
-        // screen opened as the side button opens it.
+        // A fresh database holding the given machines (name, address), an empty device (emptied
+        // through a connection of its own), and the screen opened as the side button opens it.
         private static DeviceComm Open(List<string> shown, params string[] machines)
         {
             TestDb.Fresh();
-            Device.ResetDevice();
+            Device device = new Device();
+            Assert.True(device.Connect_Net("127.0.0.1", 4370) && device.ClearGLog(1) && device.ClearData(1, 5));
+            device.Disconnect();
             DeviceFunctions.bConnected = false;
             for (int i = 0; i < machines.Length; i += 2)
                 TestDb.Exec("insert into Machines (machineId, machineIP, machinePort) values (@p0, @p1, 4370)", machines[i], machines[i + 1]);
@@ -31,6 +34,10 @@ namespace Rennefen.Tests
             Assert.True(DeviceFunctions.bConnected);
             return form;
         }
+
+        // The device's users as the program reads them ("number:name").
+        private static IEnumerable<string> Users() =>
+            DeviceFunctions.RetrieveWorkersFromDevice().Rows.Cast<DataRow>().Select(r => r["CardNumber"] + ":" + r["Name"]);
 
         // Answers a Yes/No box with Yes when its text is in yes, else No.
         private static Func<Form, bool> Answer(params string[] yes) =>
@@ -79,7 +86,9 @@ namespace Rennefen.Tests
             {
                 Assert.True(other.Connect_Net("127.0.0.1", 4370) && other.SetDeviceTime2(1, 2001, 1, 1, 8, 0, 0));
                 Assert.Equal(new[] { "txtDeviceTimeSetOk" }, Ui.Dialogs(() => Ui.Click(form, "btnSynchClocks_Click")));
-                Assert.InRange((Device.DeviceTime - DateTime.Now).TotalSeconds, -5, 5);
+                Device.AddLogRecord("7");
+                DateTime punched = Convert.ToDateTime(DeviceFunctions.RetrieveAttRecsFromDevice().Rows[0]["EnrollTime"]);
+                Assert.InRange((punched - DateTime.Now).TotalSeconds, -5, 5);
                 Ui.Click(form, "btnDisconnect_Click");
                 Assert.Equal(new[] { "txtDeviceTimeSetWarn" }, Ui.Dialogs(() => Ui.Click(form, "btnSynchClocks_Click")));
             }
@@ -90,15 +99,15 @@ namespace Rennefen.Tests
         {
             using (DeviceComm form = OpenConnected())
             {
-                Device.AddLogRecord("7", new DateTime(2026, 3, 2, 8, 0, 0));
+                Device.AddLogRecord("7");
                 Assert.True(DeviceFunctions.ax.SSR_SetUserInfo(1, "7", "Ann", "", 0, true));
                 Assert.Equal(new[] { "txtClearConfirmation", "txtClearAllLogsOk", "txtClearUsersConfirmation" },
                     Ui.Dialogs(() => Ui.Click(form, "btnClearDeviceData_Click"), Answer("txtClearConfirmation")));
                 Assert.Equal(0, DeviceFunctions.RetrieveAttRecsFromDevice().Rows.Count);
-                Assert.Single(Device.Users);
+                Assert.Single(Users());
                 Assert.Equal(new[] { "txtClearConfirmation", "txtClearUsersConfirmation", "txtClearAllUsersOk" },
                     Ui.Dialogs(() => Ui.Click(form, "btnClearDeviceData_Click"), Answer("txtClearUsersConfirmation")));
-                Assert.Empty(Device.Users);
+                Assert.Empty(Users());
             }
         }
 
@@ -109,7 +118,7 @@ namespace Rennefen.Tests
             {
                 TestDb.Exec("insert into Workers (NAME, IDONDEVICE, NAMEONDEVICE, STATUS) values ('Ann Lee', '7', 'Ann', 1), ('Bob Roe', '8', 'Bob', 2)");
                 Assert.Equal(new[] { "txtExportStaffOk" }, Ui.Dialogs(() => Ui.Click(form, "btnExportUsers_Click")));
-                Assert.Equal(new[] { "7:Ann" }, Device.Users.Select(u => u.EnrollNumber + ":" + u.Name));
+                Assert.Equal(new[] { "7:Ann" }, Users());
                 TestDb.Exec("insert into Workers (NAME, STATUS) values ('Cy', 1)");
                 Assert.Equal(new[] { "txtExportStaffWarn" }, Ui.Dialogs(() => Ui.Click(form, "btnExportUsers_Click")));
             }

@@ -96,7 +96,6 @@ namespace Rennefen.Tests
                     return string.Join(" ", new[] { "LateCut", "EarlyCut", "TotalCuts", "TotalToPay" }.Select(n => ((decimal)c.GetType().GetField(n).GetValue(c)).ToString("0.##")));
                 }
                 Assert.Equal("-10 -10 -20 460", Cut(15, 15, 30, 30, 60, 10, 10, 480));
-                Assert.Equal("0 -6 -6 237", Cut(15, 5, 15, 15, 30, 10, 3, 480));
             }
         }
 

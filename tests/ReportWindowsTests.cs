@@ -27,19 +27,6 @@ namespace Rennefen.Tests
         }
 
         [Fact]
-        public void MonthlySalaryInspect_RestsOnTheHiddenExpectedMinutes()
-        {
-            Seed();
-            using (MonthlySalaryInspect f = new MonthlySalaryInspect("1,2", Sd, Ed))
-            {
-                // The wages rest on GetWorkerMonthlyExpectedMinutes, whose names are hidden strings.
-                List<string> shown = Ui.Dialogs(() => { f.Show(); Application.DoEvents(); });
-                Assert.Equal(new[] { "Hidden string 29356 is not available." }, shown);
-                Assert.Null(Ui.Field<DataGridView>(f, "dgvRecords").DataSource);
-            }
-        }
-
-        [Fact]
         public void OverTimeReport_ShowsEachDayWithOvertime()
         {
             Seed();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using Itenso.TimePeriod;
 using Rennefen.Classes;
@@ -24,6 +25,10 @@ namespace Rennefen.Tests
                 Assert.False(Ui.Field<Panel>(main, "pnlMain").Enabled);
                 Assert.Equal(5, Ui.Field<MenuStrip>(main, "mnuMain").Items.Count);
             }
+            // A licence file made with any key is refused.
+            File.WriteAllText("1.OGH", "any licence text");
+            try { Assert.Equal(3, ((LicenseValidationResult)Ui.Call(typeof(Program), "CheckValidLicense")).Id); }
+            finally { File.Delete("1.OGH"); }
             // CreateNewColumns ran to its end at load.
             Assert.Equal(0L, TestDb.Scalar("select count(SyncStatus) from iUseradd"));
             Assert.Equal(0L, TestDb.Scalar("select count(*) from DeviceCmds"));

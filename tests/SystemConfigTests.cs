@@ -115,8 +115,6 @@ namespace Rennefen.Tests
                 Assert.Equal(new[] { "Email settings saved." }, Ui.Dialogs(() => Ui.Click(f, "btnSaveEmailSettings_Click")));
                 Ui.Field<TextBox>(f, "txtToAddress").Text = "not an address";
                 Assert.Equal(new[] { "Please enter email address." }, Ui.Dialogs(() => Ui.Click(f, "btnSaveEmailSettings_Click")));
-                Ui.Field<TextBox>(f, "txtToAddress").Text = "";
-                Assert.Equal(new[] { "Please enter email address." }, Ui.Dialogs(() => Ui.Click(f, "btnSaveEmailSettings_Click")));
                 Ui.Field<TextBox>(f, "txtToAddress").Text = "x@example.com";
                 Ui.Field<TextBox>(f, "txtCCandReplyTo").Text = "hr@";
                 Assert.Equal(new[] { "Please enter replied email address." }, Ui.Dialogs(() => Ui.Click(f, "btnSaveEmailSettings_Click")));

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Rennefen;
@@ -120,7 +121,7 @@ namespace Rennefen.Tests
         internal static DataTable ShowReport(Form window, out List<string> shown)
         {
             shown = Dialogs(() => { window.Show(); Application.DoEvents(); });
-            return (DataTable)Field<Microsoft.Reporting.WinForms.ReportViewer>(window, "reportViewer1").Grid.DataSource;
+            return (DataTable)Field<Microsoft.Reporting.WinForms.ReportViewer>(window, "reportViewer1").Controls.OfType<DataGridView>().Single().DataSource;
         }
 
         // Answers a file dialog as a user does: types the path and presses Open/Save. Other
