@@ -87,9 +87,9 @@ namespace Rennefen
                             row["FirstPunch"] = dataView[0]["InTime"];
                             row["LastPunch"] = r["LastPunch"];
                             row["ShiftEndTime"] = dataView[0]["shiftEnd"];
-                            // The minutes come from the whole FirstPunch-to-LastPunch span of the
-                            // range row, not from this day, so every day emitted for the same row
-                            // repeats the same total; for example, 08:00 to 16:30 gives 510.
+                            // The minutes come from the FirstPunch-to-LastPunch span of the range
+                            // row, which is this day's part of the time off; for example, 08:00 to
+                            // 16:30 gives 510.
                             row["TotalMinutes"] = Math.Floor(end.Subtract(start).TotalMinutes);
 
                             totals.Rows.Add(row);

@@ -231,9 +231,15 @@ CREATE TABLE IF NOT EXISTS GenSyms (
     real_name TEXT
 );
 
--- EmpAttendanceLogs: CommonFunctions.9.cs (GetTOInRange); the time off of EmpTOs, read by TOTMINSReport.cs
+-- EmpAttendanceLogs: CommonFunctions.9.cs (GetTOInRange); the time off of EmpTOs, read by TOTMINSReport.cs:
+-- one row per day of each time off, FirstPunch/LastPunch that day's part (at most 00:00:00-23:59:59)
 CREATE VIEW IF NOT EXISTS EmpAttendanceLogs AS
-    SELECT wid AS workId, wid AS EmpId, TOStart AS forDate, TOStart AS FirstPunch, TOEnd AS LastPunch, TOType AS breakType FROM EmpTOs;
+    WITH RECURSIVE TODays(wid, TOStart, TOEnd, TOType, Day) AS (
+        SELECT wid, TOStart, TOEnd, TOType, date(TOStart) FROM EmpTOs
+        UNION ALL
+        SELECT wid, TOStart, TOEnd, TOType, date(Day, '+1 day') FROM TODays WHERE date(Day, '+1 day') || ' 00:00:00' < TOEnd)
+    SELECT wid AS workId, wid AS EmpId, max(TOStart, Day || ' 00:00:00') AS forDate, max(TOStart, Day || ' 00:00:00') AS FirstPunch,
+        min(TOEnd, Day || ' 23:59:59') AS LastPunch, TOType AS breakType FROM TODays;
 
 -- iUseradd: base table only; CreateNewColumns (CommonFunctions.7.cs) adds SyncStatus, SyncDate at start
 CREATE TABLE IF NOT EXISTS iUseradd (

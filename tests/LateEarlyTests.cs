@@ -106,7 +106,8 @@ namespace Rennefen.Tests
             TestDb.Exec("insert into TOTypes (TOType, Symbol) values ('Sick', 'S'), ('Errand', 'E')");
             TestDb.Exec("insert into EmpTOs (wid, TOStart, TOEnd, Reason, TOType) values " +
                 "(1, '2026-03-03 10:00:00', '2026-03-03 11:30:00', 'doctor', 1), (1, '2026-03-02 12:00:00', '2026-03-02 12:30:00', 'bank', 2), " +
-                "(1, '2026-03-09 10:00:00', '2026-03-09 11:00:00', 'later', 1)");
+                "(1, '2026-03-09 10:00:00', '2026-03-09 11:00:00', 'later', 1), (1, '2026-03-04 00:00', '2026-03-05 23:59', 'flu', 1), " +
+                "(1, '2026-02-27 09:00', '2026-03-02 12:00', 'begun before', 1)");
             SelectTOTMINS t = new SelectTOTMINS();
             Ui.Dialogs(() => Assert.Equal(DialogResult.OK, t.ShowDialog()), d =>
             {
@@ -118,7 +119,8 @@ namespace Rennefen.Tests
             });
             Assert.Equal("1", t.types);
             using (TOTMINSReport f = new TOTMINSReport("1,2", t.types, Sd, Ed))
-                Assert.Equal(new[] { "Ann 2026-03-03 2026-03-03 07:55:00 2026-03-03 11:30:00 90" },
+                Assert.Equal(new[] { "Ann 2026-03-02 2026-03-02 08:10:00 2026-03-02 12:00 720", "Ann 2026-03-03 2026-03-03 07:55:00 2026-03-03 11:30:00 90",
+                    "Ann 2026-03-04  2026-03-04 23:59:59 1439", "Ann 2026-03-05  2026-03-05 23:59 1439" },
                     Rows(Open(f), "EmpName", "Date", "FirstPunch", "LastPunch", "TotalMinutes"));
         }
     }
