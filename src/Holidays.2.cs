@@ -136,6 +136,8 @@ namespace Rennefen
                 // Status "0" marks a row as loaded and not yet changed.
                 dgvTO.Rows[iRowIdx].Cells[clTOStatus.Index].Value = "0";
             }
+            // The first cell went into edit mode before its value was set; its editor is refilled.
+            dgvTO.RefreshEdit();
             bDoneLoadingTOs = true;
         }
         /// <summary>

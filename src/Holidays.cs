@@ -97,6 +97,7 @@ namespace Rennefen
                 {
                     lstTOTypes.Add(new Item() { Name = dr["TOType"].ToString(), Value = int.Parse(dr["ID"].ToString()) });
                 }
+                clTOType.CellTemplate = new ItemComboBoxCell();
                 clTOType.DataSource = lstTOTypes;
                 clTOType.ValueMember = "Value";
                 clTOType.DisplayMember = "Name";

@@ -1,3 +1,7 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+
 namespace Rennefen
 {
     // Item of the machines combo box: shows Text, keeps the machine number in Value.
@@ -13,6 +17,36 @@ namespace Rennefen
     {
         public string Name { get; set; }
         public int Value { get; set; }
+    }
+
+    // Cell of the time-off type column: shows its Item's Name, selects its Item in the editor and
+    // turns the shown name back into its Item's Value, which Mono's combo box cell does not do.
+    public class ItemComboBoxCell : DataGridViewComboBoxCell
+    {
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            if (Value != null)
+                ((ComboBox)DataGridView.EditingControl).SelectedValue = Value;
+        }
+
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+            TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            foreach (Item item in (IEnumerable<Item>)DataSource)
+                if (Equals(item.Value, value))
+                    return item.Name;
+            return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+        }
+
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+            TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            foreach (Item item in (IEnumerable<Item>)DataSource)
+                if (item.Name == (string)formattedValue)
+                    return item.Value;
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
     }
 
     // Item of a CheckedComboBox: a worker's name and id.

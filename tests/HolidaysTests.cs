@@ -105,24 +105,32 @@ namespace Rennefen.Tests
         }
 
         static string[] TOs(DataGridView t) =>
-            t.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["clTOType"].Value + " " + r.Cells["clTOReason"].Value + " " + r.Cells["clAbsent"].Value + " " + r.Cells["clStartHour"].Value + "-" + r.Cells["clEndHour"].Value).ToArray();
+            t.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["clTOType"].FormattedValue + " " + r.Cells["clTOReason"].Value + " " + r.Cells["clAbsent"].Value + " " + r.Cells["clStartHour"].Value + "-" + r.Cells["clEndHour"].Value).ToArray();
 
         [Fact]
         public void ChoosingAnEmployeeListsTheirTimeOffInTheRange()
         {
             TestDb.Fresh();
             SeedWorkers();
-            TestDb.Exec("insert into EmpTOs (wid, TOStart, TOEnd, Reason, IsAbsent, TOType) values (7, @p0, @p1, 'flu', 1, 1), (7, @p2, @p2, 'far', 0, 2), (8, @p0, @p1, 'other', 0, 2)",
+            TestDb.Exec("insert into EmpTOs (wid, TOStart, TOEnd, Reason, IsAbsent, TOType) values (7, @p0, @p1, 'flu', 1, 2), (7, @p2, @p2, 'far', 0, 2), (8, @p0, @p1, 'other', 0, 2)",
                 Day(1) + " 08:00", Day(1) + " 12:00", Day(300) + " 08:00");
             using (Holidays form = Open())
-                Assert.Equal(new[] { "1 flu True " + Day(1) + " 08:00-" + Day(1) + " 12:00" }, TOs(ChooseSara(form)));
+            {
+                DataGridView t = ChooseSara(form);
+                // Leaving the first cell, in edit mode since the row was added, keeps the type.
+                t.CurrentCell = t["clTOReason", 0];
+                Assert.Equal(new[] { "Trip flu False " + Day(1) + " 08:00-" + Day(1) + " 12:00" }, TOs(t));
+            }
         }
 
-        static void AddTO(Holidays form, DataGridView t, int type, string reason, DateTime start, DateTime end)
+        // The type is picked by its shown name, which the cell turns back into its value as the
+        // editing control hands it on.
+        static void AddTO(Holidays form, DataGridView t, string type, string reason, DateTime start, DateTime end)
         {
             Assert.Empty(Ui.Dialogs(() => Ui.Click(form, "btnAddTO_Click")));
             int r = t.Rows.Count - 1;
-            t["clTOType", r].Value = type;
+            DataGridViewCell cell = t["clTOType", r];
+            cell.Value = cell.ParseFormattedValue(type, cell.InheritedStyle, null, null);
             t["clTOReason", r].Value = reason;
             t["clStartHour", r].Value = start;
             t["clEndHour", r].Value = end;
@@ -136,11 +144,11 @@ namespace Rennefen.Tests
             using (Holidays form = Open())
             {
                 DataGridView t = ChooseSara(form);
-                AddTO(form, t, 1, "flu", Today.AddHours(8), Today.AddHours(12));
-                AddTO(form, t, 2, "visit", Today.AddDays(1), Today.AddDays(2));
+                AddTO(form, t, "Sick", "flu", Today.AddHours(8), Today.AddHours(12));
+                AddTO(form, t, "Trip", "visit", Today.AddDays(1), Today.AddDays(2));
                 Assert.Equal(new[] { "Trip Order saved!" }, Ui.Dialogs(() => Ui.Click(form, "btnSaveTO_Click")));
             }
-            string[] saved = { "1 flu True " + Day(0) + " 08:00-" + Day(0) + " 12:00", "2 visit False " + Day(1) + " 00:00-" + Day(2) + " 00:00" };
+            string[] saved = { "Sick flu True " + Day(0) + " 08:00-" + Day(0) + " 12:00", "Trip visit False " + Day(1) + " 00:00-" + Day(2) + " 00:00" };
             using (Holidays form = Open())
             {
                 DataGridView t = ChooseSara(form);
@@ -163,8 +171,8 @@ namespace Rennefen.Tests
             using (Holidays form = Open())
             {
                 DataGridView t = ChooseSara(form);
-                AddTO(form, t, 1, "a", Today.AddHours(8), Today.AddHours(12));
-                AddTO(form, t, 2, "b", Today.AddHours(11), Today.AddHours(14));
+                AddTO(form, t, "Sick", "a", Today.AddHours(8), Today.AddHours(12));
+                AddTO(form, t, "Trip", "b", Today.AddHours(11), Today.AddHours(14));
                 Assert.Equal(new[] { "Trip Order dates overlap. Please verify data." }, Ui.Dialogs(() => Ui.Click(form, "btnSaveTO_Click")));
                 // Touching counts as overlap too.
                 t["clStartHour", 1].Value = Today.AddHours(12);
