@@ -49,8 +49,8 @@ namespace Rennefen
                 btnClose_Click(sender, e);
             }
 
-            // Cells are compared as strings against TrueValue "1". The initial false value reads
-            // as "False", so it never matches. The ids form a comma-separated list with a trailing
+            // Cells are compared as strings against TrueValue true, "True". The initial false value
+            // reads as "False", so it never matches. The ids form a comma-separated list with a trailing
             // comma, for example "12,15,".
             foreach(DataGridViewRow dgr in dgvRecords.Rows)
                 if (dgr.Cells[clDeleteRecord.Index].Value != null &&
@@ -278,6 +278,7 @@ namespace Rennefen
             dataGridViewCellStyle3.WrapMode = DataGridViewTriState.True;
             dgvRecords.RowHeadersDefaultCellStyle = dataGridViewCellStyle3;
             dgvRecords.RowHeadersVisible = false;
+            dgvRecords.RowTemplate.Height = 30;
             dgvRecords.Size = new Size(836, 192);
             dgvRecords.TabIndex = 2;
             // 
@@ -341,7 +342,7 @@ namespace Rennefen
             clDeleteRecord.HeaderText = "Delete";
             clDeleteRecord.IndeterminateValue = "0";
             clDeleteRecord.Name = "clDeleteRecord";
-            clDeleteRecord.TrueValue = "1";
+            clDeleteRecord.TrueValue = true;
             // 
             // EmpMovesInspect
             // 

@@ -295,8 +295,8 @@ namespace Rennefen
                 dgvRecords.Columns["strDate"].DisplayIndex = ci++;
                 dgvRecords.Columns["StartIn"].HeaderText = vacDateNameText;
                 dgvRecords.Columns["StartIn"].DisplayIndex = ci++;
-                dgvRecords.Columns["ExpectedDuration"].HeaderText = shiftNameText;
-                dgvRecords.Columns["ExpectedDuration"].DisplayIndex = ci++;
+                dgvRecords.Columns["ShiftName"].HeaderText = shiftNameText;
+                dgvRecords.Columns["ShiftName"].DisplayIndex = ci++;
                 dgvRecords.Columns["InTime"].HeaderText = instTimeText;
                 dgvRecords.Columns["InTime"].DisplayIndex = ci++;
                 dgvRecords.Columns["VerifyModeIn"].HeaderText = inSourceText;
@@ -339,7 +339,7 @@ namespace Rennefen
                 dgvRecords.Columns["ActualExpectedDurationMinutes"].Visible = false;
                 dgvRecords.Columns["AcceptableDurationMinutes"].Visible = false;
                 // Columns of the computation that stand for names with no counterpart (VacDateName,
-                // InState, OutState, DayVac, VacType, TimeOff, UserName), and one left over, are
+                // InState, OutState, DayVac, VacType, TimeOff, UserName), and two left over, are
                 // hidden too.
                 dgvRecords.Columns["StartIn"].Visible = false;
                 dgvRecords.Columns["EndIn"].Visible = false;
@@ -348,6 +348,7 @@ namespace Rennefen
                 dgvRecords.Columns["OutEarlyLimit"].Visible = false;
                 dgvRecords.Columns["Title"].Visible = false;
                 dgvRecords.Columns["AcceptableDuration"].Visible = false;
+                dgvRecords.Columns["ExpectedDuration"].Visible = false;
                 dgvRecords.Columns["OutMethod"].Visible = false;
 
                 string fingerPrintText = Program.ResourceManager.GetString("FingerPrint");

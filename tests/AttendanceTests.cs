@@ -51,14 +51,15 @@ namespace Rennefen.Tests
             return r;
         }
 
-        // Clicks the window's button; the dialog T it opens is filled in and saved as a user would.
+        // Clicks the window's button; the dialog T it opens is filled in and saved as a user would
+        // (and closed if the save left it open).
         static List<string> Run<T>(Form f, string handler, Action<T> fill) where T : Form =>
             Ui.Dialogs(() => Ui.Click(f, handler), d =>
             {
                 if (!(d is T t))
                     return false;
                 fill(t);
-                d.BeginInvoke((Action)(() => Ui.Click(d, "btnSave_Click")));
+                d.BeginInvoke((Action)(() => { Ui.Click(d, "btnSave_Click"); if (d.DialogResult == DialogResult.None) d.DialogResult = DialogResult.Cancel; }));
                 return true;
             });
 
@@ -139,9 +140,9 @@ namespace Rennefen.Tests
             using (MonthlyAttendanceInspect f = Window())
             {
                 DataGridView g = Ui.Field<DataGridView>(f, "dgvRecords");
-                Assert.Equal(new[] { "Duration", "Early", "ExpectedDuration", "IDNO", "InTime", "IsMarked", "Late", "Name", "OTDuration", "OutTime", "strDate", "Symbol", "VerifyModeIn", "VerifyModeOut" },
+                Assert.Equal(new[] { "Duration", "Early", "IDNO", "InTime", "IsMarked", "Late", "Name", "OTDuration", "OutTime", "ShiftName", "strDate", "Symbol", "VerifyModeIn", "VerifyModeOut" },
                     g.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name).OrderBy(n => n, StringComparer.OrdinalIgnoreCase));
-                Assert.Equal("E1 Ann 2026-03-02 08:10:00 Manual 2026-03-02 15:50:00 10 10 07:40", Cells(Row(f, "2026-03-02"), "IDNO", "Name", "InTime", "VerifyModeIn", "OutTime", "Late", "Early", "Duration"));
+                Assert.Equal("E1 Ann S 2026-03-02 08:10:00 Manual 2026-03-02 15:50:00 10 10 07:40", Cells(Row(f, "2026-03-02"), "IDNO", "Name", "ShiftName", "InTime", "VerifyModeIn", "OutTime", "Late", "Early", "Duration"));
                 Assert.Equal("08:35 00:35 FingerPrint", Cells(Row(f, "2026-03-03"), "Duration", "OTDuration", "VerifyModeIn"));
                 Assert.Equal("Holiday", Cells(Row(f, "2026-03-05"), "IsMarked"));
                 Assert.Equal(Color.Aqua, Row(f, "2026-03-03").DefaultCellStyle.BackColor);
@@ -212,7 +213,10 @@ namespace Rennefen.Tests
                 {
                     DataGridView g = Ui.Field<DataGridView>(d, "dgvRecords");
                     listed = string.Join(",", g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
-                    g[4, 0].Value = "1";
+                    // Ticked as a click on the box does, through the cell's own toggle.
+                    g.CurrentCell = g[4, 0];
+                    Ui.Call(g[4, 0], "OnContentClick", new DataGridViewCellEventArgs(4, 0));
+                    g.EndEdit();
                 }));
                 Assert.Equal("2026-03-02 08:10:00,2026-03-02 15:50:00", listed);
                 Assert.Equal("2026-03-02 15:50:00", TestDb.Scalar("select group_concat(RTS) from tblINOUT where RTS like '2026-03-02%'"));

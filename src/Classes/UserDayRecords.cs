@@ -48,7 +48,7 @@ namespace Rennefen.Classes
             strEndDate = endDate.ToString("yyyy-MM-dd");
             strDayAfterEndDate = dayAfterEndDate.ToString("yyyy-MM-dd") + " 23:59:59";
             Records = new DataTable();
-            foreach (string c in new[] { "Id", "IDNO", "strDate", "OTDuration", "OTDurationMinutes", "shiftStart", "shiftEnd", "Late", "Early", "StartIn", "EndIn", "StartOut", "EndOut", "InLateLimit", "OutEarlyLimit", "InTime", "OutTime", "Duration", "DurationMinutes", "ActualExpectedDuration", "ExpectedDuration", "AcceptableDuration", "ActualExpectedDurationMinutes", "ExpectedDurationMinutes", "AcceptableDurationMinutes", "InMethod", "OutMethod", "Title", "Name", "Salary", "IDOnDevice", "Symbol", "VerifyModeIn", "VerifyModeOut", "IsHoliday", "IsMarked", "ReportOrder" })
+            foreach (string c in new[] { "Id", "IDNO", "strDate", "OTDuration", "OTDurationMinutes", "shiftStart", "shiftEnd", "Late", "Early", "StartIn", "EndIn", "StartOut", "EndOut", "InLateLimit", "OutEarlyLimit", "InTime", "OutTime", "Duration", "DurationMinutes", "ActualExpectedDuration", "ExpectedDuration", "AcceptableDuration", "ActualExpectedDurationMinutes", "ExpectedDurationMinutes", "AcceptableDurationMinutes", "InMethod", "OutMethod", "Title", "Name", "Salary", "IDOnDevice", "Symbol", "VerifyModeIn", "VerifyModeOut", "IsHoliday", "IsMarked", "ReportOrder", "ShiftName" })
                 Records.Columns.Add(c);
             CalculateDayRecords();
         }
@@ -252,6 +252,7 @@ namespace Rennefen.Classes
                 // one.
                 r["InLateLimit"] = d.Shift.InLateLimit;
                 r["OutEarlyLimit"] = d.Shift.OutEarlyLimit;
+                r["ShiftName"] = d.Shift.ShiftName;
                 r["InTime"] = d.InTime;
                 r["OutTime"] = d.OutTime;
                 r["Duration"] = d.Duration;
