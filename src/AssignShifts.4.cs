@@ -89,13 +89,12 @@ namespace Rennefen
             foreach (DataRow current in dtUpdateUserShifts.Rows)
             {
                 int num = dgvUserShifts.Rows.Add();
-                dgvUserShifts[clUserShiftID.Index, num].Value = current[$"us.{Properties.Resources.UserShift}"];
-                dgvUserShifts[clUserShiftName.Index, num].Value = current[Properties.Resources.Name];
-                dgvUserShifts["clUserShiftShiftID", num].Value = current[$"us.{Properties.Resources.ShiftID}"];
-                dgvUserShifts["clUserShiftStatus", num].Value = current[$"us.{Properties.Resources.Status}"];
-                // Assigning these cells runs dgvUserShifts_CellValueChanged, which marks the row
-                // "updated" once loading is done.
-                dgvUserShifts["clUserShiftState", num].Value = "";
+                dgvUserShifts[clUserShiftID.Index, num].Value = current["SID"];
+                // The query gives the shift's id only; its name is looked up in the screen's shifts.
+                dgvUserShifts[clUserShiftName.Index, num].Value = dtShifts.Select($"{Properties.Resources.ID} = {current["SID"]}")[0][Properties.Resources.Name];
+                // Assigning the cells above runs dgvUserShifts_CellValueChanged, which marks the row
+                // "updated" once loading is done; the status is cleared last.
+                dgvUserShifts[clUserShiftStatus.Index, num].Value = "";
             }
         }
 

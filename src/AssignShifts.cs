@@ -184,24 +184,24 @@ namespace Rennefen
                 newRow[GlobalData.clInLateLimit.ToString()] = dr.Cells[clInLateLimit.Name].Value;
                 newRow[GlobalData.clOutEarlyLimit.ToString()] = dr.Cells[clOutEarlyLimit.Name].Value;
                 newRow[GlobalData.clStatus.ToString()] = dr.Cells[clStatus.Name].Value;
-                // Appends one "1" for each checked day, testing Sunday through Saturday in that
-                // order. A null or unchecked cell adds nothing.
+                // Appends the English name of each ticked day, Sunday through Saturday, as the
+                // computation reads them ("Monday,Tuesday"). A null or unticked cell adds nothing.
                 string strDays = "";
-                if (dr.Cells[clSunday.Name].Value != null && dr.Cells[clSunday.Name].Value.ToString() == "1")
-                    strDays += "1";
-                if (dr.Cells[clMonday.Name].Value != null && dr.Cells[clMonday.Name].Value.ToString() == "1")
-                    strDays += "1";
-                if (dr.Cells[clTuesday.Name].Value != null && dr.Cells[clTuesday.Name].Value.ToString() == "1")
-                    strDays += "1";
-                if (dr.Cells[clWednesday.Name].Value != null && dr.Cells[clWednesday.Name].Value.ToString() == "1")
-                    strDays += "1";
-                if (dr.Cells[clThursday.Name].Value != null && dr.Cells[clThursday.Name].Value.ToString() == "1")
-                    strDays += "1";
-                if (dr.Cells[clFriday.Name].Value != null && dr.Cells[clFriday.Name].Value.ToString() == "1")
-                    strDays += "1";
-                if (dr.Cells[clSaturday.Name].Value != null && dr.Cells[clSaturday.Name].Value.ToString() == "1")
-                    strDays += "1";
-                newRow[GlobalData.clWeekDays.ToString()] = strDays;
+                if (dr.Cells[clSunday.Name].Value != null && dr.Cells[clSunday.Name].Value.ToString() == "True")
+                    strDays += "Sunday,";
+                if (dr.Cells[clMonday.Name].Value != null && dr.Cells[clMonday.Name].Value.ToString() == "True")
+                    strDays += "Monday,";
+                if (dr.Cells[clTuesday.Name].Value != null && dr.Cells[clTuesday.Name].Value.ToString() == "True")
+                    strDays += "Tuesday,";
+                if (dr.Cells[clWednesday.Name].Value != null && dr.Cells[clWednesday.Name].Value.ToString() == "True")
+                    strDays += "Wednesday,";
+                if (dr.Cells[clThursday.Name].Value != null && dr.Cells[clThursday.Name].Value.ToString() == "True")
+                    strDays += "Thursday,";
+                if (dr.Cells[clFriday.Name].Value != null && dr.Cells[clFriday.Name].Value.ToString() == "True")
+                    strDays += "Friday,";
+                if (dr.Cells[clSaturday.Name].Value != null && dr.Cells[clSaturday.Name].Value.ToString() == "True")
+                    strDays += "Saturday,";
+                newRow[GlobalData.clWeekDays.ToString()] = strDays.TrimEnd(',');
                 dtEdited.Rows.Add(newRow);
             }
             // The data is reloaded only after a successful update. On failure the grid keeps the

@@ -215,6 +215,7 @@ namespace Rennefen
                                 com.Parameters.AddWithValue("@" + col, dr[col].ToString());
                             com.ExecuteNonQuery();
                         }
+                        dr["ID"] = conn.LastInsertRowId;
                     }
                     foreach (DataRow dr in uprows)
                     {
@@ -224,6 +225,18 @@ namespace Rennefen
                             foreach (string col in shiftcols)
                                 com.Parameters.AddWithValue("@" + col, dr[col].ToString());
                             com.Parameters.AddWithValue("@ID", dr["ID"].ToString());
+                            com.ExecuteNonQuery();
+                        }
+                    }
+                    // The statements above leave out the sign-out window, early limit and week
+                    // days; they are written here to the same rows, new ones by the ID just given.
+                    foreach (DataRow dr in ((DataTable)dt).Rows)
+                    {
+                        using (SQLiteCommand com = new SQLiteCommand("UPDATE Shifts SET StartOut=@StartOut,EndOut=@EndOut,OutEarlyLimit=@OutEarlyLimit,WorkingDays=@WeekDays WHERE ID=@ID;", conn, mtran))
+                        {
+                            com.CommandType = CommandType.Text;
+                            foreach (string col in new[] { "StartOut", "EndOut", "OutEarlyLimit", "WeekDays", "ID" })
+                                com.Parameters.AddWithValue("@" + col, dr[col].ToString());
                             com.ExecuteNonQuery();
                         }
                     }

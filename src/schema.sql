@@ -55,16 +55,16 @@ CREATE TABLE IF NOT EXISTS EmpTOs (
 );
 
 -- Shifts: CommonFunctions.cs; the attendance computation (Classes/UserDayRecords.cs) reads, through the
--- UserShifts view, StartTime/EndTime, the sign-in window StartInMinutes/EndInMinutes and late limit
--- MarkLateAfter as the shift screen saves them, and StartOut .. ShiftType: the sign-out window, early
--- limit (minutes) and working days (English day names, e.g. 'Monday,Tuesday')
+-- UserShifts view, StartTime/EndTime, the sign-in window StartInMinutes/EndInMinutes (time text), late
+-- limit MarkLateAfter and StartOut .. WorkingDays as the shift screen saves them: the sign-out window,
+-- early limit (minutes) and working days (English day names, e.g. 'Monday,Tuesday'), and ShiftType
 CREATE TABLE IF NOT EXISTS Shifts (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     Name TEXT,
     StartTime TEXT,
     EndTime TEXT,
-    StartInMinutes INTEGER,
-    EndInMinutes INTEGER,
+    StartInMinutes TEXT,
+    EndInMinutes TEXT,
     Status TEXT,
     MarkLateAfter TEXT,
     LunchTime TEXT,

@@ -33,11 +33,8 @@ namespace Rennefen.Properties
         internal static string Name => Get("Name");
         internal static string NothingToDelete => Get("NothingToDelete");
         internal static string RowDeleted => Get("RowDeleted");
-        internal static string ShiftID => Get("ShiftID");
         internal static string StartTime => Get("StartTime");
-        internal static string Status => Get("Status");
         internal static string UID => Get("UID");
-        internal static string UserShift => Get("UserShift");
 
         internal static string qet102 => Get("qet102");
         internal static string qet113 => Get("qet113");
