@@ -27,7 +27,7 @@ namespace zkemkeeper
 
         private sealed class LogRecord
         {
-            public string EnrollNumber; public int VerifyMode; public int InOutMode; public DateTime Time; public int WorkCode;
+            public string EnrollNumber; public DateTime Time;
         }
 
         // The one device.
@@ -35,7 +35,7 @@ namespace zkemkeeper
         private static readonly List<User> DeviceUsers = new List<User>();
         private static readonly List<LogRecord> DeviceLogs = new List<LogRecord>();
         private static TimeSpan clockOffset = TimeSpan.Zero;
-        private static int boot; // bumped by a restart or reset, which drops every connection
+        private static int boot; // bumped by a restart, which drops every connection
 
         // This connection.
         private bool connected;
@@ -46,7 +46,7 @@ namespace zkemkeeper
         /// <summary>The device's own terminal: a punch made at the device now, stamped with the device's clock.</summary>
         public static void AddLogRecord(string enrollNumber)
         {
-            lock (Sync) DeviceLogs.Add(new LogRecord { EnrollNumber = enrollNumber, Time = DateTime.Now + clockOffset, VerifyMode = 1 });
+            lock (Sync) DeviceLogs.Add(new LogRecord { EnrollNumber = enrollNumber, Time = DateTime.Now + clockOffset });
         }
 
         private bool Ready
@@ -91,10 +91,9 @@ namespace zkemkeeper
             dwEnrollNumber = ""; dwVerifyMode = dwInOutMode = dwYear = dwMonth = dwDay = dwHour = dwMinute = dwSecond = 0;
             if (!Ready || logsRead == null || logsRead.Count == 0) return false;
             LogRecord r = logsRead.Dequeue();
-            dwEnrollNumber = r.EnrollNumber; dwVerifyMode = r.VerifyMode; dwInOutMode = r.InOutMode;
+            dwEnrollNumber = r.EnrollNumber; dwVerifyMode = 1; // a fingerprint
             dwYear = r.Time.Year; dwMonth = r.Time.Month; dwDay = r.Time.Day;
             dwHour = r.Time.Hour; dwMinute = r.Time.Minute; dwSecond = r.Time.Second;
-            dwWorkCode = r.WorkCode;
             return true;
         }
 
