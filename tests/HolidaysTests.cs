@@ -79,6 +79,21 @@ namespace Rennefen.Tests
         }
 
         [Fact]
+        public void TwoEditedHolidaysAreSavedTogether()
+        {
+            TestDb.Fresh();
+            TestDb.Exec("insert into Holidays (HolidayDate, HolidayType) values (@p0, 'Feast'), (@p1, 'Fast')", Day(2), Day(4));
+            using (Holidays form = Open())
+            {
+                DataGridView g = Ui.Field<DataGridView>(form, "dgvHolidays");
+                g[0, 0].Value = "New Feast";
+                g[0, 1].Value = "New Fast";
+                Assert.Equal(new[] { "067" }, Ui.Dialogs(() => Ui.Click(form, "btnSaveHoliday_Click")));
+            }
+            Assert.Equal("New Feast,New Fast", TestDb.Scalar("select group_concat(HolidayType) from (select HolidayType from Holidays order by HolidayDate)"));
+        }
+
+        [Fact]
         public void EndBeforeStartIsRefusedAndNothingSaved()
         {
             TestDb.Fresh();
