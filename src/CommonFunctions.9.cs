@@ -182,14 +182,16 @@ namespace Rennefen
                 format = ".pdf";
 
             byte[] bytes = (byte[])bytFileStream;
-            // The attachment is written beside the working directory, named by the subject,
+            // The attachment is written beside the working directory, named by the subject with
+            // each character a file name cannot hold (such as /, and : on Windows) made "_",
             // replacing any file with that name.
-            using (FileStream fs = new FileStream(strSubject + format, FileMode.Create))
+            string fileName = string.Join("_", ((string)strSubject).Split(Path.GetInvalidFileNameChars())) + format;
+            using (FileStream fs = new FileStream(fileName, FileMode.Create))
             {
                 fs.Write(bytes, 0, bytes.Length);
                 fs.Close();
             }
-            SendingEmailProgress fmSend = new SendingEmailProgress((string)strSubject, strSubject + format, (string)strBody);
+            SendingEmailProgress fmSend = new SendingEmailProgress((string)strSubject, fileName, (string)strBody);
             // Any result other than OK from the progress dialog counts as a failed send.
             if (DialogResult.OK != fmSend.ShowDialog())
             { MessageBox.Show("Something goes wrong. Please retry."); return; }

@@ -115,5 +115,21 @@ namespace Rennefen.Tests
                 Assert.Equal(new[] { "Send this report by email?", "Something goes wrong. Please retry." }, shown);
             }
         }
+
+        [Fact]
+        public void Email_AFacilityNameWithASlashStillNamesTheAttachment()
+        {
+            Seed();
+            CommonFunctions.SaveSettingValue("FacilityName", "North/South");
+            string file = "Monthly Attendance - March 2026 - North_South.pdf";
+            File.Delete(file);
+            using (var f = new MonthlyAttendanceReport("1", Sd, Ed))
+            {
+                Ui.ShowReport(f, out _);
+                // No mail server listens here; the attachment is written before the send.
+                Ui.Dialogs(() => Ui.Click(f, "btnEmailReport_Click"), d => d is SendingEmailProgress);
+                Assert.Contains("Ann", File.ReadAllText(file));
+            }
+        }
     }
 }
