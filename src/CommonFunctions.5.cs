@@ -127,20 +127,22 @@ namespace Rennefen
 			using (SQLiteCommand cmd = new SQLiteCommand("select IsAbsent,Hide_In_Report from tblRecordmanualmode", CommonFunctions.conn))
 			{
 				cmd.CommandType = CommandType.Text;
-				SQLiteDataReader rs = cmd.ExecuteReader();
-				// An empty settings table yields IsSet false rather than an error; only the first
-				// row is read.
-				if (!rs.Read())
+				using (SQLiteDataReader rs = cmd.ExecuteReader())
 				{
-					epDay.IsSet = false;
+					// An empty settings table yields IsSet false rather than an error; only the first
+					// row is read.
+					if (!rs.Read())
+					{
+						epDay.IsSet = false;
+						return epDay;
+					}
+					epDay.IsAbsent = rs.GetInt32(0) == 1;
+					epDay.IsSet = true;
+					epDay.HideInReport = rs.GetInt32(1) == 1;
+					// The manual mode always reports the symbol "R", whatever the table holds.
+					epDay.Symbol = "R";
 					return epDay;
 				}
-				epDay.IsAbsent = rs.GetInt32(0) == 1;
-				epDay.IsSet = true;
-				epDay.HideInReport = rs.GetInt32(1) == 1;
-				// The manual mode always reports the symbol "R", whatever the table holds.
-				epDay.Symbol = "R";
-				return epDay;
 			}
 		}
 
@@ -171,16 +173,17 @@ namespace Rennefen
 			using (SQLiteCommand cmdWid = new SQLiteCommand(CommonFunctions.conn))
 			{
 				cmdWid.CommandText = "SELECT WID FROM TBLWorkers WHERE WID IN(" + AddListParameters(cmdWid, "WID", wids) + ")";
-				SQLiteDataReader reader = cmdWid.ExecuteReader();
-				while (reader.Read())
-				{
-					// Builds a comma list such as "3,7,12"; the trailing comma is trimmed below.
-					strWid = strWid + reader.GetInt32(0).ToString() + ",";
-				}
+				using (SQLiteDataReader reader = cmdWid.ExecuteReader())
+					while (reader.Read())
+					{
+						// Builds a comma list such as "3,7,12"; the trailing comma is trimmed below.
+						strWid = strWid + reader.GetInt32(0).ToString() + ",";
+					}
 				strWid = strWid.TrimEnd(',');
 			}
-			// With no matching workers, the split yields one empty string, so a single row with an
-			// empty Wid is inserted.
+			// With no matching workers nothing is inserted.
+			if (strWid == "")
+				return false;
 			string[] wid = strWid.Split(',');
 			for (int j = 0; j < wid.Length; j++)
 			{
@@ -236,14 +239,15 @@ namespace Rennefen
 					// ignored.
 					cmdUpd.Parameters.AddWithValue("@OrgDate", OrgTime.ToString("yyyy-MM-dd"));
 					// When nothing in New_INOUT matches, the record is looked up in tblIN_OUT by
-					// the new RTS instead.
+					// the original RTS instead and given the new one.
 					if (cmdUpd.ExecuteNonQuery() == 0)
 					{
-						using (SQLiteCommand cmdAlt = new SQLiteCommand("UPDATE tblIN_OUT SET IdOnDevice = @IdOnDevice, Inout_Method_Code = @InOutMethodCode WHERE RTS = @RTS", CommonFunctions.conn))
+						using (SQLiteCommand cmdAlt = new SQLiteCommand("UPDATE tblIN_OUT SET RTS = @RTS, IdOnDevice = @IdOnDevice, Inout_Method_Code = @InOutMethodCode WHERE RTS = @OrgRTS", CommonFunctions.conn))
 						{
 							cmdAlt.Parameters.AddWithValue("@IdOnDevice", idondevice);
 							cmdAlt.Parameters.AddWithValue("@InOutMethodCode", inoutmethod);
 							cmdAlt.Parameters.AddWithValue("@RTS", Convert.ToString(RTS));
+							cmdAlt.Parameters.AddWithValue("@OrgRTS", Convert.ToString(orgRTS));
 							result = cmdAlt.ExecuteNonQuery() != 0;
 						}
 					}

@@ -171,6 +171,14 @@ namespace Rennefen.Tests
         }
 
         [Fact]
+        public void AddEvents_ForAnIdOfNoWorkerStoresNothing()
+        {
+            Example();
+            Assert.False(CommonFunctions.AddEvents("9", "InOut", "2026-03-04 08:00"));
+            Assert.Equal(0L, TestDb.Scalar("select count(*) from tblINOUT where RTS like '2026-03-04%'"));
+        }
+
+        [Fact]
         public void Window_ModifyEventStoresTheNewTimeAndNotes()
         {
             Example();
