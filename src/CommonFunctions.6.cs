@@ -85,6 +85,7 @@ namespace Rennefen
             st = Convert.ToDateTime(ds.Rows[0][Common.CURRENT_ORGNAME[29284]].ToString());
             et = Convert.ToDateTime(ds.Rows[0][Common.CURRENT_ORGNAME[29294]].ToString());
             DataTable shift = GetEmpMoves((string)wid, (string)wday, (string)wday);
+            if (shift == null) return null;
             DateTime time = Convert.ToDateTime(shift.Rows[0][Common.CURRENT_ORGNAME[29304]].ToString());
             spt = new DateTime(date.Year, date.Month, date.Day, time.Hour, time.Minute, 0);
             time = Convert.ToDateTime(shift.Rows[0][Common.CURRENT_ORGNAME[29322]].ToString());
@@ -149,6 +150,7 @@ namespace Rennefen
             dt.Columns.Add(Common.CURRENT_ORGNAME[29356]);
             dt.Columns.Add(Common.CURRENT_ORGNAME[29366]);
             DataTable mdt = (DataTable)GetEmpMoves((string)wids, sd.ToString(), ed.ToString());
+            if (mdt == null) return dt;
             expm = 0.0;
             warr = ((string)(wids)).Split(',');
             for (i = 0; i < warr.Length; i++)
@@ -183,12 +185,12 @@ namespace Rennefen
             try
             {
                 cmd.CommandType = CommandType.Text;
-                dreader = cmd.ExecuteReader();
-                while (dreader.Read())
-                {
-                    String name = dreader.GetString(1);
-                    if (name == (string)columnname) return;
-                }
+                using (dreader = cmd.ExecuteReader())
+                    while (dreader.Read())
+                    {
+                        String name = dreader.GetString(1);
+                        if (name == (string)columnname) return;
+                    }
             }
             finally { cmd.Dispose(); }
             cmd = new SQLiteCommand(String.Format
