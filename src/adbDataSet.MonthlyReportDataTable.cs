@@ -6,12 +6,6 @@ namespace Rennefen {
     using System.CodeDom.Compiler;
     using System.Xml.Serialization;
 
-    [Serializable()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.ComponentModel.ToolboxItem(true)]
-    [System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-    [System.Xml.Serialization.XmlRootAttribute("adbDataSet")]
-    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
     public partial class adbDataSet : DataSet {
 
         public partial class MonthlyReportRow : DataRow {
