@@ -189,6 +189,7 @@ namespace Rennefen
                             cmdr.Dispose();
                     }
                 }
+                ((DataTable)dtEmps).DefaultView.RowFilter = "";
 
                 mytrans.Commit();
 

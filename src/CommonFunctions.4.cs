@@ -47,7 +47,7 @@ namespace Rennefen
             var sb = new System.Text.StringBuilder();
             for (var cnt = 0; cnt < updated.Rows.Count; cnt ++)
             {
-               if(!oldLogs.Contains(string.Format(StringTable.Get(23856),
+               if(oldLogs.Add(string.Format(StringTable.Get(23856),
                   updated.Rows[cnt][StringTable.Get(23882)],
                   updated.Rows[cnt][StringTable.Get(23904)],
                   updated.Rows[cnt][StringTable.Get(23922)])))

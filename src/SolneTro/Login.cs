@@ -149,7 +149,7 @@ namespace SolneTro
             {
                 this.PasswordTB.Text = "Password";
                 this.PasswordTB.ForeColor = SystemColors.GrayText;
-                this.PasswordTB.PasswordChar = '*';
+                this.PasswordTB.PasswordChar = '\0';
             }
             else if (PasswordTB.Text == "Password")
             {
