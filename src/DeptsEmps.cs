@@ -334,10 +334,10 @@ namespace Rennefen
 
             // The id is cleared before saving, so a later drop with no drag returns early.
             dragedItemID = "";
-            // The save reloads the tree, so the node is re-selected afterwards to restore the
-            // filter.
+            // The save reloads the tree, so the department's new node is selected afterwards to
+            // restore the filter.
             btnSave_Click(sender, e);
-            tvDepts.SelectedNode = treeNode;
+            tvDepts.SelectedNode = tvDepts.Nodes[0].Nodes[treeNode.Name];
             ActiveControl = tvDepts;
         }
 
@@ -385,19 +385,19 @@ namespace Rennefen
         /// </summary>
         private void RefreshAll()
         {
-            tvDepts.TopNode.Nodes.Clear();
-            tvDepts.TopNode = new TreeNode();
+            tvDepts.Nodes[0].Nodes.Clear();
+            tvDepts.TopNode = tvDepts.Nodes[0];
             // No cell stays current while the rows are rebuilt, so the grid takes every reloaded
             // row.
             dgvEmps.CurrentCell = null;
             dtEmpsLocal.Clear();
             dtDepts = CommonFunctions.GetDepts();
-            // The first department row names the top node, so GetDepts must return at least one
+            // The first department row names the root node, so GetDepts must return at least one
             // row.
-            tvDepts.TopNode.Text = dtDepts.Rows[0][1].ToString();
+            tvDepts.Nodes[0].Text = dtDepts.Rows[0][1].ToString();
             for (int i = 1; i < dtDepts.Rows.Count; ++i)
             {
-                tvDepts.TopNode.Nodes.Add(dtDepts.Rows[i][0].ToString(), dtDepts.Rows[i][1].ToString());
+                tvDepts.Nodes[0].Nodes.Add(dtDepts.Rows[i][0].ToString(), dtDepts.Rows[i][1].ToString());
             }
             tvDepts.ExpandAll();
 

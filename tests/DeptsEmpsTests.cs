@@ -60,6 +60,24 @@ namespace Rennefen.Tests
         }
 
         [Fact]
+        public void ReloadWithTheTreeScrolledRebuildsItUnderItsRoot()
+        {
+            TestDb.Fresh();
+            for (int i = 1; i <= 30; i++)
+                TestDb.Exec("INSERT INTO Departments (Code, Name) VALUES (@p0, @p1)", i, "Dept " + i);
+            using (DeptsEmps form = Open())
+            {
+                TreeView tv = Ui.Field<TreeView>(form, "tvDepts");
+                // Scrolled so that a department is the first node shown.
+                tv.TopNode = tv.Nodes[0].Nodes[20];
+                Assert.Equal(new[] { "SavedSuccessfully" }, Ui.Dialogs(() => Ui.Click(form, "btnSave_Click")));
+                Assert.Single(tv.Nodes);
+                Assert.Equal(Enumerable.Range(1, 30).Select(i => "Dept " + i), tv.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.All(tv.Nodes[0].Nodes.Cast<TreeNode>(), n => Assert.Empty(n.Nodes));
+            }
+        }
+
+        [Fact]
         public void DepartmentDialogAddsRenamesAndDeletesAndTheTreeReloads()
         {
             TestDb.Fresh();
