@@ -118,11 +118,12 @@ namespace Rennefen
                 // A new assignment defaults to a range of six months from today.
                 dtpEnd.Value = DateTime.Now.AddMonths(6);
                 // Two date columns are added at run time rather than in the designer; the numbers
-                // 1 and 2 are passed to CalendarColumn for the first and second date column.
+                // 1 and 2 are passed to CalendarColumn for the first and second date column. The
+                // breaks' columns take the names their handlers read, "start" and "break".
                 dgvUserShifts.Columns.Add(new CalendarColumn(@"d-MM-yyyy", Program.ResourceManager.GetString("Date"), 1));
                 dgvUserShifts.Columns.Add(new CalendarColumn(@"d-MM-yyyy", Program.ResourceManager.GetString("Date"), 2));
-                dgvDB.Columns.Add(new CalendarColumn("d-MM-yyyy", Program.ResourceManager.GetString("Date"), 1));
-                dgvDB.Columns.Add(new CalendarColumn("d-MM-yyyy", Program.ResourceManager.GetString("Date"), 2));
+                dgvDB.Columns.Add(new CalendarColumn("start", Program.ResourceManager.GetString("Date"), 1));
+                dgvDB.Columns.Add(new CalendarColumn("break", Program.ResourceManager.GetString("Date"), 2));
                 // Breaks are listed six months either side of today by default.
                 this.dtpDBStart.Value = DateTime.Now.AddMonths(-6);
                 this.dtpDBEnd.Value = DateTime.Now.AddMonths(6);

@@ -145,7 +145,7 @@ namespace Rennefen
             dt = Convert.ToDateTime(dgvDB.Rows[e.RowIndex].Cells["start"].Value.ToString());
             d2 = Convert.ToDateTime(dgvDB.Rows[e.RowIndex].Cells["break"].Value.ToString());
             // When the break falls on a day before the start, it is set to the start time.
-            if (dt.Date.CompareTo(d2.Date) >= 0)
+            if (dt.Date.CompareTo(d2.Date) > 0)
             {
                 dgvDB.Rows[e.RowIndex].Cells["break"].Value = dt;
             }

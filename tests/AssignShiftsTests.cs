@@ -36,6 +36,29 @@ namespace Rennefen.Tests
         }
 
         [Fact]
+        public void BreakDatesOfANewRowAreKeptUnlessTheBreakFallsBeforeTheStart()
+        {
+            TestDb.Fresh();
+            TestDb.Exec("insert into Workers (NAME) values (@p0)", "Ann");
+            using (AssignShifts form = new AssignShifts())
+            {
+                Ui.Dialogs(() => form.Show());
+                DataGridView g = Ui.Field<DataGridView>(form, "dgvDB");
+                Ui.Click(form, "btnAddDB_Click");
+                g["clDBDESCR", 0].Value = "Lunch";
+                // A break on the start's day or later stays as entered; one before it moves to the start.
+                DateTime day = new DateTime(2026, 3, 2);
+                g["start", 0].Value = day;
+                g["break", 0].Value = day;
+                Assert.Equal(day, g["break", 0].Value);
+                g["break", 0].Value = day.AddDays(1);
+                Assert.Equal(day.AddDays(1), g["break", 0].Value);
+                g["break", 0].Value = day.AddDays(-1);
+                Assert.Equal(day, g["break", 0].Value);
+            }
+        }
+
+        [Fact]
         public void WorkerWithAssignmentsHasThemListedOnTheEditTab()
         {
             TestDb.Fresh();
