@@ -46,10 +46,11 @@ namespace Rennefen
                 }
                 // Both combo boxes bind to the same DataTable, so they share its row data; setting
                 // ValueMember to EmployeeIDNo makes SelectedValue return the worker ID rather than the
-                // name.
+                // name. The second has its own binding context, so each keeps its own selection.
                 cbUser.DataSource = dtWorkers;
                 cbUser.ValueMember = "EmployeeIDNo";
                 cbUser.DisplayMember = "EmployeeName";
+                cbDBEmp.BindingContext = new BindingContext();
                 cbDBEmp.DataSource = dtWorkers;
                 cbDBEmp.DisplayMember = "EmployeeName";
                 cbDBEmp.ValueMember = "EmployeeIDNo";

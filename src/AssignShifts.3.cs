@@ -76,11 +76,11 @@ public partial class AssignShifts : Form
 
 		foreach (DataGridViewRow row in dgvUserShifts.Rows)
 		{
-			// A row with this status ends the whole save, not just this row, so rows after it are
-			// neither checked nor saved.
+			// A row with this status is left out of the save; the rows after it are still checked
+			// and saved.
 			if (row.Cells[clUserShiftStatus.Index].Value.ToString() == StringTable.Get(6122))
 			{
-				return;
+				continue;
 			}
 
 			DateTime fromDate = DateTime.Parse(row.Cells[StringTable.Get(6128)].Value.ToString());
@@ -195,7 +195,8 @@ public partial class AssignShifts : Form
 			// left out of the list.
 			if (strAll == item.ToString())
 				continue;
-			userIDInternal = userIDInternal + StringTable.Get(6662) + item.ToString() + StringTable.Get(6668);
+			// An apostrophe in a name is doubled, so the name stays one literal in the filter.
+			userIDInternal = userIDInternal + StringTable.Get(6662) + item.ToString().Replace("'", "''") + StringTable.Get(6668);
 		}
 
 		if (userIDInternal == "")

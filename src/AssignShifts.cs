@@ -167,7 +167,7 @@ namespace Rennefen
                 // sent to the database, including rows that passed before it.
                 if (strInTime == null || strOutTime == null || strStartIn == null || strEndIn == null || strStartOut == null || strEndOut == null)
                 {
-                    MessageBox.Show("MsgTime");
+                    MessageBox.Show(Program.ResourceManager.GetString("MsgTime"));
                     return;
                 }
                 DataRow newRow = dtEdited.NewRow();
