@@ -46,10 +46,11 @@ namespace Rennefen
                 }
                 // Both combo boxes bind to the same DataTable, so they share its row data; setting
                 // ValueMember to EmployeeIDNo makes SelectedValue return the worker ID rather than the
-                // name.
+                // name. The second has its own binding context, so each keeps its own selection.
                 cbUser.DataSource = dtWorkers;
                 cbUser.ValueMember = "EmployeeIDNo";
                 cbUser.DisplayMember = "EmployeeName";
+                cbDBEmp.BindingContext = new BindingContext();
                 cbDBEmp.DataSource = dtWorkers;
                 cbDBEmp.DisplayMember = "EmployeeName";
                 cbDBEmp.ValueMember = "EmployeeIDNo";
@@ -118,11 +119,12 @@ namespace Rennefen
                 // A new assignment defaults to a range of six months from today.
                 dtpEnd.Value = DateTime.Now.AddMonths(6);
                 // Two date columns are added at run time rather than in the designer; the numbers
-                // 1 and 2 are passed to CalendarColumn for the first and second date column.
+                // 1 and 2 are passed to CalendarColumn for the first and second date column. The
+                // breaks' columns take the names their handlers read, "start" and "break".
                 dgvUserShifts.Columns.Add(new CalendarColumn(@"d-MM-yyyy", Program.ResourceManager.GetString("Date"), 1));
                 dgvUserShifts.Columns.Add(new CalendarColumn(@"d-MM-yyyy", Program.ResourceManager.GetString("Date"), 2));
-                dgvDB.Columns.Add(new CalendarColumn("d-MM-yyyy", Program.ResourceManager.GetString("Date"), 1));
-                dgvDB.Columns.Add(new CalendarColumn("d-MM-yyyy", Program.ResourceManager.GetString("Date"), 2));
+                dgvDB.Columns.Add(new CalendarColumn("start", Program.ResourceManager.GetString("Date"), 1));
+                dgvDB.Columns.Add(new CalendarColumn("break", Program.ResourceManager.GetString("Date"), 2));
                 // Breaks are listed six months either side of today by default.
                 this.dtpDBStart.Value = DateTime.Now.AddMonths(-6);
                 this.dtpDBEnd.Value = DateTime.Now.AddMonths(6);
