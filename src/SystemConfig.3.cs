@@ -20,8 +20,7 @@ namespace Rennefen
             bDoneLoading = false;
             int iR;
 
-            // Only the leave-type grid is cleared here; rows in dgvSymbols are appended to
-            // whatever it already holds, so calling this twice repeats the symbol rows.
+            // Both grids are cleared here, so calling this again lists each row once.
             dgvTOTypes.Rows.Clear();
             dtTOSyms = (DataTable)CommonFunctions.GetTOTypes();
 
@@ -41,6 +40,7 @@ namespace Rennefen
                 dgvTOTypes[clTypeSymbol.Index, iR].Value = dr[EncodedStrings.Get(100132)];
             }
 
+            dgvSymbols.Rows.Clear();
             dtGenSyms = (DataTable)CommonFunctions.GetGenSyms();
 
             foreach (DataRow dr in dtGenSyms.Rows)

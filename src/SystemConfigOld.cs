@@ -86,14 +86,14 @@ namespace Rennefen
 
 		private void dgvTOTypes_CellClick(object sender, DataGridViewCellEventArgs e)
 		{
-			if (e.ColumnIndex != clDeleteType.Index)
+			if (e.ColumnIndex != clDeleteType.Index || e.RowIndex < 0)
 			{
 				return;
 			}
 
-			// Only rows whose state is already Deleted can be removed from the grid. Any other row
-			// shows a message and stays.
-			if (dgvTOTypes.Rows[e.RowIndex].Cells[clTypeState.Index].Value.ToString() != "Deleted")
+			// Only rows still in state Added (not saved yet) can be removed from the grid. Any other
+			// row shows a message and stays.
+			if (dgvTOTypes.Rows[e.RowIndex].Cells[clTypeState.Index].Value.ToString() != "Added")
 			{
 				MessageBox.Show("لا يمكن حذف نوع الإنصراف من السجلات بعد استخدامها في الحساب أو حفظها");
 				return;
@@ -126,13 +126,13 @@ namespace Rennefen
 			}
 
 			// Edits to the state column itself are ignored, so writing Changed below does not mark
-			// the row again. Rows in Deleted state keep that state.
+			// the row again. Rows in Added state keep that state, so they are still sent as new.
 			if (e.ColumnIndex == clTypeState.Index)
 			{
 				return;
 			}
 
-			if (dgvTOTypes.Rows[e.RowIndex].Cells[clTypeState.Index].Value.ToString() == "Deleted")
+			if (Convert.ToString(dgvTOTypes.Rows[e.RowIndex].Cells[clTypeState.Index].Value) == "Added")
 			{
 				return;
 			}
@@ -142,7 +142,8 @@ namespace Rennefen
 
 		private void btnSaveAbsenceTypes_Click(object sender, EventArgs e)
 		{
-			// Cleared so that the refill after saving does not flag rows as Changed.
+			// Cleared so that the refill after saving does not flag rows as Changed; set again where
+			// no refill follows.
 			bDoneLoading = false;
 			DataTable Changes = new DataTable();
 			string idColumn = "TypeID";
@@ -156,8 +157,8 @@ namespace Rennefen
 			Changes.Columns.Add("RowState");
 			foreach (DataGridViewRow x in dgvTOTypes.Rows)
 			{
-				// Rows in state Added are left out of the table sent to sp_AddTOType.
-				if (x.Cells[clTypeState.Index].Value.ToString().Equals("Added"))
+				// Rows in state Deleted are left out of the table sent to sp_AddTOType.
+				if (x.Cells[clTypeState.Index].Value.ToString().Equals("Deleted"))
 				{
 					continue;
 				}
@@ -175,6 +176,7 @@ namespace Rennefen
 			}
 			if ((Changes.Rows.Count == 0))
 			{
+				bDoneLoading = true;
 				return;
 			}
 			if (CommonFunctions.UpdateTOTypes(Changes))
@@ -185,6 +187,7 @@ namespace Rennefen
 			}
 			else
 			{
+				bDoneLoading = true;
 				MessageBox.Show("حدث خطأ أثناء حفظ البيانات", "");
 			}
 		}

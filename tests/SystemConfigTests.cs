@@ -176,5 +176,45 @@ namespace Rennefen.Tests
             Assert.Equal("X'", TestDb.Scalar("select real_name from GenSyms where raw_name = 'Absent'"));
             Assert.Equal("H", TestDb.Scalar("select real_name from GenSyms where raw_name = 'Holiday'"));
         }
+
+        [Fact]
+        public void AReloadListsOnlyTheStoredSymbolsAndASaveWithNothingToSendKeepsMarkingEdits()
+        {
+            using (SystemConfig f = Open(true))
+            {
+                // A row listed before (RefreshTOs' column names rest on hidden strings); none is stored now.
+                DataGridView s = Ui.Field<DataGridView>(f, "dgvSymbols");
+                s.Rows.Add("Absent", "A", "Absent", "Loaded");
+                Ui.Call(f, "RefreshTOs");
+                Assert.Equal(0, s.Rows.Count);
+                Ui.Click(f, "btnSaveAbsenceTypes_Click");
+                DataGridView g = Ui.Field<DataGridView>(f, "dgvTOTypes");
+                int state = Ui.Field<DataGridViewColumn>(f, "clTypeState").Index;
+                g.Rows.Add("Leave", "L", "0", "0", 1, "Loaded", "");
+                g[state, 0].Value = "Loaded";
+                g[Ui.Field<DataGridViewColumn>(f, "clTypeName").Index, 0].Value = "Annual leave";
+                Assert.Equal("Changed", g[state, 0].Value);
+            }
+        }
+
+        [Fact]
+        public void ANewAbsenceTypeStaysNewWhileTypedInAndCanBeRemovedBeforeItIsSaved()
+        {
+            using (SystemConfig f = Open(true))
+            {
+                // The grid is shown, as the user sees it, for the add button's scrolling.
+                Ui.Field<TabControl>(f, "tabSettings").SelectedTab = Ui.Field<TabPage>(f, "tbSystemSettings");
+                Application.DoEvents();
+                DataGridView g = Ui.Field<DataGridView>(f, "dgvTOTypes");
+                int delete = Ui.Field<DataGridViewColumn>(f, "clDeleteType").Index;
+                // A click on the delete column's header does nothing.
+                Assert.Empty(Ui.Dialogs(() => Ui.Call(f, "dgvTOTypes_CellClick", g, new DataGridViewCellEventArgs(delete, -1))));
+                Ui.Click(f, "btnAddType_Click");
+                g[Ui.Field<DataGridViewColumn>(f, "clTypeName").Index, 0].Value = "Sick leave";
+                Assert.Equal("Added", g[Ui.Field<DataGridViewColumn>(f, "clTypeState").Index, 0].Value);
+                Assert.Single(Ui.Dialogs(() => Ui.Call(f, "dgvTOTypes_CellClick", g, new DataGridViewCellEventArgs(delete, 0))));
+                Assert.Equal(0, g.Rows.Count);
+            }
+        }
     }
 }
