@@ -222,7 +222,10 @@ namespace Rennefen
             {
                 // Warn when no connection to the device is open.
                 if (!DeviceFunctions.bConnected)
+                {
                     MessageBox.Show(Program.ResourceManager.GetString("txtDisconnected"));
+                    return;
+                }
 
                 if (DeviceFunctions.RestartDevice())
                 {
@@ -366,7 +369,7 @@ namespace Rennefen
                         if (parts.Length < 7)
                             continue;
                         DataRow row = dtAttendances.NewRow();
-                        row["UserID"] = 99;
+                        row["UserID"] = parts[0];
                         row["LogTime"] = parts[0];
                         row["Direction"] = parts[5];
                         row["DeviceID"] = parts[4];
@@ -439,10 +442,12 @@ namespace Rennefen
                         if (parts.Length < 2)
                             continue;
                         DataRow row = dtInsert.NewRow();
-                        row["UserID"] = CommonFunctions.gs.InUseMachineNo;
+                        row["UserID"] = parts[0];
                         row["Name"] = parts[1];
                         row["Password"] = "";
-                        row["Privilege"] = parts[1];
+                        // Only the ID and the name are read from a line, so each user comes in as a
+                        // plain user (privilege 0).
+                        row["Privilege"] = 0;
                         row["Card"] = 1;
                         row["Group"] = (this.Enabled ? 1 : 0);
                         dtInsert.Rows.Add(row);

@@ -79,7 +79,7 @@ namespace Rennefen
         }
         
         /// <summary>
-        /// Forms are matched by Name, so the form passed in is discarded unshown when one with the
+        /// Forms are matched by Name, so the form passed in is disposed unshown when one with the
         /// same name is already open; otherwise every MDI child is closed first, so only one child
         /// window exists at a time.
         /// </summary>
@@ -90,6 +90,7 @@ namespace Rennefen
             {
                 if (f.Name == frmx.Name)
                 {
+                    frmx.Dispose();
                     f.Focus();
                     exist = true;
                     break;

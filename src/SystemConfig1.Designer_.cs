@@ -457,7 +457,7 @@ namespace Rennefen
         internal static void DisposeForm(object e, 
         bool o)
         {
-            ((System.Windows.Forms.Form)e).Dispose(o);
+            ((SystemConfig)e).Dispose(o);
         }
         internal static void SuspendControlLayout(object e)
         {
