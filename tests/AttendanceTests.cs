@@ -108,6 +108,31 @@ namespace Rennefen.Tests
         }
 
         [Fact]
+        public void Computation_AutoCheckoutEndsAtTheDaysShiftEnd()
+        {
+            Example();
+            CommonFunctions.SaveSettingValue("AutoCheckout", "1");
+            CommonFunctions.LoadGlobalSettings();
+            TestData.Punch(1, "2026-03-04 08:10:00"); // in only
+            DataTable dt = ReportingFunctions.GetRangeRecords("1", Sd, Ed);
+            Assert.Equal("07:50 470 0", Day(dt, "2026-03-04", "Duration", "DurationMinutes", "OTDurationMinutes"));
+        }
+
+        [Fact]
+        public void Computation_OvertimeOutsideTheFrameOnBothSidesAndBeforeIt()
+        {
+            Example();
+            CommonFunctions.SaveSettingValue("InOutMode", "OUT");
+            CommonFunctions.LoadGlobalSettings();
+            // Frame 06:00-20:00. Wed 4: 08:00-16:00 and overtime 05:00-21:00; Thu 5 (holiday): 05:00-07:00.
+            foreach (string[] p in new[] { new[] { "04 05:00", "4" }, new[] { "04 08:00", "0" }, new[] { "04 16:00", "1" }, new[] { "04 21:00", "5" }, new[] { "05 05:00", "4" }, new[] { "05 07:00", "5" } })
+                TestData.Punch(1, "2026-03-" + p[0] + ":00", p[1]);
+            DataTable dt = ReportingFunctions.GetRangeRecords("1", Sd, Ed);
+            Assert.Equal("10:00 600 02:00", Day(dt, "2026-03-04", "Duration", "DurationMinutes", "OTDuration"));
+            Assert.Equal("01:00 60", Day(dt, "2026-03-05", "Duration", "DurationMinutes"));
+        }
+
+        [Fact]
         public void ReportsScreen_AllEntryFirstMessagesAndMonthlyWindow()
         {
             Example();

@@ -437,15 +437,15 @@ namespace Rennefen.Classes
 
             if (CommonFunctions.gs.AutoCheckout && InTime != null && OutTime == null)
             {
-                // The auto checkout uses the shift end clock text, and DateTime.Parse reads it as
-                // a time on the current date, not on dayDate.
+                // The auto checkout shows the shift end clock text, and the range ends at the
+                // day's own shift end.
                 OutTime = ShiftOutTime;
                 VerifyModeOut = "AutoCheckout";
                 OutMethod = InMethod == "Manual" ? "Manual (Auto Checkout)" : "Auto (Auto Checkout)";
 
                 RennefenTimeRange range = new RennefenTimeRange();
                 range.Start = DateTime.Parse(InTime);
-                range.End = DateTime.Parse(OutTime);
+                range.End = shiftEnd;
 
                 // With no completed range, the open in punch becomes a range ending at the shift
                 // end. Otherwise any range still missing an end is closed there.
@@ -874,14 +874,14 @@ namespace Rennefen.Classes
                         continue;
 
                     //Only the part outside the shift frame is added
-                    TimeSpan ob;
-                    // When the range starts before the frame end, it is taken to hang past the
-                    // end. Otherwise the part before the frame start is used. Example: a frame
-                    // ending at 18:00 and an overtime range from 17:00 to 20:00 add 2h.
-                    if (tr.Start.CompareTo(shiftRange.End) < 0)
+                    TimeSpan ob = new TimeSpan();
+                    // The part past the frame end and the part before the frame start are both
+                    // added. Example: a frame ending at 18:00 and an overtime range from 17:00 to
+                    // 20:00 add 2h.
+                    if (tr.End.CompareTo(shiftRange.End) > 0)
                         ob = tr.End.Subtract(shiftRange.End);
-                    else
-                        ob = shiftRange.Start.Subtract(tr.Start);
+                    if (tr.Start.CompareTo(shiftRange.Start) < 0)
+                        ob = ob.Add(shiftRange.Start.Subtract(tr.Start));
 
                     this.tsDuration = this.tsDuration.Add(ob);
                     this.Duration = tsDuration.ToString(@"hh\:mm");
