@@ -214,12 +214,16 @@ namespace Rennefen
                 {
                     TimeSpan presence = default(TimeSpan);
                     TimeSpan worked = default(TimeSpan);
-                    // Each sign-in is paired with the first later entry in signOuts order.
-                    // Presence adds up the raw spans. Worked time adds up only the part inside
-                    // shiftStart..shiftEnd.
+                    DateTime lastOut = DateTime.MinValue;
+                    // Each sign-in is paired with the first later entry in signOuts order. A
+                    // sign-in before the end of the last pair is skipped, so no span is counted
+                    // twice. Presence adds up the raw spans. Worked time adds up only the part
+                    // inside shiftStart..shiftEnd.
                     for (int i = 0; i < signIns.Length; i++)
                     {
                         DateTime inTime = DateTime.Parse(signIns[i]["logdatetime"].ToString());
+                        if (inTime.CompareTo(lastOut) < 0)
+                            continue;
                         for (int j = 0; j < signOuts.Length; j++)
                         {
                             DateTime outTime = DateTime.Parse(signOuts[j]["logdatetime"].ToString());
@@ -229,6 +233,7 @@ namespace Rennefen
                             DateTime from = shiftStart.CompareTo(inTime) > 0 ? shiftStart : inTime;
                             DateTime to = shiftEnd.CompareTo(outTime) < 0 ? shiftEnd : outTime;
                             worked = worked + to.Subtract(from);
+                            lastOut = outTime;
                             break;
                         }
                     }
@@ -363,19 +368,22 @@ namespace Rennefen
             }
             foreach (DataRow dr in d.Rows)
             {
+                // A shift whose end clock time is before its start runs past midnight, so its
+                // sign-outs and its end are on the next day.
+                string outDay = DateTime.Parse(dr["sso"].ToString()).TimeOfDay.CompareTo(DateTime.Parse(dr["ssi"].ToString()).TimeOfDay) < 0 ? DateTime.Parse(dr["tsday"].ToString()).AddDays(1).ToString("yyyy-MM-dd") : dr["tsday"].ToString();
                 // logtime is compared as text against ToShortTimeString output, so both must use
                 // the same format for the range test to hold. Sign-ins come oldest first and
                 // sign-outs newest first, so index 0 is the earliest in and the latest out.
                 DataRow[] signIns = dtRaw.Select("wid = " + dr["wid"]?.ToString() + " and logdate = '" + dr["tsday"]?.ToString() + "' and logtime >= '" + dr["insd"]?.ToString() + "' and logtime <= '" + dr["ined"]?.ToString() + "'", "logtime ASC");
-                DataRow[] signOuts = dtRaw.Select("wid = " + dr["wid"]?.ToString() + " and logdate = '" + dr["tsday"]?.ToString() + "' and logtime >= '" + dr["outsd"]?.ToString() + "' and logtime <= '" + dr["outed"]?.ToString() + "'", "logtime DESC");
+                DataRow[] signOuts = dtRaw.Select("wid = " + dr["wid"]?.ToString() + " and logdate = '" + outDay + "' and logtime >= '" + dr["outsd"]?.ToString() + "' and logtime <= '" + dr["outed"]?.ToString() + "'", "logtime DESC");
                 dr["tsi"] = signIns.Length != 0 ? signIns[0]["logdatetime"] : null;
                 dr["tso"] = signOuts.Length != 0 ? signOuts[0]["logdatetime"] : null;
                 DateTime signIn, signOut;
                 bool hasIn = DateTime.TryParse(dr["tsi"].ToString(), out signIn);
                 bool hasOut = DateTime.TryParse(dr["tso"].ToString(), out signOut);
-                // The shift start and end are rebuilt on the row's own day.
+                // The shift start is rebuilt on the row's own day, and its end on outDay.
                 DateTime shiftStart = DateTime.Parse(dr["tsday"].ToString() + " " + dr["ssi"].ToString());
-                DateTime shiftEnd = DateTime.Parse(dr["tsday"].ToString() + " " + dr["sso"].ToString());
+                DateTime shiftEnd = DateTime.Parse(outDay + " " + dr["sso"].ToString());
                 if (hasIn & hasOut)
                 {
                     DateTime from = shiftStart.CompareTo(signIn) > 0 ? shiftStart : signIn;
@@ -459,11 +467,11 @@ namespace Rennefen
             report.Columns.Add("communitBasedLearning");
             report.Columns.Add("leaveOutside");
             report.Columns.Add("onLeavingInsideSchool");
-            // Day columns are numbered by day of month, from ed.Day - sd.Day + 1. For 1 to 30 June
-            // that gives d1..d30, so the range is expected to lie within one month.
-            int g = ed.Day - sd.Day + 1;
-            for (int counter = 1; counter <= g; counter++)
-                report.Columns.Add("d" + counter.ToString()).DefaultValue = "";
+            // Day columns are named by day of month, one for each day of the range: 1 to 30 June
+            // gives d1..d30 and the 10th to the 20th gives d10..d20.
+            for (DateTime day = sd.Date; day.CompareTo(ed) <= 0; day = day.AddDays(1))
+                if (!report.Columns.Contains("d" + day.Day.ToString()))
+                    report.Columns.Add("d" + day.Day.ToString()).DefaultValue = "";
             DataTable dtTOs = (DataTable)CommonFunctions.GetTOTypes();
             bool showAttendance = "True" == (string)CommonFunctions.GetSettingValue("shlShowAttnd");
             bool showTardies = "True" == (string)CommonFunctions.GetSettingValue("shlShowTardy");
@@ -577,9 +585,11 @@ namespace Rennefen
         internal static DataTable BuildDailyWorkingHoursReport(object wids, DateTime sd, DateTime ed)
         {
             // The end bound is the day after ed, so punches on ed itself fall within the text
-            // BETWEEN.
+            // BETWEEN. The punches are fetched worker by worker, each in time order.
             string s = sd.ToString("yyyy-MM-dd"), t = ed.AddDays(1).ToString("yyyy-MM-dd");
-            var e = GetRawRecordsFromDB((string)wids, s, t);
+            var e = new DataTable();
+            foreach (string wid in ((string)wids).Split(','))
+                e.Merge(GetRawRecordsFromDB(wid, s, t));
             DataTable report = new DataTable();
             report.Columns.Add("wid");
             report.Columns.Add("wname");
@@ -598,11 +608,11 @@ namespace Rennefen
             foreach (DataRow r in e.Rows) //day records
             {
                 bool overnight = CommonFunctions.IsShiftOverlappingNextDay(r["ssi"].ToString(), r["sso"].ToString());
-                // A new report row starts when the worker changes. For shifts that do not cross
-                // midnight, it also starts when the log date changes. Overnight shifts keep adding
-                // to the row they started on.
+                // A new report row starts when the worker changes, and when the log date changes.
+                // For overnight shifts a new date starts a row only at an IN punch, so the
+                // sign-out after midnight stays on the row its sign-in started.
                 if (lastWid != r["wid"].ToString() ||
-                    (!overnight && rowDate.Date.CompareTo(DateTime.Parse(r["logdatetime"].ToString()).Date) != 0))
+                    ((!overnight || r["logtype"].ToString() == "IN") && rowDate.Date.CompareTo(DateTime.Parse(r["logdatetime"].ToString()).Date) != 0))
                 {
                     lastWid = r["wid"].ToString();
                     DataRow rr = report.NewRow();
@@ -632,11 +642,11 @@ namespace Rennefen
                 if ((rowDate.Date.CompareTo(punches[0].Date) == 0 && rowDate.Date.CompareTo(punches[1].Date) == 0) ||
                     (overnight && punches[1].Date.CompareTo(punches[0].Date) == 1))
                 {
-                    if (punches[1].CompareTo(punches[0]) > 0)
+                    if (punches[0] != DateTime.MinValue && punches[1].CompareTo(punches[0]) > 0)
                     {
                         minutes += punches[1].Subtract(punches[0]).TotalMinutes;
                         // The sign-in is cleared after use, so a second OUT without a new IN does
-                        // not count the same span again.
+                        // not count the same span again, nor does an OUT before any IN.
                         punches[0] = DateTime.MinValue;
                         report.Rows[report.Rows.Count - 1]["twhm"] = minutes;
                     }

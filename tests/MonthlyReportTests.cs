@@ -50,6 +50,14 @@ namespace Rennefen.Tests
         }
 
         [Fact]
+        public void Sheet_DayColumnsFollowTheRangesDaysOfMonth()
+        {
+            Seed();
+            DataTable t = ReportingFunctions.BuildSchoolAttendanceReport("1", new DateTime(2026, 3, 10), new DateTime(2026, 3, 20), "Manual");
+            Assert.Equal("d10 d20 [W] [] 9", string.Join(" ", t.Columns[15].ColumnName, t.Columns[t.Columns.Count - 1].ColumnName, "[" + t.Rows[0]["d14"] + "]", "[" + t.Rows[0]["d16"] + "]", t.Rows[0]["absents"]));
+        }
+
+        [Fact]
         public void Sheet_OnlyForOneWholeMonth()
         {
             Seed();
