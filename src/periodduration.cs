@@ -166,10 +166,19 @@ namespace Rennefen
                 DataRow dr;
                 TimeSegment ts = m_ts[i];
 
-                // A segment starting at or before the last end leaves no gap; LastEndDateTime is
-                // not advanced by it.
+                // Segments are sorted by start, so the first one starting after PeriodEnd ends
+                // the gaps inside the period.
+                if (ts.Start.CompareTo(PeriodEnd) > 0)
+                    break;
+
+                // A segment starting at or before the last end leaves no gap; LastEndDateTime
+                // moves on to its end when that is later.
                 if (ts.Start.CompareTo(LastEndDateTime) <= 0)
+                {
+                    if (ts.End.CompareTo(LastEndDateTime) > 0)
+                        LastEndDateTime = ts.End;
                     continue;
+                }
 
                 dr = dt.NewRow();
 
@@ -189,7 +198,7 @@ namespace Rennefen
 
 
                 dt.Rows.Add(dr);
-                // Overwritten, not maxed, so a short segment can pull the end backward.
+                // This segment starts after the last end, so its end is the new last end.
                 LastEndDateTime = m_ts[i].End;
 
 

@@ -133,6 +133,17 @@ namespace Rennefen.Tests
         }
 
         [Fact]
+        public void Gaps_SkipCoveredTimeAndStopAtThePeriodEnd()
+        {
+            PeriodDuration pd = new PeriodDuration();
+            foreach (int[] h in new[] { new[] { 8, 12 }, new[] { 11, 14 }, new[] { 15, 16 }, new[] { 19, 20 } })
+                pd.AddTimeSegment(Sd.AddHours(h[0]), Sd.AddHours(h[1]), "x");
+            DataTable gaps = pd.GetGapTimeSegments(Sd.AddHours(7), Sd.AddHours(18));
+            Assert.Equal("07:00:01-07:59:59 14:00:01-14:59:59 16:00:01-18:00:00",
+                string.Join(" ", gaps.Rows.Cast<DataRow>().Select(r => r["Start"].ToString().Substring(11) + "-" + r["End"].ToString().Substring(11))));
+        }
+
+        [Fact]
         public void ReportsScreen_AllEntryFirstMessagesAndMonthlyWindow()
         {
             Example();
