@@ -119,9 +119,10 @@ namespace Rennefen
                     lst.Add(new Holiday() { HolidayStart = Convert.ToDateTime(dr["HolidayDate"]), HolidayEnd = Convert.ToDateTime(dr["HolidayDate"]).AddDays(1d).AddSeconds(-1d), HolidayName = dr["HolidayType"].ToString() });
                 }
                 var U = new UserDayRecords((string)wid, wdDt, wdDt, lst);
-                // The range runs from wday to wday, so the only entry used is the first day.
+                // The range runs from wday to wday, so the only entry used is the first day. Its
+                // gaps are listed when bReturnGap is set, otherwise its time periods.
                 Classes.Day Day = U.Days[0];
-                foreach (Itenso.TimePeriod.TimeRange mt in Day.mtrGaps)
+                foreach (Itenso.TimePeriod.TimeRange mt in bReturnGap ? (IEnumerable<Itenso.TimePeriod.ITimePeriod>)Day.mtrGaps : Day.mtr)
                 {
                     DataRow dr = dTab.NewRow();
                     dr["userid"] = wid;

@@ -133,6 +133,15 @@ namespace Rennefen.Tests
         }
 
         [Fact]
+        public void DayTimePeriod_GivesTheWorkedPeriodsOrOnRequestTheGaps()
+        {
+            Example();
+            string Periods(bool gaps) => string.Join(" ", CommonFunctions.GetDayTimePeriod("1", "2026-03-02", bReturnGap: gaps).Rows.Cast<DataRow>().Select(r => r["Duration"] + "=" + r["durInMins"]));
+            Assert.Equal("07:40=460", Periods(false));
+            Assert.Equal("02:10=130 04:10=250", Periods(true));
+        }
+
+        [Fact]
         public void Gaps_SkipCoveredTimeAndStopAtThePeriodEnd()
         {
             PeriodDuration pd = new PeriodDuration();
