@@ -91,15 +91,15 @@ namespace Rennefen
                 DateTime start = DateTime.Parse(wday + " " + dr["timeStart"].ToString());
                 DateTime end = DateTime.Parse(wday + " " + dr["timeEnd"].ToString());
 
-                // A daily break stored as time of day is moved to the next day when it starts
-                // before check-in, and its end moved back a day when it ends after check-out, so
-                // overnight shifts line up with the right calendar day.
+                // A daily break stored as time of day has its start and its end each moved to the
+                // next day when they fall before check-in, so overnight shifts line up with the
+                // right calendar day.
                 row["workerStart"] = sdIn.CompareTo(start) > 0 ?
                     start.AddDays(1).ToString("yyyy-MM-ddTHH:mm:ss") :
                     start.ToString("yyyy-MM-ddTHH:mm:ss");
 
-                row["workerEnd"] = edOut.CompareTo(end) < 0 ?
-                    end.AddDays(-1).ToString("yyyy-MM-ddTHH:mm:ss") :
+                row["workerEnd"] = sdIn.CompareTo(end) > 0 ?
+                    end.AddDays(1).ToString("yyyy-MM-ddTHH:mm:ss") :
                     end.ToString("yyyy-MM-ddTHH:mm:ss");
 
                 row["workerBreakName"] = dr["breakName"];
@@ -192,10 +192,10 @@ namespace Rennefen
                             DateTime ss = s.CompareTo(sd) < 0 ? sd : s;
                             DateTime ee = e.CompareTo(ed) > 0 ? ed : e;
 
-                            // This adds the clipped length even when the event lies wholly outside
-                            // the shift, so the result can go negative; minutesInWork below only
-                            // counts overlapping events.
-                            minutesInSegments += ee.Subtract(ss).TotalMinutes;
+                            // The clipped length is added only when the event reaches into the
+                            // shift; an event wholly outside it would clip to a negative span.
+                            if (ee.CompareTo(ss) > 0)
+                                minutesInSegments += ee.Subtract(ss).TotalMinutes;
 
                             if (e.CompareTo(sd) >= 0 && s.CompareTo(ed) <= 0)
                             {
@@ -261,18 +261,16 @@ namespace Rennefen
                     }
 
 
-                    // Breaks and segments go into one PeriodDuration; the shift-bounded total goes
-                    // to WorkBreaks, and that total plus what falls between check-in/out but
-                    // outside the shift goes to Timesegments.
+                    // Breaks and segments go into one PeriodDuration; as in the branches above, the
+                    // shift-bounded total goes to Timesegments, and that total plus what falls
+                    // between check-in/out but outside the shift goes to WorkBreaks.
                     minutesInWork = pd.GetDurationIncludedInPeriod(sd, ed);
                     minutesInSegments = minutesInWork + pd.GetDurationExcludedInPeriod(sdIn, sd, ed, edOut);
 
-                    // In this branch the two key pairs are filled the other way round from the
-                    // branches above: WorkBreaks holds the in-shift figure.
-                    dict.Add("WorkBreaksMinutes", ((int)minutesInWork).ToString());
-                    dict.Add("WorkBreaksHours", TimeSpan.FromMinutes(minutesInWork).ToString(@"h\:mm"));
-                    dict.Add("TimesegmentsMinutes", ((int)minutesInSegments).ToString());
-                    dict.Add("TimesegmentsHours", TimeSpan.FromMinutes(minutesInSegments).ToString(@"h\:mm"));
+                    dict.Add("WorkBreaksMinutes", ((int)minutesInSegments).ToString());
+                    dict.Add("WorkBreaksHours", TimeSpan.FromMinutes(minutesInSegments).ToString(@"h\:mm"));
+                    dict.Add("TimesegmentsMinutes", ((int)minutesInWork).ToString());
+                    dict.Add("TimesegmentsHours", TimeSpan.FromMinutes(minutesInWork).ToString(@"h\:mm"));
 
                     dict.Add("ShiftMinutes", strMinutesShift);
                     dict.Add("ShiftHours", strHoursShift);
@@ -328,14 +326,14 @@ namespace Rennefen
             DateTime dtSd = Convert.ToDateTime(sd).Date;
             string _sd = dtSd.ToString("yyyy-MM-dd");
 
-            // The end is pushed to 23:59:59 of the last day, but only the date part is sent to the
-            // query.
+            // The end is pushed to 23:59:59 of the last day and sent so to the query; the day list
+            // takes its date part.
             DateTime dtEd = Convert.ToDateTime(ed).Date.AddDays(1).AddSeconds(-1);
-            string _ed = dtEd.ToString("yyyy-MM-dd");
+            string _ed = dtEd.ToString("yyyy-MM-dd HH:mm:ss");
 
             // A recursive CTE lists every day from start to end; each weekday maps to a code
-            // 1101–1107. The join then compares workerTimesegementsId with 1300 or 1301, depending
-            // on whether the row's wts is on or after the start date.
+            // 1101–1107. The join then takes the breaks whose workerTimesegementsId is the code of
+            // a weekday in the range, each once.
             using (var cmd = new SQLiteCommand(@"
                     SELECT 
                         CASE 
@@ -357,11 +355,7 @@ namespace Rennefen
                         t.timeEnd
 					
                     FROM WorkerDailyBreaks t JOIN 
-                    (SELECT CASE 
-                        WHEN (wts >= @dtStart)
-                        THEN 1300
-                        ELSE 1301
-                     END wts
+                    (SELECT DISTINCT wts
                     FROM 
                     (
                     with Dates  as (
@@ -371,7 +365,7 @@ namespace Rennefen
                                         ( values(@dtStart)
                                         union all
                                         select date(start,'+1 Days') from AllWeeks
-                                        limit julianday(@dtEnd)-julianday(@dtStart)+1)
+                                        limit julianday(date(@dtEnd))-julianday(@dtStart)+1)
 
                                     SELECT start as day FROM AllWeeks) as listOfDays)
 
@@ -403,8 +397,8 @@ namespace Rennefen
 	                                    ORDER BY 
                                         t.workerId, tClone.tb ASC", conn))
             {
-                // Dates are passed as yyyy-MM-dd so SQLite's date functions and text comparisons
-                // order them correctly.
+                // Dates are passed as yyyy-MM-dd (the end with its time) so SQLite's date functions
+                // and text comparisons order them correctly.
                 cmd.Parameters.AddWithValue("@dtStart", _sd);
                 cmd.Parameters.AddWithValue("@dtEnd", _ed);
 

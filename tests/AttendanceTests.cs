@@ -141,6 +141,36 @@ namespace Rennefen.Tests
             Assert.Equal("02:10=130 04:10=250", Periods(true));
         }
 
+        // Ann's daily breaks: lunch on Mondays (code 1101), a walk on Wednesdays (1103), and a "state" row.
+        static void Breaks(string stateStart, string stateEnd, string lunch)
+        {
+            TestDb.Fresh();
+            TestDb.Exec("insert into WorkerDailyBreaks (workerId, breakName, timeStart, timeEnd, workerTimesegementsId) values " +
+                "(1, 'state', @p0, @p1, null), (1, 'lunch', @p2, @p3, 1101), (1, 'walk', '13:00', '13:30', 1103)", stateStart, stateEnd, lunch.Split('-')[0], lunch.Split('-')[1]);
+        }
+
+        [Fact]
+        public void DailyBreaks_AreThoseOfTheRangesWeekdaysOnceEach_ThroughItsLastDay()
+        {
+            Breaks("2026-03-03 08:00:00", "2026-03-03 17:00:00", "12:00-12:30");
+            DataTable dt = CommonFunctions.GetDailyBreaks("2026-03-02", "2026-03-03"); // Monday, Tuesday
+            Assert.Equal("lunch 12:00", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => r["breakName"] + " " + r["timeStart"])));
+        }
+
+        [Fact]
+        public void Durations_OvernightDailyBreakLiesInTheShift()
+        {
+            Breaks("2026-03-02 22:00:00", "2026-03-03 06:00:00", "02:00-02:30");
+            DataTable segments = new DataTable(), timeOff = new DataTable();
+            foreach (string c in new[] { "timeStart", "timeEnd", "dateStart", "dateEnd" })
+                segments.Columns.Add(c);
+            segments.Rows.Add("22:10", "05:50", "2026-03-02 22:10", "2026-03-03 05:50");
+            foreach (string c in new[] { "WorkerId", "dateBreakStart", "dateBreakEnd", "breakName" })
+                timeOff.Columns.Add(c);
+            Dictionary<string, string> d = CommonFunctions.GetDurationsMinutes("1", "2026-03-02", segments, timeOff, "2026-03-02 22:00", "2026-03-03 06:00", "2026-03-02 22:00", "2026-03-03 06:00");
+            Assert.Equal("30 0:30 480", d["WorkBreaksMinutes"] + " " + d["WorkBreaksHours"] + " " + d["ShiftMinutes"]);
+        }
+
         [Fact]
         public void Gaps_SkipCoveredTimeAndStopAtThePeriodEnd()
         {
