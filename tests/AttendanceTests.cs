@@ -108,6 +108,81 @@ namespace Rennefen.Tests
         }
 
         [Fact]
+        public void Computation_AutoCheckoutEndsAtTheDaysShiftEnd()
+        {
+            Example();
+            CommonFunctions.SaveSettingValue("AutoCheckout", "1");
+            CommonFunctions.LoadGlobalSettings();
+            TestData.Punch(1, "2026-03-04 08:10:00"); // in only
+            DataTable dt = ReportingFunctions.GetRangeRecords("1", Sd, Ed);
+            Assert.Equal("07:50 470 0", Day(dt, "2026-03-04", "Duration", "DurationMinutes", "OTDurationMinutes"));
+        }
+
+        [Fact]
+        public void Computation_OvertimeOutsideTheFrameOnBothSidesAndBeforeIt()
+        {
+            Example();
+            CommonFunctions.SaveSettingValue("InOutMode", "OUT");
+            CommonFunctions.LoadGlobalSettings();
+            // Frame 06:00-20:00. Wed 4: 08:00-16:00 and overtime 05:00-21:00; Thu 5 (holiday): 05:00-07:00.
+            foreach (string[] p in new[] { new[] { "04 05:00", "4" }, new[] { "04 08:00", "0" }, new[] { "04 16:00", "1" }, new[] { "04 21:00", "5" }, new[] { "05 05:00", "4" }, new[] { "05 07:00", "5" } })
+                TestData.Punch(1, "2026-03-" + p[0] + ":00", p[1]);
+            DataTable dt = ReportingFunctions.GetRangeRecords("1", Sd, Ed);
+            Assert.Equal("10:00 600 02:00", Day(dt, "2026-03-04", "Duration", "DurationMinutes", "OTDuration"));
+            Assert.Equal("01:00 60", Day(dt, "2026-03-05", "Duration", "DurationMinutes"));
+        }
+
+        [Fact]
+        public void DayTimePeriod_GivesTheWorkedPeriodsOrOnRequestTheGaps()
+        {
+            Example();
+            string Periods(bool gaps) => string.Join(" ", CommonFunctions.GetDayTimePeriod("1", "2026-03-02", bReturnGap: gaps).Rows.Cast<DataRow>().Select(r => r["Duration"] + "=" + r["durInMins"]));
+            Assert.Equal("07:40=460", Periods(false));
+            Assert.Equal("02:10=130 04:10=250", Periods(true));
+        }
+
+        // Ann's daily breaks: lunch on Mondays (code 1101), a walk on Wednesdays (1103), and a "state" row.
+        static void Breaks(string stateStart, string stateEnd, string lunch)
+        {
+            TestDb.Fresh();
+            TestDb.Exec("insert into WorkerDailyBreaks (workerId, breakName, timeStart, timeEnd, workerTimesegementsId) values " +
+                "(1, 'state', @p0, @p1, null), (1, 'lunch', @p2, @p3, 1101), (1, 'walk', '13:00', '13:30', 1103)", stateStart, stateEnd, lunch.Split('-')[0], lunch.Split('-')[1]);
+        }
+
+        [Fact]
+        public void DailyBreaks_AreThoseOfTheRangesWeekdaysOnceEach_ThroughItsLastDay()
+        {
+            Breaks("2026-03-03 08:00:00", "2026-03-03 17:00:00", "12:00-12:30");
+            DataTable dt = CommonFunctions.GetDailyBreaks("2026-03-02", "2026-03-03"); // Monday, Tuesday
+            Assert.Equal("lunch 12:00", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => r["breakName"] + " " + r["timeStart"])));
+        }
+
+        [Fact]
+        public void Durations_OvernightDailyBreakLiesInTheShift()
+        {
+            Breaks("2026-03-02 22:00:00", "2026-03-03 06:00:00", "02:00-02:30");
+            DataTable segments = new DataTable(), timeOff = new DataTable();
+            foreach (string c in new[] { "timeStart", "timeEnd", "dateStart", "dateEnd" })
+                segments.Columns.Add(c);
+            segments.Rows.Add("22:10", "05:50", "2026-03-02 22:10", "2026-03-03 05:50");
+            foreach (string c in new[] { "WorkerId", "dateBreakStart", "dateBreakEnd", "breakName" })
+                timeOff.Columns.Add(c);
+            Dictionary<string, string> d = CommonFunctions.GetDurationsMinutes("1", "2026-03-02", segments, timeOff, "2026-03-02 22:00", "2026-03-03 06:00", "2026-03-02 22:00", "2026-03-03 06:00");
+            Assert.Equal("30 0:30 480", d["WorkBreaksMinutes"] + " " + d["WorkBreaksHours"] + " " + d["ShiftMinutes"]);
+        }
+
+        [Fact]
+        public void Gaps_SkipCoveredTimeAndStopAtThePeriodEnd()
+        {
+            PeriodDuration pd = new PeriodDuration();
+            foreach (int[] h in new[] { new[] { 8, 12 }, new[] { 11, 14 }, new[] { 15, 16 }, new[] { 19, 20 } })
+                pd.AddTimeSegment(Sd.AddHours(h[0]), Sd.AddHours(h[1]), "x");
+            DataTable gaps = pd.GetGapTimeSegments(Sd.AddHours(7), Sd.AddHours(18));
+            Assert.Equal("07:00:01-07:59:59 14:00:01-14:59:59 16:00:01-18:00:00",
+                string.Join(" ", gaps.Rows.Cast<DataRow>().Select(r => r["Start"].ToString().Substring(11) + "-" + r["End"].ToString().Substring(11))));
+        }
+
+        [Fact]
         public void ReportsScreen_AllEntryFirstMessagesAndMonthlyWindow()
         {
             Example();
