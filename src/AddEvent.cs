@@ -18,20 +18,17 @@ namespace Rennefen
         }
         void AddEvent_Load(object sender, EventArgs e)
         {
-            if (!Program.IsRTL)
-            {
-                this.Text = Program.ResourceManager.GetString("AdeventStudent");
-                lblEmployeeName.Text = Program.ResourceManager.GetString("LblEmployeeName");
-                lblEventDate.Text = Program.ResourceManager.GetString("LblEventDate");
-                lblEventType.Text = Program.ResourceManager.GetString("LblEventType");
-                btnCancel.Text = Program.ResourceManager.GetString("BtnCancel");
-                btnSave.Text = Program.ResourceManager.GetString("BtnSave");
-                cbEventType.Items.Clear();
-                cbEventType.Items.Add(Program.ResourceManager.GetString("ItemOnduty"));
-                cbEventType.Items.Add(Program.ResourceManager.GetString("ItemOffduty"));
-                cbEventType.Items.Add(Program.ResourceManager.GetString("ItemSick"));
-                cbEventType.Items.Add(Program.ResourceManager.GetString("Itemleave"));
-            }
+            this.Text = Program.ResourceManager.GetString("AdeventStudent");
+            lblEmployeeName.Text = Program.ResourceManager.GetString("LblEmployeeName");
+            lblEventDate.Text = Program.ResourceManager.GetString("LblEventDate");
+            lblEventType.Text = Program.ResourceManager.GetString("LblEventType");
+            btnCancel.Text = Program.ResourceManager.GetString("BtnCancel");
+            btnSave.Text = Program.ResourceManager.GetString("BtnSave");
+            cbEventType.Items.Clear();
+            cbEventType.Items.Add(Program.ResourceManager.GetString("ItemOnduty"));
+            cbEventType.Items.Add(Program.ResourceManager.GetString("ItemOffduty"));
+            cbEventType.Items.Add(Program.ResourceManager.GetString("ItemSick"));
+            cbEventType.Items.Add(Program.ResourceManager.GetString("Itemleave"));
             if (CommonFunctions.gs.InOutMode == "BIO")
             {
                 // In BIO mode, drop the last two types, removing index 3 before 2 so the second

@@ -31,15 +31,12 @@ namespace Rennefen
 
         private void EditEvent_Load(object sender, EventArgs e)
         {
-            if (!Program.IsRTL)
-            {
-                Text = Program.ResourceManager.GetString("ModifyVacRecord");
-                lblIn.Text = Program.ResourceManager.GetString("InstTime");
-                lblOut.Text = Program.ResourceManager.GetString("OutstTime");
-                lblNotes.Text = Program.ResourceManager.GetString("Notes");
-                btnSave.Text = Program.ResourceManager.GetString("BtnSave");
-                btnCancel.Text = Program.ResourceManager.GetString("BtnCancel");
-            }
+            Text = Program.ResourceManager.GetString("ModifyVacRecord");
+            lblIn.Text = Program.ResourceManager.GetString("InstTime");
+            lblOut.Text = Program.ResourceManager.GetString("OutstTime");
+            lblNotes.Text = Program.ResourceManager.GetString("Notes");
+            btnSave.Text = Program.ResourceManager.GetString("BtnSave");
+            btnCancel.Text = Program.ResourceManager.GetString("BtnCancel");
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

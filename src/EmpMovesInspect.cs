@@ -95,21 +95,18 @@ namespace Rennefen
             sFaceCode = Program.ResourceManager.GetString(StringResNames.FaceRecognitionWord);
             sPassCode = Program.ResourceManager.GetString(StringResNames.PassCardWord);
 
-            // Titles and headers are replaced only for left-to-right layouts. Right-to-left runs
-            // keep the designer texts.
-            if (!Program.IsRTL)
-            {
-                //Translating the titles.
-                btnSave.Text = Program.ResourceManager.GetString(StringResNames.DeleteRecordsWord);
-                btnClose.Text = Program.ResourceManager.GetString(StringResNames.CloseWord);
-                Text = Program.ResourceManager.GetString(StringResNames.MovesInspectTitle);
-                lblEmployeeName.Text = Program.ResourceManager.GetString(StringResNames.NameWord);
-                //Translate grid headers.
-                clTS.HeaderText = Program.ResourceManager.GetString(StringResNames.TS);
-                clType.HeaderText = Program.ResourceManager.GetString(StringResNames.Type);
-                clMethod.HeaderText = Program.ResourceManager.GetString(StringResNames.Method);
-                clDeleteRecord.HeaderText = Program.ResourceManager.GetString(StringResNames.DeleteWord);
-            }
+            // Titles and headers come from the resources of the program's language, in
+            // left-to-right and right-to-left runs alike.
+            //Translating the titles.
+            btnSave.Text = Program.ResourceManager.GetString(StringResNames.DeleteRecordsWord);
+            btnClose.Text = Program.ResourceManager.GetString(StringResNames.CloseWord);
+            Text = Program.ResourceManager.GetString(StringResNames.MovesInspectTitle);
+            lblEmployeeName.Text = Program.ResourceManager.GetString(StringResNames.NameWord);
+            //Translate grid headers.
+            clTS.HeaderText = Program.ResourceManager.GetString(StringResNames.TS);
+            clType.HeaderText = Program.ResourceManager.GetString(StringResNames.Type);
+            clMethod.HeaderText = Program.ResourceManager.GetString(StringResNames.Method);
+            clDeleteRecord.HeaderText = Program.ResourceManager.GetString(StringResNames.DeleteWord);
 
             // The name box is disabled in the designer, so it is display only.
             txtwname.Text = _user.Name;

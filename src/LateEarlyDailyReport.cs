@@ -182,11 +182,7 @@ namespace Rennefen
         }
         private void LateEarlyReport_Load(object sender, EventArgs e)
         {
-            // In right-to-left mode the title set in the designer is kept.
-            if (!Program.IsRTL)
-            {
-                Text = (string)Program.ResourceManager.GetString(StringTemplates.DailyLateEarlyReport);
-            }
+            Text = (string)Program.ResourceManager.GetString(StringTemplates.DailyLateEarlyReport);
             try
             {
                 DataView dv = ReportingFunctions.GetRangeRecords(wids, sd, ed).DefaultView;

@@ -29,10 +29,9 @@ namespace Rennefen
 
         private void LateEarlyReport_Load(object sender, EventArgs e)
         {
-            // In RTL mode the title is presumably set by Localizer, so it is only replaced from
-            // resources otherwise.
-            if (!Program.IsRTL)
-                Text = Program.ResourceManager.GetString("LATE_EARLY_REPORT");
+            // Localizer only mirrors the layout, so the title comes from the resources in RTL
+            // mode too.
+            Text = Program.ResourceManager.GetString("LATE_EARLY_REPORT");
             try
             {
                 DataView view = ReportingFunctions.GetRangeRecords(wids, sd, ed).DefaultView;

@@ -75,19 +75,15 @@ namespace Rennefen
 
         private void MonthlyAttendanceInspect_Load(object sender, EventArgs e)
         {
-            // Button texts are localized only for left-to-right languages. In right-to-left mode
-            // the texts set in the designer remain.
-            if (!Program.IsRTL)
-            {
-                this.Text = Program.ResourceManager.GetString("MonthlyAttendanceInspect");
-                btnAddRecord.Text = Program.ResourceManager.GetString("AddVacRecord");
-                btnModifyRecord.Text = Program.ResourceManager.GetString("ModifyVacRecord");
-                btnLaunchReport.Text = Program.ResourceManager.GetString("Report");
-                btnDeleteRecords.Text = Program.ResourceManager.GetString("DeleteVacRecords");
-                btnRefresh.Text = Program.ResourceManager.GetString("Refresh");
-                btnAddTimeOff.Text = Program.ResourceManager.GetString("AddTimeOff");
-                btnEmployeeDailyReport.Text = Program.ResourceManager.GetString("EmployeeDailyReport");
-            }
+            // Button texts are localized for left-to-right and right-to-left languages alike.
+            this.Text = Program.ResourceManager.GetString("MonthlyAttendanceInspect");
+            btnAddRecord.Text = Program.ResourceManager.GetString("AddVacRecord");
+            btnModifyRecord.Text = Program.ResourceManager.GetString("ModifyVacRecord");
+            btnLaunchReport.Text = Program.ResourceManager.GetString("Report");
+            btnDeleteRecords.Text = Program.ResourceManager.GetString("DeleteVacRecords");
+            btnRefresh.Text = Program.ResourceManager.GetString("Refresh");
+            btnAddTimeOff.Text = Program.ResourceManager.GetString("AddTimeOff");
+            btnEmployeeDailyReport.Text = Program.ResourceManager.GetString("EmployeeDailyReport");
             // The first load happens here, after the controls exist.
             RefreshRecords();
         }

@@ -82,13 +82,10 @@ namespace Rennefen
 
         private void MonthlyAttendanceReport_Load(object sender, EventArgs e)
         {
-            // Check if LTR or RTL version
-            if (Program.IsRTL == false)
-            {
-                this.Text = Program.ResourceManager.GetString("FrmMonthlyAttendanceReport");
-                btnEmailReport.Text = Program.ResourceManager.GetString("BtnEmailReport");
-                grpEmailFormat.Text = Program.ResourceManager.GetString("GrpEmailFormat");
-            }
+            // Captions come from the resources of the program's language, LTR or RTL
+            this.Text = Program.ResourceManager.GetString("FrmMonthlyAttendanceReport");
+            btnEmailReport.Text = Program.ResourceManager.GetString("BtnEmailReport");
+            grpEmailFormat.Text = Program.ResourceManager.GetString("GrpEmailFormat");
 
             // If need to limit date range
             if (sd.Day != 1 || ed.Date.CompareTo(sd.AddMonths(1).AddDays(-1)) != 0)

@@ -21,8 +21,7 @@ namespace Rennefen
 
         private void MonthlySalaryInspect_Load(object sender, EventArgs e)
         {
-            if (!Program.IsRTL)
-                Text = Program.ResourceManager.GetString("Wages");
+            Text = Program.ResourceManager.GetString("Wages");
             try
             {
                 // One row a worker: expected (dwh), accepted (awh) and worked (twh) hours and the

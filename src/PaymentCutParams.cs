@@ -18,18 +18,14 @@ namespace Rennefen
 
         private void PaymentCutParams_Load(object sender, EventArgs e)
         {
-            // Translated captions are loaded only for left-to-right languages; otherwise the
-            // designer text stays.
-            if (!Program.IsRTL)
-            {
-                this.Text = Program.ResourceManager.GetString("PaymentCutParams");
-                grpUnits.Text = Program.ResourceManager.GetString("Units");
-                lblEarlyDeducationUnit.Text = lblearlyMultipleUnit.Text = Program.ResourceManager.GetString("DeductionLine");
-                lblLateDeducationUnit.Text = lblLateMultipleUnit.Text = Program.ResourceManager.GetString("DeductionLine");
-                btnSave.Text = Program.ResourceManager.GetString("Save");
-                grpMultiples.Text = Program.ResourceManager.GetString("Multiples");
-                btnClose.Text = Program.ResourceManager.GetString("Close");
-            }
+            // Translated captions are loaded for left-to-right and right-to-left languages alike.
+            this.Text = Program.ResourceManager.GetString("PaymentCutParams");
+            grpUnits.Text = Program.ResourceManager.GetString("Units");
+            lblEarlyDeducationUnit.Text = lblearlyMultipleUnit.Text = Program.ResourceManager.GetString("DeductionLine");
+            lblLateDeducationUnit.Text = lblLateMultipleUnit.Text = Program.ResourceManager.GetString("DeductionLine");
+            btnSave.Text = Program.ResourceManager.GetString("Save");
+            grpMultiples.Text = Program.ResourceManager.GetString("Multiples");
+            btnClose.Text = Program.ResourceManager.GetString("Close");
             if (File.Exists(FileName))
             {
                 string[] values = File.ReadAllLines(FileName);

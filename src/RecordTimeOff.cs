@@ -24,12 +24,9 @@ namespace Rennefen
 
         private void RecordTimeOff_Load(object sender, EventArgs e)
         {
-            if (!Program.IsRTL)
-            {
-                Text = Program.ResourceManager.GetString("AddTimeOff");
-                btnSave.Text = Program.ResourceManager.GetString("BtnSave");
-                btnCancel.Text = Program.ResourceManager.GetString("BtnCancel");
-            }
+            Text = Program.ResourceManager.GetString("AddTimeOff");
+            btnSave.Text = Program.ResourceManager.GetString("BtnSave");
+            btnCancel.Text = Program.ResourceManager.GetString("BtnCancel");
             cbType.DataSource = CommonFunctions.GetTOTypes();
             cbType.DisplayMember = "TOType";
             cbType.ValueMember = "ID";

@@ -35,8 +35,7 @@ namespace Rennefen
 
         private void ReportViewerWindow_Load(object sender, EventArgs e)
         {
-            if (!Program.IsRTL)
-                Text = Program.ResourceManager.GetString(titleKey);
+            Text = Program.ResourceManager.GetString(titleKey);
             try
             {
                 reportViewer1.LocalReport.DataSources.Clear();

@@ -21,26 +21,23 @@ namespace Rennefen
 
         private void Reports_Load(object sender, EventArgs e)
         {
-            // Captions are replaced from resources only when the layout is not right-to-left. RTL
-            // mode keeps the texts set in the designer.
-            if (!Program.IsRTL)
-            {
-                this.Text = Program.ResourceManager.GetString("Reports");
-                this.lblEmployeeName.Text = Program.ResourceManager.GetString("EmployeeName");
-                this.lblTo.Text = Program.ResourceManager.GetString("To");
-                this.lblFrom.Text = Program.ResourceManager.GetString("From");
-                this.rdoLateEarlyTotals.Text = Program.ResourceManager.GetString("LateEarlySummary");
-                this.btnLaunchReport.Text = Program.ResourceManager.GetString("LaunchReport");
-                this.rdoLateEarlyDailyTotals.Text = Program.ResourceManager.GetString("LateEarlyDailySummary");
-                this.rdoEmpInOut.Text = Program.ResourceManager.GetString("rdoEmpInOut");
-                this.rdoTOMINS.Text = Program.ResourceManager.GetString("TOMINS");
-                this.rdoOverTime.Text = Program.ResourceManager.GetString("OverTime");
-                this.rdoWages.Text = Program.ResourceManager.GetString("Wages");
-                this.rdoIncorrectInputs.Text = Program.ResourceManager.GetString("IncorrectInputs");
-                this.rdoEmployeeTimeoff.Text = Program.ResourceManager.GetString("EmployeeTimeoff");
-                this.rdoMonthlyAttendance.Text = Program.ResourceManager.GetString("MonthlyAttendance");
-                this.grbReportType.Text = Program.ResourceManager.GetString("SelectReport");
-            }
+            // Captions are replaced from resources whether the layout is left-to-right or
+            // right-to-left.
+            this.Text = Program.ResourceManager.GetString("Reports");
+            this.lblEmployeeName.Text = Program.ResourceManager.GetString("EmployeeName");
+            this.lblTo.Text = Program.ResourceManager.GetString("To");
+            this.lblFrom.Text = Program.ResourceManager.GetString("From");
+            this.rdoLateEarlyTotals.Text = Program.ResourceManager.GetString("LateEarlySummary");
+            this.btnLaunchReport.Text = Program.ResourceManager.GetString("LaunchReport");
+            this.rdoLateEarlyDailyTotals.Text = Program.ResourceManager.GetString("LateEarlyDailySummary");
+            this.rdoEmpInOut.Text = Program.ResourceManager.GetString("rdoEmpInOut");
+            this.rdoTOMINS.Text = Program.ResourceManager.GetString("TOMINS");
+            this.rdoOverTime.Text = Program.ResourceManager.GetString("OverTime");
+            this.rdoWages.Text = Program.ResourceManager.GetString("Wages");
+            this.rdoIncorrectInputs.Text = Program.ResourceManager.GetString("IncorrectInputs");
+            this.rdoEmployeeTimeoff.Text = Program.ResourceManager.GetString("EmployeeTimeoff");
+            this.rdoMonthlyAttendance.Text = Program.ResourceManager.GetString("MonthlyAttendance");
+            this.grbReportType.Text = Program.ResourceManager.GetString("SelectReport");
 
             dtWorkers = CommonFunctions.GetWorkers(true);
             cbWorkers.MaxDropDownItems = 10;

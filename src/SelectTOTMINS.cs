@@ -20,12 +20,9 @@ namespace Rennefen
 
         private void SelectTOTMINS_Load(object sender, EventArgs e)
         {
-            if (!Program.IsRTL)
-            {
-                Text = Program.ResourceManager.GetString("TOMINS");
-                btnOK.Text = Program.ResourceManager.GetString("OK");
-                btnCancel.Text = Program.ResourceManager.GetString("BtnCancel");
-            }
+            Text = Program.ResourceManager.GetString("TOMINS");
+            btnOK.Text = Program.ResourceManager.GetString("OK");
+            btnCancel.Text = Program.ResourceManager.GetString("BtnCancel");
             foreach (DataRow dr in CommonFunctions.GetTOTypes().Rows)
                 clbTypes.Items.Add(new Item() { Name = dr["TOType"].ToString(), Value = int.Parse(dr["ID"].ToString()) });
         }

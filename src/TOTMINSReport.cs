@@ -35,10 +35,7 @@ namespace Rennefen
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void TOTMINSReport_Load(object sender, EventArgs e)
         {
-            if (!Program.IsRTL)
-            {
-                Text = Program.ResourceManager.GetString("ID_TITLE_TOT_MINS_REPORT");
-            }
+            Text = Program.ResourceManager.GetString("ID_TITLE_TOT_MINS_REPORT");
             try
             {
                 wids.Split(',');
