@@ -50,28 +50,28 @@ namespace Rennefen
         Dictionary<string, decimal> GetWorkersWages()
         {
             Dictionary<string, decimal> retdict = new Dictionary<string, decimal>();
-            try
+            foreach (DataRow dr in CommonFunctions.GetWorkers(true).Rows)
             {
-                foreach (DataRow dr in CommonFunctions.GetWorkers(true).Rows)
+                try
                 {
-                    // A duplicate id or an unparsable salary throws here and ends the loop. The
-                    // dictionary is then returned holding only the workers read so far.
+                    // A duplicate id or an unparsable salary throws here and skips only this
+                    // worker, who then has no wage entry; the other workers are still read.
                     retdict.Add(dr["EmployeeIDNo"].ToString(), decimal.Parse(dr["HourlySalary"].ToString()));
                 }
-            }
-            catch (Exception ex)
-            {
-                Console.WriteLine(ex.Message);
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                }
             }
             return retdict;
         }
         private void btnExport_Click(object sender, EventArgs e)
         {
-            // GetCutSettings runs before the try, so a parse failure in the settings file is not
-            // caught by the message box below.
-            CutSettings cs = GetCutSettings();
             try
             {
+                // Inside the try, so a parse failure in the settings file is shown by the message
+                // box below.
+                CutSettings cs = GetCutSettings();
                 ExcelEngine excelEngine = new ExcelEngine();
                 try
                 {

@@ -58,6 +58,10 @@ namespace Rennefen
         private void btnSave_Click(object sender, EventArgs e)
         {
             SaveToFile();
+            LateCutUnit = nudLateUnit.Value;
+            EarlyCutUnit = nudEarlyUnit.Value;
+            LateMultiplyUnit = nudLateMultiply.Value;
+            EarlyMultiplyUnit = nudEarlyMultiply.Value;
             // Setting DialogResult closes the modal dialog; callers read the four properties only
             // after OK.
             this.DialogResult = DialogResult.OK;

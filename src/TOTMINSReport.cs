@@ -62,9 +62,9 @@ namespace Rennefen
                     end = DateTime.Parse(r["LastPunch"].ToString());
                     time = start;
                     // Walks each calendar day from the first punch to the last, inclusive, and
-                    // adds a row only for days where the employee has a record; if LastPunch is
-                    // earlier than FirstPunch, no rows are added.
-                    while (time.CompareTo(end) <= 0)
+                    // adds a row only for days where the employee has a record; if LastPunch's
+                    // day is earlier than FirstPunch's, no rows are added.
+                    while (time.Date.CompareTo(end.Date) <= 0)
                     {
                         // TrDate is matched as text in yyyy-MM-dd form, so this filter only finds
                         // rows whose date is stored in that exact format.

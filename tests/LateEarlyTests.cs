@@ -100,6 +100,36 @@ namespace Rennefen.Tests
         }
 
         [Fact]
+        public void Wages_AWorkerWithoutAnHourlySalaryLeavesTheOthersWages()
+        {
+            Seed();
+            TestData.Worker(3, "Abe");
+            TestDb.Exec("update Workers set SALARYPERHOUR = NULL where Id = 3");
+            using (LateEarlyDailyReport f = new LateEarlyDailyReport("1,2", Sd, Ed))
+            {
+                var wages = (Dictionary<string, decimal>)Ui.Call(f, "GetWorkersWages");
+                Assert.Equal("1:30 2:30", string.Join(" ", wages.OrderBy(w => w.Key).Select(w => w.Key + ":" + w.Value)));
+            }
+        }
+
+        [Fact]
+        public void CutParams_SaveGivesTheEditedValuesToTheCaller()
+        {
+            TestDb.Fresh();
+            File.Delete("PayCutParams.txt");
+            PaymentCutParams p = new PaymentCutParams();
+            Ui.Dialogs(() => Assert.Equal(DialogResult.OK, p.ShowDialog()), d =>
+            {
+                foreach (var v in new[] { ("nudLateUnit", 10), ("nudEarlyUnit", 5), ("nudLateMultiply", 20), ("nudEarlyMultiply", 40) })
+                    Ui.Field<NumericUpDown>(d, v.Item1).Value = v.Item2;
+                Ui.Click(d, "btnSave_Click");
+                return true;
+            });
+            Assert.Equal("10 5 20 40", string.Join(" ", p.LateCutUnit, p.EarlyCutUnit, p.LateMultiplyUnit, p.EarlyMultiplyUnit));
+            File.Delete("PayCutParams.txt");
+        }
+
+        [Fact]
         public void TimeOffMinutes_ListsOnlyTheCheckedTypesTimeOffInTheRange()
         {
             Seed();
