@@ -47,6 +47,7 @@ namespace Rennefen
             if (dgvRecords.Rows.Count == 0)
             {
                 btnClose_Click(sender, e);
+                return;
             }
 
             // Cells are compared as strings against TrueValue true, "True". The initial false value

@@ -160,6 +160,12 @@ namespace Rennefen
         private void btnEmployeeDailyReport_Click(object sender, EventArgs e)
         {
             DataView dv = (DataView)dgvRecords.DataSource;
+            // No refresh has loaded any records yet, so there is nothing to export.
+            if (dv == null)
+            {
+                MessageBox.Show(Program.ResourceManager.GetString("NoRecords"));
+                return;
+            }
             using (ExcelEngine excelEngine = new ExcelEngine())
             {
                 // ToTable copies the view, so the export follows the grid's current sort and

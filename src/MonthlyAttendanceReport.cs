@@ -91,9 +91,9 @@ namespace Rennefen
             if (sd.Day != 1 || ed.Date.CompareTo(sd.AddMonths(1).AddDays(-1)) != 0)
             {
                 MessageBox.Show("This report can only be shown for one whole calendar month.");
-                // Returning here leaves the viewer empty, and strMonth, strYear and
-                // strFacilityName stay unset, so an email sent afterwards has a subject with blank
-                // month and facility.
+                // Returning here leaves the viewer without a report, so the email button is
+                // disabled: there is nothing to render or send.
+                btnEmailReport.Enabled = false;
                 return;
             }
 

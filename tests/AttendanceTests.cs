@@ -134,6 +134,22 @@ namespace Rennefen.Tests
         }
 
         [Fact]
+        public void ReportsScreen_AnEmployeeNamedBeforeTheAllEntryTicksOnlyThemself()
+        {
+            Example();
+            TestData.Worker(2, "Aaron");
+            using (Reports r = new Reports())
+            {
+                Ui.Dialogs(() => { r.Show(); Application.DoEvents(); });
+                CheckedComboBox cb = Ui.Field<CheckedComboBox>(r, "cbWorkers");
+                Assert.Equal(new[] { -1, 2, 1 }, cb.Items.Cast<CCBoxItem>().Select(i => i.Value));
+                cb.SetItemChecked(0, false);
+                cb.SetItemChecked(1, true);
+                Assert.Equal(new[] { 2 }, cb.CheckedItems.Cast<CCBoxItem>().Select(i => i.Value));
+            }
+        }
+
+        [Fact]
         public void Window_ShowsTheComputedRowsColouredBySource()
         {
             Example();
@@ -167,6 +183,21 @@ namespace Rennefen.Tests
                 TestData.Punch(1, "2026-03-04 16:00:00");
                 Ui.Click(f, "btnRefresh_Click");
                 Assert.Equal("2026-03-04 08:03:00 2026-03-04 16:00:00 07:57", Cells(Row(f, "2026-03-04"), "InTime", "OutTime", "Duration"));
+            }
+        }
+
+        [Fact]
+        public void AddEvent_AnEmployeeNamedBeforeTheSelectAllEntryTicksOnlyThemself()
+        {
+            Example();
+            TestData.Worker(2, "Aaron");
+            using (AddEvent d = new AddEvent(new DateTime(2026, 3, 4), "1"))
+            {
+                Ui.Dialogs(() => { d.Show(); Application.DoEvents(); });
+                CheckedComboBox cb = Ui.Field<CheckedComboBox>(d, "cbWorkers");
+                Assert.Equal(new[] { -1, 2, 1 }, cb.Items.Cast<CCBoxItem>().Select(i => i.Value));
+                cb.SetItemChecked(1, true);
+                Assert.Equal(new[] { 2, 1 }, cb.CheckedItems.Cast<CCBoxItem>().Select(i => i.Value));
             }
         }
 
@@ -221,6 +252,38 @@ namespace Rennefen.Tests
                 Assert.Equal("2026-03-02 08:10:00,2026-03-02 15:50:00", listed);
                 Assert.Equal("2026-03-02 15:50:00", TestDb.Scalar("select group_concat(RTS) from tblINOUT where RTS like '2026-03-02%'"));
                 Assert.Equal("", Cells(Row(f, "2026-03-02"), "InTime"));
+            }
+        }
+
+        [Fact]
+        public void Window_InspectInARightToLeftRunTakesItsCaptionsFromTheResources()
+        {
+            Example();
+            Program.IsRTL = true;
+            try
+            {
+                using (EmpMovesInspect d = new EmpMovesInspect("1", "2026-03-02"))
+                {
+                    Ui.Dialogs(() => { d.Show(); Application.DoEvents(); });
+                    Assert.Equal("MovesInspectTitle DeleteRecordsWord CloseWord TS", string.Join(" ", d.Text, Ui.Field<Button>(d, "btnSave").Text,
+                        Ui.Field<Button>(d, "btnClose").Text, Ui.Field<DataGridViewColumn>(d, "clTS").HeaderText));
+                }
+            }
+            finally
+            {
+                Program.IsRTL = false;
+            }
+        }
+
+        [Fact]
+        public void Window_DailyReportExportAfterAFailedLoadSaysThereAreNoRecords()
+        {
+            Example();
+            TestDb.Exec("update Workers set SALARYPERHOUR = NULL");
+            using (MonthlyAttendanceInspect f = new MonthlyAttendanceInspect("1", Sd, Ed))
+            {
+                Ui.Dialogs(() => { f.Show(); Application.DoEvents(); });
+                Assert.Equal(new[] { "NoRecords" }, Ui.Dialogs(() => Ui.Click(f, "btnEmployeeDailyReport_Click")));
             }
         }
 

@@ -57,6 +57,7 @@ namespace Rennefen.Tests
             {
                 Assert.Null(Ui.ShowReport(f, out List<string> shown));
                 Assert.Equal(new[] { "This report can only be shown for one whole calendar month." }, shown);
+                Assert.False(Ui.Field<Button>(f, "btnEmailReport").Enabled);
             }
         }
 
@@ -81,6 +82,27 @@ namespace Rennefen.Tests
                     w.WriteLine(line.StartsWith("QUIT") ? "221 bye" : "250 ok");
                 }
                 return all.ToString();
+            }
+        }
+
+        [Fact]
+        public void Email_InExcelAttachesAnExcelFile()
+        {
+            Seed();
+            AppConfigJsonManager.SetSetting("ToAddress", "boss@example.com");
+            using (var f = new MonthlyAttendanceReport("1", Sd, Ed))
+            {
+                Ui.ShowReport(f, out _);
+                Ui.Field<RadioButton>(f, "rdoExcel").Checked = true;
+                var l = new TcpListener(IPAddress.Loopback, 2525);
+                l.Start();
+                string mail = null;
+                var server = new Thread(() => mail = Smtp(l));
+                server.Start();
+                Ui.Dialogs(() => Ui.Click(f, "btnEmailReport_Click"), d => d is SendingEmailProgress);
+                l.Stop();
+                Assert.True(server.Join(10000));
+                Assert.Contains("name=\"Monthly Attendance - March 2026 - .xlsx\"", mail);
             }
         }
 
