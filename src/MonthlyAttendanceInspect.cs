@@ -75,19 +75,15 @@ namespace Rennefen
 
         private void MonthlyAttendanceInspect_Load(object sender, EventArgs e)
         {
-            // Button texts are localized only for left-to-right languages. In right-to-left mode
-            // the texts set in the designer remain.
-            if (!Program.IsRTL)
-            {
-                this.Text = Program.ResourceManager.GetString("MonthlyAttendanceInspect");
-                btnAddRecord.Text = Program.ResourceManager.GetString("AddVacRecord");
-                btnModifyRecord.Text = Program.ResourceManager.GetString("ModifyVacRecord");
-                btnLaunchReport.Text = Program.ResourceManager.GetString("Report");
-                btnDeleteRecords.Text = Program.ResourceManager.GetString("DeleteVacRecords");
-                btnRefresh.Text = Program.ResourceManager.GetString("Refresh");
-                btnAddTimeOff.Text = Program.ResourceManager.GetString("AddTimeOff");
-                btnEmployeeDailyReport.Text = Program.ResourceManager.GetString("EmployeeDailyReport");
-            }
+            // Button texts are localized for left-to-right and right-to-left languages alike.
+            this.Text = Program.ResourceManager.GetString("MonthlyAttendanceInspect");
+            btnAddRecord.Text = Program.ResourceManager.GetString("AddVacRecord");
+            btnModifyRecord.Text = Program.ResourceManager.GetString("ModifyVacRecord");
+            btnLaunchReport.Text = Program.ResourceManager.GetString("Report");
+            btnDeleteRecords.Text = Program.ResourceManager.GetString("DeleteVacRecords");
+            btnRefresh.Text = Program.ResourceManager.GetString("Refresh");
+            btnAddTimeOff.Text = Program.ResourceManager.GetString("AddTimeOff");
+            btnEmployeeDailyReport.Text = Program.ResourceManager.GetString("EmployeeDailyReport");
             // The first load happens here, after the controls exist.
             RefreshRecords();
         }
@@ -164,6 +160,12 @@ namespace Rennefen
         private void btnEmployeeDailyReport_Click(object sender, EventArgs e)
         {
             DataView dv = (DataView)dgvRecords.DataSource;
+            // No refresh has loaded any records yet, so there is nothing to export.
+            if (dv == null)
+            {
+                MessageBox.Show(Program.ResourceManager.GetString("NoRecords"));
+                return;
+            }
             using (ExcelEngine excelEngine = new ExcelEngine())
             {
                 // ToTable copies the view, so the export follows the grid's current sort and

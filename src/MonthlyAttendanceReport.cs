@@ -82,21 +82,18 @@ namespace Rennefen
 
         private void MonthlyAttendanceReport_Load(object sender, EventArgs e)
         {
-            // Check if LTR or RTL version
-            if (Program.IsRTL == false)
-            {
-                this.Text = Program.ResourceManager.GetString("FrmMonthlyAttendanceReport");
-                btnEmailReport.Text = Program.ResourceManager.GetString("BtnEmailReport");
-                grpEmailFormat.Text = Program.ResourceManager.GetString("GrpEmailFormat");
-            }
+            // Captions come from the resources of the program's language, LTR or RTL
+            this.Text = Program.ResourceManager.GetString("FrmMonthlyAttendanceReport");
+            btnEmailReport.Text = Program.ResourceManager.GetString("BtnEmailReport");
+            grpEmailFormat.Text = Program.ResourceManager.GetString("GrpEmailFormat");
 
             // If need to limit date range
             if (sd.Day != 1 || ed.Date.CompareTo(sd.AddMonths(1).AddDays(-1)) != 0)
             {
                 MessageBox.Show("This report can only be shown for one whole calendar month.");
-                // Returning here leaves the viewer empty, and strMonth, strYear and
-                // strFacilityName stay unset, so an email sent afterwards has a subject with blank
-                // month and facility.
+                // Returning here leaves the viewer without a report, so the email button is
+                // disabled: there is nothing to render or send.
+                btnEmailReport.Enabled = false;
                 return;
             }
 
