@@ -173,9 +173,11 @@ namespace Rennefen
         internal static void SendEmail(object bytFileStream, object strSubject, object strBody, object sendFormat)
         {
             string format;
-            // Any format other than "Excel" or "Text" is sent as a PDF.
+            // Any format other than "Excel", "Word" or "Text" is sent as a PDF.
             if ((string)sendFormat == "Excel")
                 format = ".xlsx";
+            else if ((string)sendFormat == "Word")
+                format = ".doc";
             else if ((string)sendFormat == "Text")
                 format = ".txt";
             else

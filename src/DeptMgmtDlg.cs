@@ -41,15 +41,12 @@ namespace Rennefen
 
         private void DeptMgmtDlg_Load(object sender, EventArgs e)
         {
-            if (!Program.IsRTL)
-            {
-                Text = Program.ResourceManager.GetString("btnDeptsDlg");
-                lblDeptName.Text = Program.ResourceManager.GetString("DepartmentName");
-                btnAdd.Text = Program.ResourceManager.GetString("Add");
-                btnRename.Text = Program.ResourceManager.GetString("Rename");
-                btnDelete.Text = Program.ResourceManager.GetString("Delete");
-                btnClose.Text = Program.ResourceManager.GetString("Close");
-            }
+            Text = Program.ResourceManager.GetString("btnDeptsDlg");
+            lblDeptName.Text = Program.ResourceManager.GetString("DepartmentName");
+            btnAdd.Text = Program.ResourceManager.GetString("Add");
+            btnRename.Text = Program.ResourceManager.GetString("Rename");
+            btnDelete.Text = Program.ResourceManager.GetString("Delete");
+            btnClose.Text = Program.ResourceManager.GetString("Close");
             RefreshDepts();
             lstDepts.SelectedIndex = lstDepts.FindStringExact(pdeptName);
             txtDeptName.Text = pdeptName;

@@ -360,19 +360,15 @@ namespace Rennefen
 
         private void DeptsEmps_Load(object sender, EventArgs e)
         {
-            // Translated captions are applied only for left-to-right layouts. Right-to-left keeps
-            // the designer texts.
-            if (!Program.IsRTL)
-            {
-                Text = Program.ResourceManager.GetString("tbDeptsEmps");
-                btnExport.Text = Program.ResourceManager.GetString("btnExportGridViewText");
-                btnSave.Text = Program.ResourceManager.GetString("btnApplyText");
-                btnDelEmp.Text = Program.ResourceManager.GetString("btnDelEmpGridView");
-                btnAddEmp.Text = Program.ResourceManager.GetString("btnNewEmployeeGridView");
-                btnDelSelected.Text = Program.ResourceManager.GetString("btnDelFromDeptGridView");
-                btnAddChild.Text = Program.ResourceManager.GetString("btnDeptsDlg");
-                btnQuit.Text = Program.ResourceManager.GetString("btnQuitGridView");
-            }
+            // Translated captions are applied for left-to-right and right-to-left layouts alike.
+            Text = Program.ResourceManager.GetString("tbDeptsEmps");
+            btnExport.Text = Program.ResourceManager.GetString("btnExportGridViewText");
+            btnSave.Text = Program.ResourceManager.GetString("btnApplyText");
+            btnDelEmp.Text = Program.ResourceManager.GetString("btnDelEmpGridView");
+            btnAddEmp.Text = Program.ResourceManager.GetString("btnNewEmployeeGridView");
+            btnDelSelected.Text = Program.ResourceManager.GetString("btnDelFromDeptGridView");
+            btnAddChild.Text = Program.ResourceManager.GetString("btnDeptsDlg");
+            btnQuit.Text = Program.ResourceManager.GetString("btnQuitGridView");
             RefreshAll();
         }
 

@@ -30,29 +30,25 @@ namespace Rennefen
 
         private void DeviceComm_Load(object sender, EventArgs e)
         {
-            // Captions are only replaced from resources in left-to-right mode. In right-to-left
-            // mode the designer texts stay as they are.
-            if (!Program.IsRTL)
-            {
-                this.lblState.Text = Program.ResourceManager.GetString("lblState");
-                this.grpClockDevice.Text = Program.ResourceManager.GetString("grpClockDevice");
-                this.lblStatus.Text = Program.ResourceManager.GetString("lblStatus");
-                this.lblClock.Text = Program.ResourceManager.GetString("lblClock");
-                this.btnConnect.Text = Program.ResourceManager.GetString("btnConnect");
-                this.btnDisconnect.Text = Program.ResourceManager.GetString("btnDisconnect");
-                this.tExchData.Text = Program.ResourceManager.GetString("tExchData");
-                this.tpDeviceComm.Text = Program.ResourceManager.GetString("tpDeviceComm");
-                this.btnImportAttData.Text = Program.ResourceManager.GetString("btnImportAttData");
-                this.btnImportUsers.Text = Program.ResourceManager.GetString("btnImportUsers");
-                this.btnExportUsers.Text = Program.ResourceManager.GetString("btnExportUsers");
-                this.btnImportUSBUsers.Text = Program.ResourceManager.GetString("btnImportUSBUsers");
-                this.btnImportUSBLogs.Text = Program.ResourceManager.GetString("btnImportUSBLogs");
-                this.btnRestartDevice.Text = Program.ResourceManager.GetString("btnRestartDevice");
-                this.btnSynchClocks.Text = Program.ResourceManager.GetString("btnSynchClocks");
-                this.btnClearAdmins.Text = Program.ResourceManager.GetString("btnClearAdmins");
-                this.btnClearDeviceData.Text = Program.ResourceManager.GetString("btnClearDeviceData");
-                this.btnClearDatabase.Text = Program.ResourceManager.GetString("btnClearDatabase");
-            }
+            // Captions are replaced from resources in left-to-right and right-to-left mode alike.
+            this.lblState.Text = Program.ResourceManager.GetString("lblState");
+            this.grpClockDevice.Text = Program.ResourceManager.GetString("grpClockDevice");
+            this.lblStatus.Text = Program.ResourceManager.GetString("lblStatus");
+            this.lblClock.Text = Program.ResourceManager.GetString("lblClock");
+            this.btnConnect.Text = Program.ResourceManager.GetString("btnConnect");
+            this.btnDisconnect.Text = Program.ResourceManager.GetString("btnDisconnect");
+            this.tExchData.Text = Program.ResourceManager.GetString("tExchData");
+            this.tpDeviceComm.Text = Program.ResourceManager.GetString("tpDeviceComm");
+            this.btnImportAttData.Text = Program.ResourceManager.GetString("btnImportAttData");
+            this.btnImportUsers.Text = Program.ResourceManager.GetString("btnImportUsers");
+            this.btnExportUsers.Text = Program.ResourceManager.GetString("btnExportUsers");
+            this.btnImportUSBUsers.Text = Program.ResourceManager.GetString("btnImportUSBUsers");
+            this.btnImportUSBLogs.Text = Program.ResourceManager.GetString("btnImportUSBLogs");
+            this.btnRestartDevice.Text = Program.ResourceManager.GetString("btnRestartDevice");
+            this.btnSynchClocks.Text = Program.ResourceManager.GetString("btnSynchClocks");
+            this.btnClearAdmins.Text = Program.ResourceManager.GetString("btnClearAdmins");
+            this.btnClearDeviceData.Text = Program.ResourceManager.GetString("btnClearDeviceData");
+            this.btnClearDatabase.Text = Program.ResourceManager.GetString("btnClearDatabase");
 
             /* populate combobox from the machines stored in the database */
             dtMachines = CommonFunctions.GetMachines();

@@ -25,11 +25,8 @@ namespace Rennefen
 
         private void RetrieveRecordsProgress_Load(object sender, EventArgs e)
         {
-            // When Program.IsRTL is true the designer text is kept.
-            if (!Program.IsRTL)
-            {
-                lblDownloading.Text = Program.ResourceManager.GetString("RetrievingData");
-            }
+            // The caption comes from the resources whether Program.IsRTL is true or not.
+            lblDownloading.Text = Program.ResourceManager.GetString("RetrievingData");
 
             bgw = new BackgroundWorker();
             bgw.DoWork += new DoWorkEventHandler(bgw_DoWork);

@@ -67,17 +67,14 @@ namespace Rennefen
         // Loads the localized captions and the employee name.
         private void TermEmp_Load(object sender, System.EventArgs e)
         {
-            // Right-to-left languages keep the captions set in InitializeComponent.
-            if (!Program.IsRTL)
-            {
-                string departureText = Program.ResourceManager.GetString("DepartureDate");
-                lblDepartureDate.Text = departureText;
-                // The window title reuses the departure-date caption.
-                Text = departureText;
-                lblEmployeeName.Text =Program.ResourceManager.GetString("EmployeeName");
-                btnSave.Text = Program.ResourceManager.GetString("Save");
-                btnClose.Text = Program.ResourceManager.GetString("Close");
-            }
+            // Right-to-left languages take their captions from the resources too.
+            string departureText = Program.ResourceManager.GetString("DepartureDate");
+            lblDepartureDate.Text = departureText;
+            // The window title reuses the departure-date caption.
+            Text = departureText;
+            lblEmployeeName.Text =Program.ResourceManager.GetString("EmployeeName");
+            btnSave.Text = Program.ResourceManager.GetString("Save");
+            btnClose.Text = Program.ResourceManager.GetString("Close");
             txtEmpName.Text = pwname;
         }
 

@@ -93,15 +93,17 @@ namespace Rennefen.Tests
             }
         }
 
-        [Fact]
-        public void Email_InExcelAttachesAnExcelFile()
+        [Theory]
+        [InlineData("rdoExcel", ".xlsx")]
+        [InlineData("rdoWord", ".doc")]
+        public void Email_InExcelOrWordAttachesAFileOfThatKind(string choice, string extension)
         {
             Seed();
             AppConfigJsonManager.SetSetting("ToAddress", "boss@example.com");
             using (var f = new MonthlyAttendanceReport("1", Sd, Ed))
             {
                 Ui.ShowReport(f, out _);
-                Ui.Field<RadioButton>(f, "rdoExcel").Checked = true;
+                Ui.Field<RadioButton>(f, choice).Checked = true;
                 var l = new TcpListener(IPAddress.Loopback, 2525);
                 l.Start();
                 string mail = null;
@@ -110,7 +112,7 @@ namespace Rennefen.Tests
                 Ui.Dialogs(() => Ui.Click(f, "btnEmailReport_Click"), d => d is SendingEmailProgress);
                 l.Stop();
                 Assert.True(server.Join(10000));
-                Assert.Contains("name=\"Monthly Attendance - March 2026 - .xlsx\"", mail);
+                Assert.Contains("name=\"Monthly Attendance - March 2026 - " + extension + "\"", mail);
             }
         }
 
