@@ -370,7 +370,7 @@ namespace Rennefen
             {
                 // A shift whose end clock time is before its start runs past midnight, so its
                 // sign-outs and its end are on the next day.
-                string outDay = DateTime.Parse(dr["sso"].ToString()).TimeOfDay.CompareTo(DateTime.Parse(dr["ssi"].ToString()).TimeOfDay) < 0 ? DateTime.Parse(dr["tsday"].ToString()).AddDays(1).ToString("yyyy-MM-dd") : dr["tsday"].ToString();
+                string outDay = CommonFunctions.IsShiftOverlappingNextDay(dr["ssi"], dr["sso"]) ? DateTime.Parse(dr["tsday"].ToString()).AddDays(1).ToString("yyyy-MM-dd") : dr["tsday"].ToString();
                 // logtime is compared as text against ToShortTimeString output, so both must use
                 // the same format for the range test to hold. Sign-ins come oldest first and
                 // sign-outs newest first, so index 0 is the earliest in and the latest out.
