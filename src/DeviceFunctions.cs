@@ -9,10 +9,10 @@ namespace Rennefen
 {
     public static class DeviceFunctions
     {
-        internal static bool ConnectDevice(int machineno, object strIPAddress, object strPort)
+        internal static bool ConnectDevice(int machineno, string strIPAddress, string strPort)
         {
             // Connect the device
-            bConnected = ax.Connect_Net((string)strIPAddress, Convert.ToInt32((string)strPort));
+            bConnected = ax.Connect_Net(strIPAddress, Convert.ToInt32(strPort));
             if (bConnected == false)
             {
                 MessageBox.Show("Fail to Connect device");
@@ -164,7 +164,7 @@ namespace Rennefen
             return Encoding.Unicode.GetString(converted);
         }
 
-        internal static bool SaveWorkersToDevice(object dtWorkers)
+        internal static bool SaveWorkersToDevice(DataTable dtWorkers)
         {
             bool bSuccess = false;
             if (bConnected == false)
@@ -172,7 +172,7 @@ namespace Rennefen
                 return false;
             }
             bSuccess = true;
-            IEnumerator iEnumerator = ((DataTable)dtWorkers).Rows.GetEnumerator();
+            IEnumerator iEnumerator = dtWorkers.Rows.GetEnumerator();
             try
             {
                 while (iEnumerator.MoveNext())

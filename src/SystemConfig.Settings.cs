@@ -22,7 +22,7 @@ namespace Rennefen
 
             // Both grids are cleared here, so calling this again lists each row once.
             dgvTOTypes.Rows.Clear();
-            dtTOSyms = (DataTable)CommonFunctions.GetTOTypes();
+            dtTOSyms = CommonFunctions.GetTOTypes();
 
             foreach (DataRow dr in dtTOSyms.Rows)
             {
@@ -41,7 +41,7 @@ namespace Rennefen
             }
 
             dgvSymbols.Rows.Clear();
-            dtGenSyms = (DataTable)CommonFunctions.GetGenSyms();
+            dtGenSyms = CommonFunctions.GetGenSyms();
 
             foreach (DataRow dr in dtGenSyms.Rows)
             {
@@ -109,9 +109,9 @@ namespace Rennefen
 
         void btnSaveMisc_Click(object sender, EventArgs e)
         {
-            CommonFunctions.SaveSettingValue(EncodedStrings.Get(100998), (Convert.ToBoolean(chkWorkingDays.Checked)) ? EncodedStrings.Get(101038) : EncodedStrings.Get(101032));
-            CommonFunctions.SaveSettingValue(EncodedStrings.Get(101044), (Convert.ToBoolean(chkAbsentDays.Checked)) ? EncodedStrings.Get(101082) : EncodedStrings.Get(101076));
-            CommonFunctions.SaveSettingValue(EncodedStrings.Get(101088), (Convert.ToBoolean(chkLateDays.Checked)) ? EncodedStrings.Get(101122) : EncodedStrings.Get(101116));
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(100998), chkWorkingDays.Checked ? EncodedStrings.Get(101038) : EncodedStrings.Get(101032));
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(101044), chkAbsentDays.Checked ? EncodedStrings.Get(101082) : EncodedStrings.Get(101076));
+            CommonFunctions.SaveSettingValue(EncodedStrings.Get(101088), chkLateDays.Checked ? EncodedStrings.Get(101122) : EncodedStrings.Get(101116));
             MessageBox.Show(Program.ResourceManager.GetString(EncodedStrings.Get(101128)));
         }
 
@@ -128,8 +128,8 @@ namespace Rennefen
         {
             // Organisation and group-count settings are only editable when the school option is
             // selected.
-            grpOrganizationSettings.Enabled = Convert.ToBoolean(rdoSchool.Checked);
-            grpEmpGroupCount.Enabled = Convert.ToBoolean(rdoSchool.Checked);
+            grpOrganizationSettings.Enabled = rdoSchool.Checked;
+            grpEmpGroupCount.Enabled = rdoSchool.Checked;
         }
 
         void btnSaveOTThreshold_Click(object sender, EventArgs e)
