@@ -14,49 +14,46 @@ namespace Rennefen
         private void btnMachinesSave_Click(object sender, EventArgs e)
         {
             DataTable dataTable = new DataTable();
-            checked
+            // Columns are named by DataPropertyName, so row cells can be copied by ColumnIndex
+            // in the same order.
+            foreach (DataGridViewColumn dataGridViewColumn in dgvMachines.Columns)
             {
-                // Columns are named by DataPropertyName, so row cells can be copied by ColumnIndex
-                // in the same order.
-                foreach (DataGridViewColumn dataGridViewColumn in dgvMachines.Columns)
+                dataTable.Columns.Add(dataGridViewColumn.DataPropertyName);
+            }
+            // The grid has no password column; UpdateMachines stores it empty.
+            dataTable.Columns.Add("password");
+            foreach (DataGridViewRow dataGridViewRow in dgvMachines.Rows)
+            {
+                DataRow dataRow = dataTable.NewRow();
+                foreach (DataGridViewCell dataGridViewCell in dataGridViewRow.Cells)
                 {
-                    _ = dataTable.Columns.Add(dataGridViewColumn.DataPropertyName);
+                    dataRow[dataGridViewCell.ColumnIndex] = dataGridViewCell.Value;
                 }
-                // The grid has no password column; UpdateMachines stores it empty.
-                _ = dataTable.Columns.Add("password");
-                foreach (DataGridViewRow dataGridViewRow in dgvMachines.Rows)
+                dataTable.Rows.Add(dataRow);
+            }
+            // An empty grid gives a table with no rows, so only a warning is shown and nothing
+            // is reloaded.
+            if (dataTable.Rows.Count <= 0)
+            {
+                MessageBox.Show("Please enter machine setting...!");
+            }
+            else if (CommonFunctions.UpdateMachines(dataTable))
+            {
+                MessageBox.Show("Machine settings saved...!");
+                // A copy of the rows is walked: removing from the list being walked throws under Mono.
+                foreach (DataGridViewRow dataGridViewRow2 in new System.Collections.ArrayList(dgvMachines.Rows))
                 {
-                    DataRow dataRow = dataTable.NewRow();
-                    foreach (DataGridViewCell dataGridViewCell in dataGridViewRow.Cells)
+                    // State "0" means a row has not changed since RefreshMachines loaded it.
+                    // Other states stay until the reload.
+                    if (dataGridViewRow2.Cells[clMachineState.Index].Value.ToString() != "0")
                     {
-                        dataRow[dataGridViewCell.ColumnIndex] = dataGridViewCell.Value;
+                        continue;
                     }
-                    dataTable.Rows.Add(dataRow);
+                    dgvMachines.Rows.Remove(dataGridViewRow2);
                 }
-                // An empty grid gives a table with no rows, so only a warning is shown and nothing
-                // is reloaded.
-                if (dataTable.Rows.Count <= 0)
-                {
-                    _ = MessageBox.Show("Please enter machine setting...!");
-                }
-                else if (CommonFunctions.UpdateMachines(dataTable))
-                {
-                    _ = MessageBox.Show("Machine settings saved...!");
-                    // A copy of the rows is walked: removing from the list being walked throws under Mono.
-                    foreach (DataGridViewRow dataGridViewRow2 in new System.Collections.ArrayList(dgvMachines.Rows))
-                    {
-                        // State "0" means a row has not changed since RefreshMachines loaded it.
-                        // Other states stay until the reload.
-                        if (dataGridViewRow2.Cells[clMachineState.Index].Value.ToString() != "0")
-                        {
-                            continue;
-                        }
-                        dgvMachines.Rows.Remove(dataGridViewRow2);
-                    }
-                    // The reload resets every row to state "0" and clears the red marking set on
-                    // delete.
-                    RefreshMachines();
-                }
+                // The reload resets every row to state "0" and clears the red marking set on
+                // delete.
+                RefreshMachines();
             }
         }
 
@@ -83,26 +80,23 @@ namespace Rennefen
         private void RefreshMachines()
         {
             int num = default;
-            checked
+            dgvMachines.Rows.Clear();
+            // Must be cleared before the cells are filled and set again only after the loop
+            // ends.
+            bDoneLoading = false;
+            dtMachines = CommonFunctions.GetMachines();
+            foreach (DataRow row in dtMachines.Rows)
             {
-                dgvMachines.Rows.Clear();
-                // Must be cleared before the cells are filled and set again only after the loop
-                // ends.
-                bDoneLoading = false;
-                dtMachines = CommonFunctions.GetMachines();
-                foreach (DataRow row in dtMachines.Rows)
-                {
-                    num = dgvMachines.Rows.Add();
-                    dgvMachines.Rows[num].Cells[clMachineID.Index].Value = row["machineNo"];
-                    dgvMachines.Rows[num].Cells[clMachineName.Index].Value = row["machineId"].ToString();
-                    dgvMachines.Rows[num].Cells[clMachinePort.Index].Value = row["machinePort"];
-                    dgvMachines.Rows[num].Cells[clMachineIP.Index].Value = row["machineIP"].ToString();
-                    dgvMachines.Rows[num].Cells[clMachineNo.Index].Value = row["machineNo"].ToString();
-                    // Every loaded row starts in state "0".
-                    dgvMachines.Rows[num].Cells[clMachineState.Index].Value = "0";
-                }
-                bDoneLoading = true;
+                num = dgvMachines.Rows.Add();
+                dgvMachines.Rows[num].Cells[clMachineID.Index].Value = row["machineNo"];
+                dgvMachines.Rows[num].Cells[clMachineName.Index].Value = row["machineId"].ToString();
+                dgvMachines.Rows[num].Cells[clMachinePort.Index].Value = row["machinePort"];
+                dgvMachines.Rows[num].Cells[clMachineIP.Index].Value = row["machineIP"].ToString();
+                dgvMachines.Rows[num].Cells[clMachineNo.Index].Value = row["machineNo"].ToString();
+                // Every loaded row starts in state "0".
+                dgvMachines.Rows[num].Cells[clMachineState.Index].Value = "0";
             }
+            bDoneLoading = true;
         }
 
         private void dgvMachines_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -117,14 +111,14 @@ namespace Rennefen
                     {
                         return;
                     }
-                    dgvMachines.Rows.RemoveAt(checked(e.RowIndex));
+                    dgvMachines.Rows.RemoveAt(e.RowIndex);
                     return;
                 }
                 // Any other row is only marked with state "3" and shown in red, so it stays in the
                 // grid.
                 dgvMachines.Rows[e.RowIndex].Cells[clMachineState.Index].Value = "3";
                 dgvMachines.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.Red;
-                _ = MessageBox.Show("Please select a time off type...!");
+                MessageBox.Show("Please select a time off type...!");
             }
         }
 
@@ -134,19 +128,19 @@ namespace Rennefen
             // when given.
             if (string.IsNullOrEmpty(txtToAddress.Text) || !CommonFunctions.IsValidEmail(txtToAddress.Text))
             {
-                _ = MessageBox.Show("Please enter email address.");
+                MessageBox.Show("Please enter email address.");
                 return;
             }
             if (!string.IsNullOrEmpty(txtCCandReplyTo.Text) && !CommonFunctions.IsValidEmail(txtCCandReplyTo.Text))
             {
-                _ = MessageBox.Show("Please enter replied email address.");
+                MessageBox.Show("Please enter replied email address.");
                 return;
             }
             AppConfigJsonManager.SetSetting("ToAddress", txtToAddress.Text);
             AppConfigJsonManager.SetSetting("CCandReplyTo", txtCCandReplyTo.Text);
             AppConfigJsonManager.SetSetting("BodyTemplate", txtEmailBody.Text);
 
-            _ = MessageBox.Show("Email settings saved.");
+            MessageBox.Show("Email settings saved.");
         }
 
         private void btnSaveLanguage_Click(object sender, EventArgs e)
