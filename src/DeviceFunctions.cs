@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using System.Data;
@@ -98,7 +97,7 @@ namespace Rennefen
 
         internal static DataTable RetrieveWorkersFromDevice()
         {
-            DataTable dt = default(DataTable);
+            DataTable dt = null;
             if (!bConnected)
             {
                 return null;
@@ -172,32 +171,19 @@ namespace Rennefen
                 return false;
             }
             bSuccess = true;
-            IEnumerator iEnumerator = dtWorkers.Rows.GetEnumerator();
-            try
+            foreach (DataRow row in dtWorkers.Rows)
             {
-                while (iEnumerator.MoveNext())
+                // Once one upload fails, later rows are skipped and the result stays false, so
+                // rows after the failure never reach the terminal.
+                if (bSuccess == true)
                 {
-                    DataRow row = (DataRow)iEnumerator.Current;
-                    // Once one upload fails, later rows are skipped and the result stays false, so
-                    // rows after the failure never reach the terminal.
-                    if (bSuccess == true)
-                    {
-                        // The workers query holds no device password or privilege, so each worker
-                        // goes to the terminal as a plain user (privilege 0) without a password.
-                        bSuccess = ax.SSR_SetUserInfo(CommonFunctions.gs.InUseMachineNo, row["IDOnDevice"].ToString(), row["EmployeeNameOnDevice"].ToString(), "", 0, true);
-                    }
-                    else
-                    {
-                        bSuccess = false;
-                    }
+                    // The workers query holds no device password or privilege, so each worker
+                    // goes to the terminal as a plain user (privilege 0) without a password.
+                    bSuccess = ax.SSR_SetUserInfo(CommonFunctions.gs.InUseMachineNo, row["IDOnDevice"].ToString(), row["EmployeeNameOnDevice"].ToString(), "", 0, true);
                 }
-            }
-            finally
-            {
-                IDisposable disposable = iEnumerator as IDisposable;
-                if (disposable != null)
+                else
                 {
-                    disposable.Dispose();
+                    bSuccess = false;
                 }
             }
             return bSuccess;
