@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 
 namespace Rennefen
 {
@@ -16,7 +15,6 @@ namespace Rennefen
 
 		private Button btnOk;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public CustomMessageBox(string text)
 		{
 			InitializeComponent();
@@ -46,7 +44,6 @@ namespace Rennefen
 			base.Dispose(disposing);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
 			this.lblText = new Label();
