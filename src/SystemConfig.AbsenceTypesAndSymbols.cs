@@ -36,7 +36,7 @@ namespace Rennefen
 				ar["NewName"] = x.Cells[clGenSymbol.Index].Value;
 				Changes.Rows.Add(ar);
 			}
-			if ((Changes.Rows.Count == 0))
+			if (Changes.Rows.Count == 0)
 			{
 				return;
 			}
@@ -46,19 +46,19 @@ namespace Rennefen
 
 		private void dgvSymbols_CellValueChanged(object sender, DataGridViewCellEventArgs e)
 		{
-			if ((dgvSymbols.RowCount <= 0))
+			if (dgvSymbols.RowCount <= 0)
 			{
 				return;
 			}
 
-			if ((e.ColumnIndex != clGenSymbol.Index))
+			if (e.ColumnIndex != clGenSymbol.Index)
 			{
 				return;
 			}
 
 			// Rows whose state cell is null stay unmarked, and only rows that already have a state
 			// are flagged Changed.
-			if ((dgvSymbols.Rows[e.RowIndex].Cells[clGenSymState.Index].Value == null))
+			if (dgvSymbols.Rows[e.RowIndex].Cells[clGenSymState.Index].Value == null)
 			{
 				return;
 			}
@@ -115,7 +115,7 @@ namespace Rennefen
 				return;
 			}
 
-			if ((dgvTOTypes.Rows.Count == 0))
+			if (dgvTOTypes.Rows.Count == 0)
 			{
 				return;
 			}
@@ -174,7 +174,7 @@ namespace Rennefen
 				ar["RowState"] = x.Cells[clTypeState.Index].Value;
 				Changes.Rows.Add(ar);
 			}
-			if ((Changes.Rows.Count == 0))
+			if (Changes.Rows.Count == 0)
 			{
 				bDoneLoading = true;
 				return;
