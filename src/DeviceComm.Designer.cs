@@ -3,7 +3,7 @@ namespace Rennefen
     partial class DeviceComm
     {
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.TabControl cbDeviceComm;
+        private System.Windows.Forms.TabControl tcDeviceComm;
         private System.Windows.Forms.TabPage tExchData;
         private System.Windows.Forms.TabPage tpDeviceComm;
         private System.Windows.Forms.Button btnExportUsers;
@@ -37,7 +37,7 @@ namespace Rennefen
 
         private void InitializeComponent()
         {
-            this.cbDeviceComm = new System.Windows.Forms.TabControl();
+            this.tcDeviceComm = new System.Windows.Forms.TabControl();
             this.tExchData = new System.Windows.Forms.TabPage();
             this.grpUSB = new System.Windows.Forms.GroupBox();
             this.btnImportUSBUsers = new System.Windows.Forms.Button();
@@ -59,28 +59,28 @@ namespace Rennefen
             this.lblClock = new System.Windows.Forms.Label();
             this.cbMachine = new System.Windows.Forms.ComboBox();
             this.ofdImportUSB = new System.Windows.Forms.OpenFileDialog();
-            this.cbDeviceComm.SuspendLayout();
+            this.tcDeviceComm.SuspendLayout();
             this.tExchData.SuspendLayout();
             this.grpUSB.SuspendLayout();
             this.grpClockDevice.SuspendLayout();
             this.tpDeviceComm.SuspendLayout();
             this.SuspendLayout();
             // 
-            // cbDeviceComm
+            // tcDeviceComm
             // 
-            this.cbDeviceComm.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.tcDeviceComm.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.cbDeviceComm.Controls.Add(this.tExchData);
-            this.cbDeviceComm.Controls.Add(this.tpDeviceComm);
-            this.cbDeviceComm.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbDeviceComm.Location = new System.Drawing.Point(0, 205);
-            this.cbDeviceComm.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.cbDeviceComm.Name = "cbDeviceComm";
-            this.cbDeviceComm.RightToLeftLayout = true;
-            this.cbDeviceComm.SelectedIndex = 0;
-            this.cbDeviceComm.Size = new System.Drawing.Size(933, 439);
-            this.cbDeviceComm.TabIndex = 0;
+            this.tcDeviceComm.Controls.Add(this.tExchData);
+            this.tcDeviceComm.Controls.Add(this.tpDeviceComm);
+            this.tcDeviceComm.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.tcDeviceComm.Location = new System.Drawing.Point(0, 205);
+            this.tcDeviceComm.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
+            this.tcDeviceComm.Name = "tcDeviceComm";
+            this.tcDeviceComm.RightToLeftLayout = true;
+            this.tcDeviceComm.SelectedIndex = 0;
+            this.tcDeviceComm.Size = new System.Drawing.Size(933, 439);
+            this.tcDeviceComm.TabIndex = 0;
             // 
             // tExchData
             // 
@@ -352,14 +352,14 @@ namespace Rennefen
             this.Controls.Add(this.btnDisconnect);
             this.Controls.Add(this.btnConnect);
             this.Controls.Add(this.lblClock);
-            this.Controls.Add(this.cbDeviceComm);
+            this.Controls.Add(this.tcDeviceComm);
             this.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.Name = "DeviceComm";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Text = "Device Communication";
             this.Load += new System.EventHandler(this.DeviceComm_Load);
-            this.cbDeviceComm.ResumeLayout(false);
+            this.tcDeviceComm.ResumeLayout(false);
             this.tExchData.ResumeLayout(false);
             this.grpUSB.ResumeLayout(false);
             this.grpClockDevice.ResumeLayout(false);

@@ -83,7 +83,7 @@ namespace Rennefen
 
                 this.btnConnect.Enabled = false;
                 this.btnDisconnect.Enabled = false;
-                this.cbDeviceComm.Enabled = false;
+                this.tcDeviceComm.Enabled = false;
             }
         }
 
