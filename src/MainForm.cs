@@ -26,13 +26,13 @@ namespace Rennefen
         }
 
 
-        private void btnSettings_Click(object sender, EventArgs e)
+        private void btnspSettings_Click(object sender, EventArgs e)
         {
             HLPressedButton(sender);
             LaunchOrShow(new SystemConfig());
         }
 
-        private void btnReporting_Click(object sender, EventArgs e)
+        private void btnspReporting_Click(object sender, EventArgs e)
         {
             try
             {
@@ -353,7 +353,7 @@ namespace Rennefen
             btnspReporting.Image = Properties.Resources.icons8_page_setup_40px;
             btnspReporting.Name = "btnspReporting";
             btnspReporting.UseVisualStyleBackColor = false;
-            btnspReporting.Click += new System.EventHandler(btnReporting_Click);
+            btnspReporting.Click += new System.EventHandler(btnspReporting_Click);
             // 
             // btnspSettings
             // 
@@ -365,7 +365,7 @@ namespace Rennefen
             btnspSettings.Image = Properties.Resources.icons8_gears_80px;
             btnspSettings.Name = "btnspSettings";
             btnspSettings.UseVisualStyleBackColor = false;
-            btnspSettings.Click += new System.EventHandler(btnSettings_Click);
+            btnspSettings.Click += new System.EventHandler(btnspSettings_Click);
             // 
             // mnuMain
             // 
