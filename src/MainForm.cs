@@ -28,7 +28,7 @@ namespace Rennefen
 
         private void btnspSettings_Click(object sender, EventArgs e)
         {
-            HLPressedButton(sender);
+            HighlightPressedButton(sender);
             LaunchOrShow(new SystemConfig());
         }
 
@@ -36,7 +36,7 @@ namespace Rennefen
         {
             try
             {
-                HLPressedButton(sender);
+                HighlightPressedButton(sender);
                 LaunchOrShow(new Reports());
             }
             catch (Exception E)
@@ -49,7 +49,7 @@ namespace Rennefen
         /// turns LightSkyBlue and the rest go transparent. A side button renamed without that
         /// prefix would keep its old colour.
         /// </summary>
-        private void HLPressedButton(object sender)
+        private void HighlightPressedButton(object sender)
         {
             Control ctrl;
             foreach (var c in pnlMain.Controls)
@@ -67,13 +67,13 @@ namespace Rennefen
 
         private void btnspDeviceComm_Click(object sender, EventArgs e)
         {
-            HLPressedButton(sender);
+            HighlightPressedButton(sender);
             LaunchOrShow(new DeviceComm());
         }
 
         private void btnspDeptsEmps_Click(object sender, EventArgs e)
         {
-            HLPressedButton(sender);
+            HighlightPressedButton(sender);
             LaunchOrShow(new DeptsEmps());
 
         }
@@ -114,7 +114,7 @@ namespace Rennefen
         {
             try
             {
-                HLPressedButton(sender);
+                HighlightPressedButton(sender);
                 LaunchOrShow(new AssignShifts());
             }
             catch (Exception E)
@@ -125,7 +125,7 @@ namespace Rennefen
         
         private void btnspHolidaysandTimeOff_Click(object sender, EventArgs e)
         {
-            HLPressedButton(sender);
+            HighlightPressedButton(sender);
             LaunchOrShow(new Holidays());
         }
 
