@@ -1,6 +1,6 @@
 -- Rennefen SQLite schema for a new, empty database: the tables and columns named by the SQL of the built sources, plus the Settings rows GlobalSettings.LoadSettings requires.
 
--- Settings: CommonFunctions.3.cs, GlobalSettings.cs
+-- Settings: CommonFunctions.HolidaysDeptsSettings.cs, GlobalSettings.cs
 CREATE TABLE IF NOT EXISTS Settings (
     Name TEXT NOT NULL UNIQUE,
     Value TEXT,
@@ -8,7 +8,7 @@ CREATE TABLE IF NOT EXISTS Settings (
     IsActive INTEGER DEFAULT 1
 );
 
--- Holidays: CommonFunctions.3.cs; read by Holidays.cs, ReportingFunctions.cs, CommonFunctions.7.cs
+-- Holidays: CommonFunctions.HolidaysDeptsSettings.cs; read by Holidays.cs, ReportingFunctions.cs, CommonFunctions.7.cs
 CREATE TABLE IF NOT EXISTS Holidays (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     HolidayDate TEXT,
@@ -17,7 +17,7 @@ CREATE TABLE IF NOT EXISTS Holidays (
     WeeklyOff TEXT
 );
 
--- Departments: CommonFunctions.3.cs; DeptsEmps.cs reads columns 0 and 1 by position
+-- Departments: CommonFunctions.HolidaysDeptsSettings.cs; DeptsEmps.cs reads columns 0 and 1 by position
 CREATE TABLE IF NOT EXISTS Departments (
     Code INTEGER PRIMARY KEY,
     Name TEXT,
@@ -27,7 +27,7 @@ CREATE TABLE IF NOT EXISTS Departments (
 -- The first row is the tree's root (all departments); DeptsEmps names its top node from it
 INSERT OR IGNORE INTO Departments (Code, Name, IsActive) VALUES (0, 'جميع القطاعات / الورشات', 1);
 
--- TimeOffer: CommonFunctions.3.cs
+-- TimeOffer: CommonFunctions.HolidaysDeptsSettings.cs
 CREATE TABLE IF NOT EXISTS TimeOffer (
     TimeOfferSymbol TEXT
 );
@@ -129,10 +129,10 @@ CREATE TABLE IF NOT EXISTS Workers (
     STATUS INTEGER
 );
 
--- TBLWorkers: the name AddEvents (CommonFunctions.5.cs) reads; the same employees as Workers
+-- TBLWorkers: the name AddEvents (CommonFunctions.Punches.cs) reads; the same employees as Workers
 CREATE VIEW IF NOT EXISTS TBLWorkers AS SELECT Id AS WID, STATUS AS StatusId FROM Workers;
 
--- tblINOUT: CommonFunctions.5.cs (AddEvents); the punches. VerifyMode: the punch's source ('M' manual,
+-- tblINOUT: CommonFunctions.Punches.cs (AddEvents); the punches. VerifyMode: the punch's source ('M' manual,
 -- else the device's verify code: FPCode, PassCode, FaceCode); Notes: written by EditEvent
 CREATE TABLE IF NOT EXISTS tblINOUT (
     Id INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -153,7 +153,7 @@ CREATE VIEW IF NOT EXISTS tblAttendanceLog AS
     FROM tblINOUT;
 
 -- EmpAttendance: the ids of the punches of tblINOUT, under the names DeleteRecordsFromDB
--- (CommonFunctions.9.cs) deletes them by; a table, not a view, so that the delete counts its rows.
+-- (CommonFunctions.BreaksMachinesMail.cs) deletes them by; a table, not a view, so that the delete counts its rows.
 -- Triggers keep it beside tblINOUT and a row deleted here deletes its punch.
 CREATE TABLE IF NOT EXISTS EmpAttendance (empId INTEGER PRIMARY KEY);
 CREATE TRIGGER IF NOT EXISTS tblINOUT_Insert AFTER INSERT ON tblINOUT
@@ -169,7 +169,7 @@ BEGIN
     DELETE FROM tblINOUT WHERE Id = OLD.empId;
 END;
 
--- NEW_INOUT: CommonFunctions.5.cs (UpdateEmpsTOs)
+-- NEW_INOUT: CommonFunctions.Punches.cs (UpdateEmpsTOs)
 CREATE TABLE IF NOT EXISTS NEW_INOUT (
     Wid INTEGER,
     IdOnDevice TEXT,
@@ -187,13 +187,13 @@ CREATE TABLE IF NOT EXISTS NEW_INOUT (
     TimeFormat TEXT
 );
 
--- tblRecordmanualmode: CommonFunctions.5.cs
+-- tblRecordmanualmode: CommonFunctions.Punches.cs
 CREATE TABLE IF NOT EXISTS tblRecordmanualmode (
     IsAbsent INTEGER NOT NULL DEFAULT 0,
     Hide_In_Report INTEGER NOT NULL DEFAULT 0
 );
 
--- DailyBreaks: CommonFunctions.9.cs
+-- DailyBreaks: CommonFunctions.BreaksMachinesMail.cs
 CREATE TABLE IF NOT EXISTS DailyBreaks (
     DailyBreakId INTEGER PRIMARY KEY AUTOINCREMENT,
     breakName TEXT,
@@ -216,7 +216,7 @@ CREATE TABLE IF NOT EXISTS WorkerDailyBreaks (
     workerTimesegementsId INTEGER
 );
 
--- Machines: CommonFunctions.9.cs; read by DeviceComm.cs, SystemConfig.4.cs
+-- Machines: CommonFunctions.BreaksMachinesMail.cs; read by DeviceComm.cs, SystemConfig.4.cs
 CREATE TABLE IF NOT EXISTS Machines (
     machineNo INTEGER PRIMARY KEY AUTOINCREMENT,
     machineId TEXT,
@@ -231,7 +231,7 @@ CREATE TABLE IF NOT EXISTS GenSyms (
     real_name TEXT
 );
 
--- EmpAttendanceLogs: CommonFunctions.9.cs (GetTOInRange); the time off of EmpTOs, read by TOTMINSReport.cs:
+-- EmpAttendanceLogs: CommonFunctions.BreaksMachinesMail.cs (GetTOInRange); the time off of EmpTOs, read by TOTMINSReport.cs:
 -- one row per day of each time off, FirstPunch/LastPunch that day's part (at most 00:00:00-23:59:59)
 CREATE VIEW IF NOT EXISTS EmpAttendanceLogs AS
     WITH RECURSIVE TODays(wid, TOStart, TOEnd, TOType, Day) AS (
