@@ -17,35 +17,35 @@ namespace Rennefen
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool UpdateHolidays(object dtHolidays)
         {
-            string str = "";
-            string olddata = "";
-            string str1 = "";
+            string updateSql = "";
+            string insertSql = "";
+            string deleteDates = "";
             SQLiteTransaction transaction;
 
             // Each action gets its own pass so that all edits run first, then all adds, then all
             // deletes.
             foreach (DataRow row in ((DataTable) dtHolidays).Rows)
             {
-                string str2 = row["OPTYPE"].ToString();
-                if (str2 != "E")
+                string opType = row["OPTYPE"].ToString();
+                if (opType != "E")
                     continue;
-                str = str + "UPDATE Holidays SET HolidayDate='" + EscapeSqlText(row["HolidayDate"]) + "', HolidayType='" + EscapeSqlText(row["HolidayType"]) + "' WHERE ID='" + EscapeSqlText(row["HolidayID"]) + "';";
+                updateSql = updateSql + "UPDATE Holidays SET HolidayDate='" + EscapeSqlText(row["HolidayDate"]) + "', HolidayType='" + EscapeSqlText(row["HolidayType"]) + "' WHERE ID='" + EscapeSqlText(row["HolidayID"]) + "';";
             }
 
             foreach (DataRow row in ((DataTable) dtHolidays).Rows)
             {
-                string str2 = row["OPTYPE"].ToString();
-                if (str2 != "A")
+                string opType = row["OPTYPE"].ToString();
+                if (opType != "A")
                    continue;                
-                olddata = olddata + "INSERT INTO Holidays (HolidayDate,HolidayType,description,WeeklyOff) " +
+                insertSql = insertSql + "INSERT INTO Holidays (HolidayDate,HolidayType,description,WeeklyOff) " +
                   "VALUES ('" + EscapeSqlText(row["HolidayDate"]) + "','" + EscapeSqlText(row["HolidayType"]) + "','" + EscapeSqlText(row["Description"]) + "','" + EscapeSqlText(row["WeeklyOff"]) + "');";
             }
             foreach (DataRow row in ((DataTable) dtHolidays).Rows)
             {
-                string str2 = row["OPTYPE"].ToString();
-                if (str2 != "D")
+                string opType = row["OPTYPE"].ToString();
+                if (opType != "D")
                    continue;                
-                str1 = str1 + "'" + EscapeSqlText(row["HolidayDate"]) + "',";
+                deleteDates = deleteDates + "'" + EscapeSqlText(row["HolidayDate"]) + "',";
             }
             // The transaction starts only after all the SQL text is built. A bad cast or a missing
             // column above throws before anything reaches the database.
@@ -54,25 +54,25 @@ namespace Rennefen
             try
             {
                 // An empty string means no row had that OPTYPE, so that statement is skipped.
-                if (str != "") {
-                        str = str.TrimEnd(',');
-                        using (SQLiteCommand sqLiteCommand = new SQLiteCommand(str, conn, transaction))
+                if (updateSql != "") {
+                        updateSql = updateSql.TrimEnd(',');
+                        using (SQLiteCommand sqLiteCommand = new SQLiteCommand(updateSql, conn, transaction))
                         {
                             sqLiteCommand.CommandType = CommandType.Text;
                             sqLiteCommand.ExecuteNonQuery();
                         }
                 }
-                if (olddata != "") {
-                        using (SQLiteCommand sqLiteCommand1 = new SQLiteCommand(olddata, conn, transaction))
+                if (insertSql != "") {
+                        using (SQLiteCommand sqLiteCommand1 = new SQLiteCommand(insertSql, conn, transaction))
                         {
                             sqLiteCommand1.CommandType = CommandType.Text;
                             sqLiteCommand1.ExecuteNonQuery();
                         }
                 }
-                if (str1 != "")
+                if (deleteDates != "")
                 {
-                    str1 = str1.TrimEnd(',');
-                    using (SQLiteCommand sqLiteCommand = new SQLiteCommand("DELETE FROM Holidays WHERE HolidayDate IN (" + str1 + ")", conn, transaction))
+                    deleteDates = deleteDates.TrimEnd(',');
+                    using (SQLiteCommand sqLiteCommand = new SQLiteCommand("DELETE FROM Holidays WHERE HolidayDate IN (" + deleteDates + ")", conn, transaction))
                     {
                         sqLiteCommand.CommandType = CommandType.Text;
                         sqLiteCommand.ExecuteNonQuery();
@@ -120,15 +120,15 @@ namespace Rennefen
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void AddDept(object Name)
         {
-            int int32;
+            int lastCode;
             using (SQLiteCommand sqLiteCommand = new SQLiteCommand("SELECT Code FROM Departments ORDER BY Code DESC LIMIT 1", CommonFunctions.conn))
             {
                 sqLiteCommand.CommandType = CommandType.Text;
                 // When Departments has no rows, ExecuteScalar returns null and this line throws,
                 // so nothing is inserted.
-                int32 = Convert.ToInt32(sqLiteCommand.ExecuteScalar().ToString());
+                lastCode = Convert.ToInt32(sqLiteCommand.ExecuteScalar().ToString());
             }
-            using (SQLiteCommand sqLiteCommand1 = new SQLiteCommand("INSERT INTO Departments (Code,Name,IsActive) Values (" + (int32 + 1) + ",@Name,1)", CommonFunctions.conn))
+            using (SQLiteCommand sqLiteCommand1 = new SQLiteCommand("INSERT INTO Departments (Code,Name,IsActive) Values (" + (lastCode + 1) + ",@Name,1)", CommonFunctions.conn))
             {
                 sqLiteCommand1.CommandType = CommandType.Text;
                 sqLiteCommand1.Parameters.AddWithValue("@Name", Convert.ToString(Name));
@@ -295,15 +295,15 @@ namespace Rennefen
           object ed)
         {
             // An empty string still yields one empty id, which is passed on as it is.
-            string[] strArray = ((string) wids).Split(',');
-            bool flag1 = true;
-            for (int index1 = 0; index1 < strArray.Length; ++index1)
+            string[] widList = ((string) wids).Split(',');
+            bool allUpdated = true;
+            for (int i = 0; i < widList.Length; ++i)
             {
                 // Because of the short-circuit &&, once one assignment fails the remaining ids are
                 // not processed at all.
-                flag1 = flag1 && UpdateUserShiftTimeline(strArray[index1], shiftid, sd, ed);
+                allUpdated = allUpdated && UpdateUserShiftTimeline(widList[i], shiftid, sd, ed);
             }
-            return flag1;
+            return allUpdated;
         }
     }
 }
