@@ -120,7 +120,7 @@ namespace Rennefen
                 string strInsert = "INSERT INTO USER_SHIFT_TIMELINE (USER_ID, SHIFT_ID, FROMDATE, ENDDATE) VALUES ";
                 string strUpdate = "";
                 string strDeleteIds = "";
-                string id;
+                string action;
 
                 foreach (DataRow rowobj in dt1.Rows)
                 {
@@ -129,21 +129,21 @@ namespace Rennefen
                     if ("" == rowobj["IS_MODIFIED"].ToString())
                         continue;
 
-                    id = rowobj["ACTION"].ToString();
+                    action = rowobj["ACTION"].ToString();
 
-                    if (id == "INSERT")
+                    if (action == "INSERT")
                     {
                         strInsert += "(@wid, @shiftid, @sd, @ed),";
                     }
-                    else if (id == "UPDATE")
+                    else if (action == "UPDATE")
                     {
                         strUpdate += String.Format("UPDATE USER_SHIFT_TIMELINE SET FROMDATE = '{0}', ENDDATE = '{1}' WHERE ID = '{2}';", rowobj["NEW_FROMDATE"].ToString(), rowobj["NEW_ENDDATE"].ToString(), rowobj["ID"].ToString());
                     }
-                    else if (id == "DELETE")
+                    else if (action == "DELETE")
                     {
                         strDeleteIds += rowobj["ID"].ToString() + ",";
                     }
-                    else if (id == "SPLIT")
+                    else if (action == "SPLIT")
                     {
                         strDeleteIds += rowobj["ID"].ToString() + ",";
                         // The spanning period is deleted by ID and reinserted as two rows that

@@ -108,8 +108,8 @@ namespace Rennefen
             List<DataRow> insrows = new List<DataRow>();
             foreach (DataRow dr in ((DataTable)dtUserShifts).Rows)
             {
-                string shift = dr["WID"].ToString();
-                if (shift != "")
+                string wid = dr["WID"].ToString();
+                if (wid != "")
                 {
                     insrows.Add(dr);
                 }
@@ -190,8 +190,8 @@ namespace Rennefen
                 {
                     // An empty ID marks a row not yet saved; such rows are inserted and the rest
                     // are updated by ID.
-                    var m = dr["ID"].ToString();
-                    if (m == "")
+                    var id = dr["ID"].ToString();
+                    if (id == "")
                     {
                         insrows.Add(dr);
                     }
