@@ -275,7 +275,7 @@ namespace Rennefen
                         cmdD.ExecuteNonQuery();
                     }
                 }
-                if (Convert.ToString(sbUpdate).Length != 0)
+                if (sbUpdate.Length != 0)
                 {
                     using (var cmdU = new SQLiteCommand(sbUpdate, conn))
                     {

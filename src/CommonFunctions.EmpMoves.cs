@@ -131,7 +131,7 @@ namespace Rennefen
         {
             DateTime indt = Convert.ToDateTime(intime);
             DateTime outdt = Convert.ToDateTime(outtime);
-            return outdt.CompareTo(indt) < 0 ? true: false;
+            return outdt.CompareTo(indt) < 0;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DataTable GetWorkerMonthlyExpectedMinutes(object wids, DateTime sd, DateTime ed)
@@ -149,7 +149,7 @@ namespace Rennefen
             System.TimeSpan sp;
             dt.Columns.Add(Common.CURRENT_ORGNAME[29356]);
             dt.Columns.Add(Common.CURRENT_ORGNAME[29366]);
-            DataTable mdt = (DataTable)GetEmpMoves((string)wids, sd.ToString(), ed.ToString());
+            DataTable mdt = GetEmpMoves((string)wids, sd.ToString(), ed.ToString());
             if (mdt == null) return dt;
             expm = 0.0;
             warr = ((string)(wids)).Split(',');
@@ -194,9 +194,9 @@ namespace Rennefen
             }
             finally { cmd.Dispose(); }
             cmd = new SQLiteCommand(String.Format
-                (Common.CURRENT_ORGNAME[29572], (object)tablename,
-                (object)columnname,
-                (object)columntype,
+                (Common.CURRENT_ORGNAME[29572], tablename,
+                columnname,
+                columntype,
                 defaultvalue), conn);
             try
             {
