@@ -184,12 +184,12 @@ namespace Rennefen
          string s1 = StringTable.Get(25260);
          var s2 = "";
          SQLiteTransaction t;
-         var x = ((DataTable)dtTOTypes).Rows.GetEnumerator();
+         var erows = ((DataTable)dtTOTypes).Rows.GetEnumerator();
          try
          {
-            while (x.MoveNext())
+            while (erows.MoveNext())
             {
-               var r = (DataRow)x.Current;
+               var r = (DataRow)erows.Current;
                if (r[StringTable.Get(25406)].ToString().Equals(StringTable.Get(25420)))
                   s1 += string.Format(StringTable.Get(25426), EscapeSql(r[StringTable.Get(25474)]), EscapeSql(r[StringTable.Get(25494)]),
                      EscapeSql(r[StringTable.Get(25518)]), EscapeSql(r[StringTable.Get(25538)]));
@@ -205,7 +205,7 @@ namespace Rennefen
          }
          finally
          {
-            if (x is IDisposable e1) e1.Dispose();
+            if (erows is IDisposable e1) e1.Dispose();
          }
          t = conn.BeginTransaction();
          try

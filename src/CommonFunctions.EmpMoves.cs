@@ -209,7 +209,7 @@ namespace Rennefen
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsDayInHoliday(DateTime day, object dtHolidays)
         {
-            bool istrue = false;
+            bool inHoliday = false;
             DateTime sd, ed;
             IEnumerator holidayenum = ((DataTable)dtHolidays).Rows.GetEnumerator();
             DataRow dr;
@@ -220,10 +220,10 @@ namespace Rennefen
                 ed = Convert.ToDateTime(dr[Common.CURRENT_ORGNAME[29676]].ToString());
                 if (sd.CompareTo(day) > 0) continue;
                 if (ed.CompareTo(day) < 0) continue;
-                istrue = true;
+                inHoliday = true;
                 break;
             }
-            return istrue;
+            return inHoliday;
         }
     }
 }

@@ -222,10 +222,10 @@ namespace Rennefen
             {
                 sqLiteCommand1.CommandType = CommandType.Text;
                 sqLiteCommand1.Parameters.AddWithValue("@Name", strName ?? "");
-                object obj1 = sqLiteCommand1.ExecuteScalar();
+                object value = sqLiteCommand1.ExecuteScalar();
                 // When no setting has this name, a row with only the name is created and an empty
                 // string is returned. Later calls then find that row.
-                if (obj1 == null)
+                if (value == null)
                 {
                     using (SQLiteCommand sqLiteCommand2 = new SQLiteCommand("INSERT INTO Settings (Name) Values (@Name)", conn))
                     {
@@ -238,7 +238,7 @@ namespace Rennefen
                     return "";
                 }
                 else
-                    return obj1.ToString();
+                    return value.ToString();
             }
         }
 
@@ -254,9 +254,9 @@ namespace Rennefen
                 sqLiteCommand1.CommandType = CommandType.Text;
                 sqLiteCommand1.Parameters.AddWithValue("@Value", Convert.ToString(strValue));
                 sqLiteCommand1.Parameters.AddWithValue("@Name", Convert.ToString(strName));
-                int executeNonQuery = sqLiteCommand1.ExecuteNonQuery();
+                int updatedRows = sqLiteCommand1.ExecuteNonQuery();
                 // Zero affected rows means no setting has this name yet.
-                if (executeNonQuery == 0)
+                if (updatedRows == 0)
                 {
                     using (SQLiteCommand sqLiteCommand2 = new SQLiteCommand("INSERT INTO Settings (Name,Value) Values (@Name,@Value)", CommonFunctions.conn))
                     {
