@@ -22,8 +22,7 @@ namespace Rennefen
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void LoadGlobalSettings()
         {
-            // Reads through the shared static instance; nothing shown assigns gs, so it must be
-            // set before this is called or the call throws.
+            // Fills the shared static gs in place: a field, not a copy, so the settings stay in it.
             gs.LoadSettings();
         }
 

@@ -6,7 +6,7 @@ namespace SolneTro.Startup
 	internal partial class InitializationMarker
 	{
 		/// <summary>
-		/// Nothing shown here sets or reads this flag; Initialize has an empty body.
+		/// Nothing here sets or reads this flag; Initialize has an empty body.
 		/// </summary>
 		private static bool initialized;
 
