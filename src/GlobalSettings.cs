@@ -44,7 +44,7 @@ namespace Rennefen
             HolidayCode = settings["HolidayCode"];
 
             // Optional key: missing means false; any stored value other than "0" means true.
-            AutoCheckout = settings.ContainsKey("AutoCheckout") ? settings["AutoCheckout"] == "0" ? false : true : false;
+            AutoCheckout = settings.ContainsKey("AutoCheckout") && settings["AutoCheckout"] != "0";
             // Required key; a missing key or non-numeric text throws, leaving fields assigned so
             // far already set.
             otthreshold = double.Parse(settings["otthreshold"]);
