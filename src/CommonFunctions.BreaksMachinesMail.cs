@@ -317,12 +317,12 @@ namespace Rennefen
         {
             // The trailing comma is trimmed here as well, though AddListParameters also skips
             // empty entries.
-            var strConvert = Convert.ToString(ids).TrimEnd(',');
+            var idList = Convert.ToString(ids).TrimEnd(',');
             try
             {
                 using (var cmd = new SQLiteCommand(conn))
                 {
-                    cmd.CommandText = @"DELETE FROM EmpAttendance WHERE empId IN(" + AddListParameters(cmd, "empId", strConvert) + ")";
+                    cmd.CommandText = @"DELETE FROM EmpAttendance WHERE empId IN(" + AddListParameters(cmd, "empId", idList) + ")";
                     // Returns true only if at least one attendance row was removed; zero matches
                     // reports false, as does an error.
                     return cmd.ExecuteNonQuery() != 0;

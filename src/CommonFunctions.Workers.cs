@@ -106,7 +106,7 @@ namespace Rennefen
                 {
                     if (r["EmployeeIDNo"].ToString().Equals(Resources.slbl125))
                     {
-                        string strUPF = string.Format(Resources.updsqlemps,
+                        string workerValues = string.Format(Resources.updsqlemps,
                             SqlText(r["IDOnDevice"]),
                             SqlText(r["EmployeeName"]),
                             SqlText(r["EmployeeNameOnDevice"]),
@@ -117,7 +117,7 @@ namespace Rennefen
                             SqlText(r["HourlySalary"]),
                             r["OrderInReport"]);
 
-                        sql += strUPF;
+                        sql += workerValues;
                     }
                     else
                     {
