@@ -22,8 +22,7 @@ namespace Rennefen
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void LoadGlobalSettings()
         {
-            // Reads through the shared static instance; nothing shown assigns gs, so it must be
-            // set before this is called or the call throws.
+            // Fills the shared static gs in place: a field, not a copy, so the settings stay in it.
             gs.LoadSettings();
         }
 
@@ -108,8 +107,8 @@ namespace Rennefen
             List<DataRow> insrows = new List<DataRow>();
             foreach (DataRow dr in ((DataTable)dtUserShifts).Rows)
             {
-                string shift = dr["WID"].ToString();
-                if (shift != "")
+                string wid = dr["WID"].ToString();
+                if (wid != "")
                 {
                     insrows.Add(dr);
                 }
@@ -190,8 +189,8 @@ namespace Rennefen
                 {
                     // An empty ID marks a row not yet saved; such rows are inserted and the rest
                     // are updated by ID.
-                    var m = dr["ID"].ToString();
-                    if (m == "")
+                    var id = dr["ID"].ToString();
+                    if (id == "")
                     {
                         insrows.Add(dr);
                     }
