@@ -8,7 +8,7 @@ CREATE TABLE IF NOT EXISTS Settings (
     IsActive INTEGER DEFAULT 1
 );
 
--- Holidays: CommonFunctions.3.cs; read by Holidays.cs, ReportingFunctions.cs, CommonFunctions.7.cs
+-- Holidays: CommonFunctions.3.cs; read by Holidays.cs, ReportingFunctions.cs, CommonFunctions.TablesAndDayPeriods.cs
 CREATE TABLE IF NOT EXISTS Holidays (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     HolidayDate TEXT,
@@ -113,7 +113,7 @@ CREATE TABLE IF NOT EXISTS USER_SHIFT_TIMELINE (
     ENDDATE TEXT
 );
 
--- Workers: CommonFunctions.8.cs; read by Classes/User.cs
+-- Workers: CommonFunctions.DurationsAndBreaks.cs; read by Classes/User.cs
 CREATE TABLE IF NOT EXISTS Workers (
     Id INTEGER PRIMARY KEY AUTOINCREMENT,
     NAME TEXT,
@@ -205,7 +205,7 @@ CREATE TABLE IF NOT EXISTS DailyBreaks (
     graceIn INTEGER
 );
 
--- WorkerDailyBreaks: CommonFunctions.8.cs
+-- WorkerDailyBreaks: CommonFunctions.DurationsAndBreaks.cs
 CREATE TABLE IF NOT EXISTS WorkerDailyBreaks (
     workerId INTEGER,
     breakType TEXT,
@@ -241,12 +241,12 @@ CREATE VIEW IF NOT EXISTS EmpAttendanceLogs AS
     SELECT wid AS workId, wid AS EmpId, max(TOStart, Day || ' 00:00:00') AS forDate, max(TOStart, Day || ' 00:00:00') AS FirstPunch,
         min(TOEnd, Day || ' 23:59:59') AS LastPunch, TOType AS breakType FROM TODays;
 
--- iUseradd: base table only; CreateNewColumns (CommonFunctions.7.cs) adds SyncStatus, SyncDate at start
+-- iUseradd: base table only; CreateNewColumns (CommonFunctions.TablesAndDayPeriods.cs) adds SyncStatus, SyncDate at start
 CREATE TABLE IF NOT EXISTS iUseradd (
     Id INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
--- DeviceLogs: base table only; CreateNewColumns (CommonFunctions.7.cs) adds DownloadStatus, Location at start
+-- DeviceLogs: base table only; CreateNewColumns (CommonFunctions.TablesAndDayPeriods.cs) adds DownloadStatus, Location at start
 CREATE TABLE IF NOT EXISTS DeviceLogs (
     Id INTEGER PRIMARY KEY AUTOINCREMENT
 );
