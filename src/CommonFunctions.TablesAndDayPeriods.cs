@@ -67,22 +67,22 @@ namespace Rennefen
                 // This statement is run once as a non-query before the reader runs it again, and
                 // the result of that first run is ignored.
                 cmd.ExecuteNonQuery();
-                using (SQLiteDataReader reader = (SQLiteDataReader)cmd.ExecuteReader())
+                using (SQLiteDataReader reader = cmd.ExecuteReader())
                     while (reader.Read())
                         // IF A VALUE IS RETURNED THE TABLE EXISTS
                         if (Convert.ToString(reader.GetValue(0)) == tblName)
                             return;
             }
-            col = Convert.ToString(columnnames).Split(Convert.ToChar(','));
+            col = Convert.ToString(columnnames).Split(',');
             // Create table into the database
             qry = "CREATE TABLE '" + tablename + "' (";
             // The flag and default lists may be shorter than the column list, because each index
             // is checked against the list's length. The type list is indexed directly, so it must
             // have at least as many entries as there are columns.
-            defVal = Convert.ToString(defaultvalues).Split(Convert.ToChar(','));
-            pkey = Convert.ToString(primarykey).Split(Convert.ToChar(','));
-            autoInc = Convert.ToString(autoincrement).Split(Convert.ToChar(','));
-            colType = Convert.ToString(columntypes).Split(Convert.ToChar(','));
+            defVal = Convert.ToString(defaultvalues).Split(',');
+            pkey = Convert.ToString(primarykey).Split(',');
+            autoInc = Convert.ToString(autoincrement).Split(',');
+            colType = Convert.ToString(columntypes).Split(',');
             for (int cnt = 0; cnt <= col.Length - 1; cnt++)
             {
                 // A flag only counts when it is exactly "1". An empty default adds no DEFAULT
@@ -90,7 +90,7 @@ namespace Rennefen
                 qry += string.Format("{0} {1} {2} {3} {4},", col[cnt], colType[cnt], cnt < pkey.Length && pkey[cnt] == "1" ? "PRIMARY KEY" : "", cnt < autoInc.Length && autoInc[cnt] == "1" ? "AUTOINCREMENT" : "", cnt < defVal.Length && defVal[cnt] != "" ? "Default " + defVal[cnt] : "");
             }
             // This removes the comma after the last column definition before the list is closed.
-            qry = qry.TrimEnd(Convert.ToChar(','));
+            qry = qry.TrimEnd(',');
             qry += ")";
             cmd = new SQLiteCommand(qry, conn);
             using (cmd)

@@ -20,7 +20,7 @@ namespace Rennefen
             List<Holiday> lstHolidays = new List<Holiday>();
             // Each holiday covers one calendar day. It starts at HolidayDate and ends one second before
             // the next midnight, so a holiday at 00:00 ends at 23:59:59.
-            foreach (DataRow dr in ((DataTable)CommonFunctions.GetHolidays(sd, ed)).Rows)
+            foreach (DataRow dr in CommonFunctions.GetHolidays(sd, ed).Rows)
             {
                 Holiday dd = new Holiday();
                 dd.HolidayStart = DateTime.Parse(dr["HolidayDate"].ToString());
@@ -32,7 +32,7 @@ namespace Rennefen
             }
             foreach (string wid in workers)
             {
-                d3 = (DataTable)new UserDayRecords(wid, sd, ed, lstHolidays).getDayRecords();
+                d3 = new UserDayRecords(wid, sd, ed, lstHolidays).getDayRecords();
                 // While dt is still empty it takes the first worker's table whole, so it gets that
                 // table's schema. Later tables are merged into it.
                 if (dt.Rows.Count != 0)
@@ -448,9 +448,9 @@ namespace Rennefen
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DataTable BuildSchoolAttendanceReport(object wids, DateTime sd, DateTime ed, object Mode)
         {
-            DataTable dHolidays = (DataTable)CommonFunctions.GetHolidays(sd, ed);
+            DataTable dHolidays = CommonFunctions.GetHolidays(sd, ed);
             DataTable d = GetRangeRecords((string)wids, sd, ed);
-            string s = (string)CommonFunctions.GetSettingValue("shlGrcsCfg");
+            string s = CommonFunctions.GetSettingValue("shlGrcsCfg");
             DataTable report = new DataTable();
             report.Columns.Add("wid");
             report.Columns.Add("wname", Type.GetType("System.String"));
@@ -472,10 +472,10 @@ namespace Rennefen
             for (DateTime day = sd.Date; day.CompareTo(ed) <= 0; day = day.AddDays(1))
                 if (!report.Columns.Contains("d" + day.Day.ToString()))
                     report.Columns.Add("d" + day.Day.ToString()).DefaultValue = "";
-            DataTable dtTOs = (DataTable)CommonFunctions.GetTOTypes();
-            bool showAttendance = "True" == (string)CommonFunctions.GetSettingValue("shlShowAttnd");
-            bool showTardies = "True" == (string)CommonFunctions.GetSettingValue("shlShowTardy");
-            bool showExcuse = "True" == (string)CommonFunctions.GetSettingValue("shlShowExcuse");
+            DataTable dtTOs = CommonFunctions.GetTOTypes();
+            bool showAttendance = "True" == CommonFunctions.GetSettingValue("shlShowAttnd");
+            bool showTardies = "True" == CommonFunctions.GetSettingValue("shlShowTardy");
+            bool showExcuse = "True" == CommonFunctions.GetSettingValue("shlShowExcuse");
             string[] w = ((string)wids).Split(',');
             foreach (string wid in w)
             {
@@ -686,8 +686,8 @@ namespace Rennefen
             report.Columns.Add("xamthr");
             report.Columns.Add("wsalary", typeof(decimal));
             report.Columns.Add("ovtm", typeof(decimal));
-            DataTable dExpected = (DataTable)CommonFunctions.GetWorkerMonthlyExpectedMinutes(wids, sd, ed);
-            decimal otRate = decimal.Parse((string)CommonFunctions.GetSettingValue("otRate"));
+            DataTable dExpected = CommonFunctions.GetWorkerMonthlyExpectedMinutes(wids, sd, ed);
+            decimal otRate = decimal.Parse(CommonFunctions.GetSettingValue("otRate"));
             DataTable ret = null;
             try
             {

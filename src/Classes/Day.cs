@@ -609,7 +609,7 @@ namespace Rennefen.Classes
                 // a value above it is floored to whole minutes. A start before shiftStart gives a
                 // negative value, which is then set to 0.
                 this.Late = this.mtr[0].Start.Subtract(this.shiftStart).TotalMinutes;
-                this.Late = this.Late > ((UserShift)Shift).InLateLimit ? Math.Floor(this.Late) : 0;
+                this.Late = this.Late > Shift.InLateLimit ? Math.Floor(this.Late) : 0;
             }
 
             if (this.mtr[this.mtr.Count - 1].HasEnd)
@@ -617,7 +617,7 @@ namespace Rennefen.Classes
                 // Early is measured from shiftEnd back to the end of the last range, with
                 // OutEarlyLimit used the same way as the late limit.
                 this.Early = this.shiftEnd.Subtract(this.mtr[this.mtr.Count - 1].End).TotalMinutes;
-                this.Early = this.Early > ((UserShift)Shift).OutEarlyLimit ? Math.Floor(this.Early) : 0;
+                this.Early = this.Early > Shift.OutEarlyLimit ? Math.Floor(this.Early) : 0;
             }
         }
 
@@ -681,7 +681,7 @@ namespace Rennefen.Classes
 
             foreach (TimeOff to in TOs)
             {
-                RennefenTimeRange range = (RennefenTimeRange)to.GetTOStartEndDates(dayDate);
+                RennefenTimeRange range = to.GetTOStartEndDates(dayDate);
                 if (!availablePeriod.OverlapsWith(range))
                     continue;
 

@@ -63,7 +63,7 @@ namespace Rennefen.Classes
             // Id is set before the lookup and stays set even when no record is found, so callers
             // can still tell which worker was asked for.
             Id = UserId;
-            DataTable dt = (DataTable)CommonFunctions.GetWorkerInfo(Id);
+            DataTable dt = CommonFunctions.GetWorkerInfo(Id);
             // A null table leaves every other property at its default: strings null, ReportOrder
             // and both salaries zero.
             if (dt == null)
