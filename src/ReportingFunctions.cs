@@ -24,9 +24,7 @@ namespace Rennefen
             {
                 Holiday dd = new Holiday();
                 dd.HolidayStart = DateTime.Parse(dr["HolidayDate"].ToString());
-                DateTime ddd = DateTime.Parse(dr["HolidayDate"].ToString());
-                ddd = ddd.AddDays(1);
-                dd.HolidayEnd = ddd.AddSeconds(-1);
+                dd.HolidayEnd = DateTime.Parse(dr["HolidayDate"].ToString()).AddDays(1).AddSeconds(-1);
                 dd.HolidayName = dr["HolidayType"].ToString();
                 lstHolidays.Add(dd);
             }

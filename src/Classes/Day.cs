@@ -773,7 +773,7 @@ namespace Rennefen.Classes
 
             this.OTDuration = this.tsOTDuration.ToString(@"hh\:mm");
             // The total overtime minutes are rounded up, so 40.2 becomes 41.
-            this.OTDurationMinutes = this.tsOTDuration.TotalMinutes != 0 ? double.Parse(Math.Ceiling(this.tsOTDuration.TotalMinutes).ToString()) : 0;
+            this.OTDurationMinutes = this.tsOTDuration.TotalMinutes != 0 ? Math.Ceiling(this.tsOTDuration.TotalMinutes) : 0;
             // On a holiday the expected time is recorded as zero, but the overtime above is still
             // measured against the full shift length.
             this.tsActualExpectedDuration = this.IsHoliday ? new TimeSpan() : this.tsExpectedDuration;

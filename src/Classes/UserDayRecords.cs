@@ -57,7 +57,7 @@ namespace Rennefen.Classes
         {
             // The list is cleared first, so repeated recalculation does not duplicate shifts.
             shifts.Clear();
-            foreach (DataRow r in CommonFunctions.GetUserShifts(user.Id.ToString(), strStartDate, strEndDate).Rows)
+            foreach (DataRow r in CommonFunctions.GetUserShifts(user.Id, strStartDate, strEndDate).Rows)
             {
                 UserShift temp = new UserShift();
                 temp.shiftId = int.Parse(r["ShiftId"].ToString());
@@ -87,7 +87,7 @@ namespace Rennefen.Classes
         {
             TimeOff t;
             TOs.Clear();
-            foreach (DataRow r in CommonFunctions.GetEmpsTO(user.Id.ToString(), strStartDate, strEndDate).Rows)
+            foreach (DataRow r in CommonFunctions.GetEmpsTO(user.Id, strStartDate, strEndDate).Rows)
             {
                 t = new TimeOff();
                 t.Type = 0;
@@ -138,7 +138,7 @@ namespace Rennefen.Classes
             // Raw records are fetched up to the day after the end date, so that punches after
             // midnight for the last day are included. Shifts and time off below use only the plain
             // end date.
-            rData = ReportingFunctions.GetRawRecordsFromDB(user.Id.ToString(), strStartDate, strDayAfterEndDate);
+            rData = ReportingFunctions.GetRawRecordsFromDB(user.Id, strStartDate, strDayAfterEndDate);
             LoadShifts();
             LoadTOs();
             rView = rData.DefaultView;
