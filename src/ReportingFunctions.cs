@@ -13,30 +13,30 @@ namespace Rennefen
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable GetRangeRecords(string wids, DateTime sd, DateTime ed)
         {
-            // d3 holds each worker's day records so that the first result can become the table and
+            // dayRecords holds each worker's day records so that the first result can become the table and
             // later ones can be merged into it.
-            DataTable dt = new DataTable(), d3 = default;
+            DataTable dt = new DataTable(), dayRecords = default;
             string[] workers = wids.Split(',');
             List<Holiday> lstHolidays = new List<Holiday>();
             // Each holiday covers one calendar day. It starts at HolidayDate and ends one second before
             // the next midnight, so a holiday at 00:00 ends at 23:59:59.
             foreach (DataRow dr in CommonFunctions.GetHolidays(sd, ed).Rows)
             {
-                Holiday dd = new Holiday();
-                dd.HolidayStart = DateTime.Parse(dr["HolidayDate"].ToString());
-                dd.HolidayEnd = DateTime.Parse(dr["HolidayDate"].ToString()).AddDays(1).AddSeconds(-1);
-                dd.HolidayName = dr["HolidayType"].ToString();
-                lstHolidays.Add(dd);
+                Holiday holiday = new Holiday();
+                holiday.HolidayStart = DateTime.Parse(dr["HolidayDate"].ToString());
+                holiday.HolidayEnd = DateTime.Parse(dr["HolidayDate"].ToString()).AddDays(1).AddSeconds(-1);
+                holiday.HolidayName = dr["HolidayType"].ToString();
+                lstHolidays.Add(holiday);
             }
             foreach (string wid in workers)
             {
-                d3 = new UserDayRecords(wid, sd, ed, lstHolidays).getDayRecords();
+                dayRecords = new UserDayRecords(wid, sd, ed, lstHolidays).getDayRecords();
                 // While dt is still empty it takes the first worker's table whole, so it gets that
                 // table's schema. Later tables are merged into it.
                 if (dt.Rows.Count != 0)
-                    dt.Merge(d3);
+                    dt.Merge(dayRecords);
                 else
-                    dt = d3;
+                    dt = dayRecords;
             }
             return dt;
         }

@@ -626,7 +626,7 @@ namespace Rennefen.Classes
             try
             {
                 TimeRange workingTime = new TimeRange { Start = shiftStartIn, End = shiftEndOut };
-                TimePeriodCollection tooTime = new TimePeriodCollection();
+                TimePeriodCollection frameTime = new TimePeriodCollection();
                 TimePeriodCollection realTime = new TimePeriodCollection();
                 foreach (TimeOff to in this.TOs)
                 {
@@ -643,12 +643,12 @@ namespace Rennefen.Classes
                 }
                 realTime.AddAll(mtr);
 
-                tooTime.Add(workingTime.Copy());
+                frameTime.Add(workingTime.Copy());
                 ITimePeriodCollection coll;
 
                 //Creating a new TimePeriodeCollection with overlapping and least difference of combining
                 TimePeriodCombiner<TimeRange> combiner = new TimePeriodCombiner<TimeRange>();
-                coll = combiner.CombinePeriods(tooTime);
+                coll = combiner.CombinePeriods(frameTime);
 
                 //Subtract the worked and time off periods from coll
                 TimePeriodSubtractor<TimeRange> subtractor = new TimePeriodSubtractor<TimeRange>();
@@ -725,14 +725,14 @@ namespace Rennefen.Classes
             }
 
             TimePeriodCombiner<TimeRange> combiner = new TimePeriodCombiner<TimeRange>();
-            ITimePeriodCollection ttc = combiner.CombinePeriods(ToTimeColl);
+            ITimePeriodCollection combined = combiner.CombinePeriods(ToTimeColl);
 
 
-            TimePeriodSubtractor<TimeRange> tp = new TimePeriodSubtractor<TimeRange>();
-            ITimePeriodCollection iic = tp.SubtractPeriods(ttc, AbsentColl, true);
+            TimePeriodSubtractor<TimeRange> subtractor = new TimePeriodSubtractor<TimeRange>();
+            ITimePeriodCollection remaining = subtractor.SubtractPeriods(combined, AbsentColl, true);
             // mtr is replaced with the combined ranges, so the late, early and duration steps that
             // follow measure leave as well as punches.
-            mtr = new TimePeriodCollection(iic);
+            mtr = new TimePeriodCollection(remaining);
         }
 
         private void CalculateDurations()
