@@ -22,9 +22,9 @@ namespace Rennefen.Classes
         public static string Decrypt(this string text)
         {
             var des = DES.Create();
-            var encryptor = des.CreateDecryptor(key, iv);
+            var decryptor = des.CreateDecryptor(key, iv);
             var bytes = Convert.FromBase64String(text);
-            var b = encryptor.TransformFinalBlock(bytes, 0, bytes.Length);
+            var b = decryptor.TransformFinalBlock(bytes, 0, bytes.Length);
             return Encoding.Unicode.GetString(b);
         }
     }
