@@ -609,7 +609,7 @@ namespace Rennefen.Classes
                 // a value above it is floored to whole minutes. A start before shiftStart gives a
                 // negative value, which is then set to 0.
                 this.Late = this.mtr[0].Start.Subtract(this.shiftStart).TotalMinutes;
-                this.Late = this.Late > ((UserShift)Shift).InLateLimit ? Math.Floor(this.Late) : 0;
+                this.Late = this.Late > Shift.InLateLimit ? Math.Floor(this.Late) : 0;
             }
 
             if (this.mtr[this.mtr.Count - 1].HasEnd)
@@ -617,7 +617,7 @@ namespace Rennefen.Classes
                 // Early is measured from shiftEnd back to the end of the last range, with
                 // OutEarlyLimit used the same way as the late limit.
                 this.Early = this.shiftEnd.Subtract(this.mtr[this.mtr.Count - 1].End).TotalMinutes;
-                this.Early = this.Early > ((UserShift)Shift).OutEarlyLimit ? Math.Floor(this.Early) : 0;
+                this.Early = this.Early > Shift.OutEarlyLimit ? Math.Floor(this.Early) : 0;
             }
         }
 
@@ -626,7 +626,7 @@ namespace Rennefen.Classes
             try
             {
                 TimeRange workingTime = new TimeRange { Start = shiftStartIn, End = shiftEndOut };
-                TimePeriodCollection tooTime = new TimePeriodCollection();
+                TimePeriodCollection frameTime = new TimePeriodCollection();
                 TimePeriodCollection realTime = new TimePeriodCollection();
                 foreach (TimeOff to in this.TOs)
                 {
@@ -643,12 +643,12 @@ namespace Rennefen.Classes
                 }
                 realTime.AddAll(mtr);
 
-                tooTime.Add(workingTime.Copy());
+                frameTime.Add(workingTime.Copy());
                 ITimePeriodCollection coll;
 
                 //Creating a new TimePeriodeCollection with overlapping and least difference of combining
                 TimePeriodCombiner<TimeRange> combiner = new TimePeriodCombiner<TimeRange>();
-                coll = combiner.CombinePeriods(tooTime);
+                coll = combiner.CombinePeriods(frameTime);
 
                 //Subtract the worked and time off periods from coll
                 TimePeriodSubtractor<TimeRange> subtractor = new TimePeriodSubtractor<TimeRange>();
@@ -681,7 +681,7 @@ namespace Rennefen.Classes
 
             foreach (TimeOff to in TOs)
             {
-                RennefenTimeRange range = (RennefenTimeRange)to.GetTOStartEndDates(dayDate);
+                RennefenTimeRange range = to.GetTOStartEndDates(dayDate);
                 if (!availablePeriod.OverlapsWith(range))
                     continue;
 
@@ -725,14 +725,14 @@ namespace Rennefen.Classes
             }
 
             TimePeriodCombiner<TimeRange> combiner = new TimePeriodCombiner<TimeRange>();
-            ITimePeriodCollection ttc = combiner.CombinePeriods(ToTimeColl);
+            ITimePeriodCollection combined = combiner.CombinePeriods(ToTimeColl);
 
 
-            TimePeriodSubtractor<TimeRange> tp = new TimePeriodSubtractor<TimeRange>();
-            ITimePeriodCollection iic = tp.SubtractPeriods(ttc, AbsentColl, true);
+            TimePeriodSubtractor<TimeRange> subtractor = new TimePeriodSubtractor<TimeRange>();
+            ITimePeriodCollection remaining = subtractor.SubtractPeriods(combined, AbsentColl, true);
             // mtr is replaced with the combined ranges, so the late, early and duration steps that
             // follow measure leave as well as punches.
-            mtr = new TimePeriodCollection(iic);
+            mtr = new TimePeriodCollection(remaining);
         }
 
         private void CalculateDurations()
@@ -773,7 +773,7 @@ namespace Rennefen.Classes
 
             this.OTDuration = this.tsOTDuration.ToString(@"hh\:mm");
             // The total overtime minutes are rounded up, so 40.2 becomes 41.
-            this.OTDurationMinutes = this.tsOTDuration.TotalMinutes != 0 ? double.Parse(Math.Ceiling(this.tsOTDuration.TotalMinutes).ToString()) : 0;
+            this.OTDurationMinutes = this.tsOTDuration.TotalMinutes != 0 ? Math.Ceiling(this.tsOTDuration.TotalMinutes) : 0;
             // On a holiday the expected time is recorded as zero, but the overtime above is still
             // measured against the full shift length.
             this.tsActualExpectedDuration = this.IsHoliday ? new TimeSpan() : this.tsExpectedDuration;
