@@ -32,7 +32,7 @@ CREATE TABLE IF NOT EXISTS TimeOffer (
     TimeOfferSymbol TEXT
 );
 
--- TOTypes: CommonFunctions.cs; read by MonthlyAttendanceReport.cs, Holidays.cs, Holidays.2.cs, Holidays.3.cs
+-- TOTypes: CommonFunctions.cs; read by MonthlyAttendanceReport.cs, Holidays.cs, Holidays.Handlers.cs, Holidays.TimeOffSave.cs
 CREATE TABLE IF NOT EXISTS TOTypes (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     TOType TEXT,
@@ -42,7 +42,7 @@ CREATE TABLE IF NOT EXISTS TOTypes (
     Absent INTEGER DEFAULT 0
 );
 
--- EmpTOs (employees' time off): Properties/Resources.resx qet117 (joins TOTypes for Symbol); written by DBMethods.cs; read by Holidays.2.cs, Classes/UserDayRecords.cs
+-- EmpTOs (employees' time off): Properties/Resources.resx qet117 (joins TOTypes for Symbol); written by DBMethods.cs; read by Holidays.Handlers.cs, Classes/UserDayRecords.cs
 CREATE TABLE IF NOT EXISTS EmpTOs (
     Id INTEGER PRIMARY KEY AUTOINCREMENT,
     wid INTEGER,
