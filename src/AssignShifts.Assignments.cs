@@ -25,7 +25,7 @@ public partial class AssignShifts : Form
 
 			// The combo box and the grid are both filled from this one table, so they list the
 			// same shifts in the same order.
-			dtShifts = (System.Data.DataTable)CommonFunctions.GetShifts();
+			dtShifts = CommonFunctions.GetShifts();
 
 			cbShifts.DataSource = dtShifts;
 			cbShifts.DisplayMember = StringTable.Get(5266);

@@ -81,7 +81,7 @@ namespace Rennefen
             // The grid is cleared before the new lookup, so an employee with no shifts is shown
             // with an empty grid.
             dgvUserShifts.Rows.Clear();
-            dtUpdateUserShifts = (DataTable)CommonFunctions.GetUserShifts(cbUser.SelectedValue.ToString());
+            dtUpdateUserShifts = CommonFunctions.GetUserShifts(cbUser.SelectedValue.ToString());
             if (dtUpdateUserShifts == null || dtUpdateUserShifts.Rows.Count == 0)
             {
                 return;
@@ -136,9 +136,7 @@ namespace Rennefen
         {
             if (dtpStart.Value.CompareTo(dtpEnd.Value) >= 0)
             {
-                DateTimePicker dateTimePicker = dtpEnd;
-                DateTime value = dtpStart.Value;
-                dateTimePicker.Value = value.AddDays(1.0);
+                dtpEnd.Value = dtpStart.Value.AddDays(1.0);
             }
         }
 
@@ -185,7 +183,7 @@ namespace Rennefen
             // The end bound is the last second of the end day, e.g. an end date of 2024-03-10
             // becomes "2024-03-10 23:59:59", so breaks on the end date itself are included; the
             // start is the bare date, meaning midnight.
-            dtDailyBreaks = (DataTable)CommonFunctions.GetDailyBreaks(dtpDBStart.Value.ToString("yyyy-MM-dd"), dtpDBEnd.Value.AddDays(1.0).AddSeconds(-1.0).ToString("yyyy-MM-dd HH:mm:ss"));
+            dtDailyBreaks = CommonFunctions.GetDailyBreaks(dtpDBStart.Value.ToString("yyyy-MM-dd"), dtpDBEnd.Value.AddDays(1.0).AddSeconds(-1.0).ToString("yyyy-MM-dd HH:mm:ss"));
             DisplayWorkerDBs();
         }
 

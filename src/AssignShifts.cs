@@ -103,7 +103,7 @@ namespace Rennefen
             InitializeComponent();
             // This text is read from the app resources once, when the form is built, and cannot
             // change afterwards.
-            strAll = (string)Program.ResourceManager.GetString("strAll");
+            strAll = Program.ResourceManager.GetString("strAll");
         }
         /// <summary>
         /// Converts a 24-hour "HH:mm:ss" cell value to 12-hour "hh:mm tt" text, for example
@@ -208,12 +208,12 @@ namespace Rennefen
             // user's edits so they can be corrected and saved again.
             if (CommonFunctions.SaveShifts(dtEdited))
             {
-                MessageBox.Show((string)Program.ResourceManager.GetString("strSaved"));
+                MessageBox.Show(Program.ResourceManager.GetString("strSaved"));
                 RefreshAll();
             }
             else
             {
-                MessageBox.Show((string)Program.ResourceManager.GetString("strNoData"));
+                MessageBox.Show(Program.ResourceManager.GetString("strNoData"));
             }
         }
         /// <summary>
