@@ -3,7 +3,6 @@ namespace Rennefen;
 using System;
 using System.Data;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 public partial class AssignShifts : Form
@@ -14,7 +13,6 @@ public partial class AssignShifts : Form
 	/// <summary>
 	/// Resets and updates the data displayed in a DataGridView with shift information.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void RefreshShifts()
 	{
 		try
@@ -65,7 +63,6 @@ public partial class AssignShifts : Form
 	/// <summary>
 	/// Collects the user shifts listed in the grid, checks their date ranges and saves them.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void DelRow()
 	{
 		System.Data.DataTable table = new System.Data.DataTable();
@@ -129,7 +126,6 @@ public partial class AssignShifts : Form
 	/// <summary>
 	/// Clears the user shifts grid and reloads the shifts of the selected user.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void RefreshUserShifts()
 	{
 		dgvUserShifts.Rows.Clear();
@@ -139,7 +135,6 @@ public partial class AssignShifts : Form
 		cbUser_SelectedIndexChanged(new object(), new System.EventArgs());
 	}
 
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void chklstWorkers_SelectedValueChanged(object sender, System.EventArgs e)
 	{
 	}
@@ -150,7 +145,6 @@ public partial class AssignShifts : Form
 	/// </summary>
 	/// <param name="sender">The object sending the event.</param>
 	/// <param name="e">Item check event arguments.</param>
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void chklstWorkers_ItemCheck(object sender, System.Windows.Forms.ItemCheckEventArgs e)
 	{
 		bool state;
@@ -180,7 +174,6 @@ public partial class AssignShifts : Form
 	/// </summary>
 	/// <param name="sender">The object that triggered the event.</param>
 	/// <param name="e">The event argument containing information about the event.</param>
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void btnSave_Click(object sender, System.EventArgs e)
 	{
 		string userIDInternal;
