@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Drawing;
 using Rennefen.Classes;
-using String = System.String;
 
 namespace Rennefen
 {
@@ -12,7 +11,7 @@ namespace Rennefen
    {
         private string pwid;
         private string pwname;
-        private TerminationRecord ach;
+        private TerminationRecord terminationRecord;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Label lblEmployeeName;
         private System.Windows.Forms.TextBox txtEmpName;
@@ -41,8 +40,8 @@ namespace Rennefen
         /// </summary>
         public TerminationRecord TerminationDate
         {
-            get { return ach; }
-            set { ach = value; }
+            get { return terminationRecord; }
+            set { terminationRecord = value; }
         }
 
         // Stores the selected departure date for the employee and closes the form with OK.
