@@ -63,7 +63,7 @@ public partial class AssignShifts : Form
 	/// <summary>
 	/// Collects the user shifts listed in the grid, checks their date ranges and saves them.
 	/// </summary>
-	private void DelRow()
+	private void SaveUserShifts()
 	{
 		System.Data.DataTable table = new System.Data.DataTable();
 		table.Columns.Add(StringTable.Get(6064));
@@ -176,11 +176,11 @@ public partial class AssignShifts : Form
 	/// <param name="e">The event argument containing information about the event.</param>
 	private void btnSave_Click(object sender, System.EventArgs e)
 	{
-		string userIDInternal;
+		string strUserNames;
 		string strUserIDs;
 		System.Data.DataRow[] drs;
 
-		userIDInternal = "";
+		strUserNames = "";
 		strUserIDs = "";
 		foreach (object item in chklstWorkers.CheckedItems)
 		{
@@ -189,10 +189,10 @@ public partial class AssignShifts : Form
 			if (strAll == item.ToString())
 				continue;
 			// An apostrophe in a name is doubled, so the name stays one literal in the filter.
-			userIDInternal = userIDInternal + StringTable.Get(6662) + item.ToString().Replace("'", "''") + StringTable.Get(6668);
+			strUserNames = strUserNames + StringTable.Get(6662) + item.ToString().Replace("'", "''") + StringTable.Get(6668);
 		}
 
-		if (userIDInternal == "")
+		if (strUserNames == "")
 		{
 			MessageBox.Show(MessagePrefix() + StringTable.Get(6676));
 			return;
@@ -200,11 +200,11 @@ public partial class AssignShifts : Form
 
 		// Each item is followed by a separator, so the trailing comma is removed before the list
 		// is used in the filter expression.
-		userIDInternal = userIDInternal.TrimEnd(',');
+		strUserNames = strUserNames.TrimEnd(',');
 
 		// The checked item texts are looked up in the workers table to get the IDs that are passed
 		// on; an item with no matching row is dropped here.
-		drs = dtWorkers.Select(StringTable.Get(6772) + userIDInternal + StringTable.Get(6796));
+		drs = dtWorkers.Select(StringTable.Get(6772) + strUserNames + StringTable.Get(6796));
 
 		for (int i = 0; i < drs.Length; i++)
 		{

@@ -108,7 +108,7 @@ namespace Rennefen
             {
                 dgvUserShifts[clUserShiftStatus.Index, e.RowIndex].Value = "deleted";
                 dgvUserShifts.Rows[e.RowIndex].Visible = false;
-                DelRow();
+                SaveUserShifts();
             }
         }
 
