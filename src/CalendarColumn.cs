@@ -27,8 +27,7 @@ namespace Rennefen
 
         public override object Clone()
         {
-            CalendarColumn column = (CalendarColumn)base.Clone();
-            return column;
+            return base.Clone();
         }
     }
 
