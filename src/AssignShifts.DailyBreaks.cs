@@ -50,8 +50,8 @@ namespace Rennefen
                 if (dtable.Rows.Count == 0) return;
                 if (DialogResult.OK == MessageBox.Show("Save Changes", "", MessageBoxButtons.OKCancel))
                 {
-                    // A result of zero or less is reported as not saved; the grid is refreshed
-                    // only after a positive result.
+                    // A failed save is reported as not saved; the grid is refreshed only after a
+                    // successful one.
                     if (CommonFunctions.UpdateDailyBreaks(dtable))
                     {
                         MessageBox.Show("Changes Saved");
