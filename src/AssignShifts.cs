@@ -109,7 +109,7 @@ namespace Rennefen
         /// Converts a 24-hour "HH:mm:ss" cell value to 12-hour "hh:mm tt" text, for example
         /// "17:30:00" becomes "05:30 PM". It returns null for a null value or for any text that
         /// does not match the format exactly, so "17:30" also gives null. The AM/PM marker comes
-        /// from the culture returned by App.GetCultureRegion.
+        /// from the current culture.
         /// </summary>
         string GetTimeValue(object time)
         {
