@@ -103,13 +103,13 @@ namespace Rennefen
             InitializeComponent();
             // This text is read from the app resources once, when the form is built, and cannot
             // change afterwards.
-            strAll = (string)Program.ResourceManager.GetString("strAll");
+            strAll = Program.ResourceManager.GetString("strAll");
         }
         /// <summary>
         /// Converts a 24-hour "HH:mm:ss" cell value to 12-hour "hh:mm tt" text, for example
         /// "17:30:00" becomes "05:30 PM". It returns null for a null value or for any text that
         /// does not match the format exactly, so "17:30" also gives null. The AM/PM marker comes
-        /// from the culture returned by App.GetCultureRegion.
+        /// from the current culture.
         /// </summary>
         string GetTimeValue(object time)
         {
@@ -208,12 +208,12 @@ namespace Rennefen
             // user's edits so they can be corrected and saved again.
             if (CommonFunctions.SaveShifts(dtEdited))
             {
-                MessageBox.Show((string)Program.ResourceManager.GetString("strSaved"));
+                MessageBox.Show(Program.ResourceManager.GetString("strSaved"));
                 RefreshAll();
             }
             else
             {
-                MessageBox.Show((string)Program.ResourceManager.GetString("strNoData"));
+                MessageBox.Show(Program.ResourceManager.GetString("strNoData"));
             }
         }
         /// <summary>

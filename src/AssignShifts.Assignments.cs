@@ -3,7 +3,6 @@ namespace Rennefen;
 using System;
 using System.Data;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 public partial class AssignShifts : Form
@@ -14,7 +13,6 @@ public partial class AssignShifts : Form
 	/// <summary>
 	/// Resets and updates the data displayed in a DataGridView with shift information.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void RefreshShifts()
 	{
 		try
@@ -25,7 +23,7 @@ public partial class AssignShifts : Form
 
 			// The combo box and the grid are both filled from this one table, so they list the
 			// same shifts in the same order.
-			dtShifts = (System.Data.DataTable)CommonFunctions.GetShifts();
+			dtShifts = CommonFunctions.GetShifts();
 
 			cbShifts.DataSource = dtShifts;
 			cbShifts.DisplayMember = StringTable.Get(5266);
@@ -65,8 +63,7 @@ public partial class AssignShifts : Form
 	/// <summary>
 	/// Collects the user shifts listed in the grid, checks their date ranges and saves them.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.NoInlining)]
-	private void DelRow()
+	private void SaveUserShifts()
 	{
 		System.Data.DataTable table = new System.Data.DataTable();
 		table.Columns.Add(StringTable.Get(6064));
@@ -129,7 +126,6 @@ public partial class AssignShifts : Form
 	/// <summary>
 	/// Clears the user shifts grid and reloads the shifts of the selected user.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void RefreshUserShifts()
 	{
 		dgvUserShifts.Rows.Clear();
@@ -139,7 +135,6 @@ public partial class AssignShifts : Form
 		cbUser_SelectedIndexChanged(new object(), new System.EventArgs());
 	}
 
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void chklstWorkers_SelectedValueChanged(object sender, System.EventArgs e)
 	{
 	}
@@ -150,7 +145,6 @@ public partial class AssignShifts : Form
 	/// </summary>
 	/// <param name="sender">The object sending the event.</param>
 	/// <param name="e">Item check event arguments.</param>
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void chklstWorkers_ItemCheck(object sender, System.Windows.Forms.ItemCheckEventArgs e)
 	{
 		bool state;
@@ -180,14 +174,13 @@ public partial class AssignShifts : Form
 	/// </summary>
 	/// <param name="sender">The object that triggered the event.</param>
 	/// <param name="e">The event argument containing information about the event.</param>
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void btnSave_Click(object sender, System.EventArgs e)
 	{
-		string userIDInternal;
+		string strUserNames;
 		string strUserIDs;
 		System.Data.DataRow[] drs;
 
-		userIDInternal = "";
+		strUserNames = "";
 		strUserIDs = "";
 		foreach (object item in chklstWorkers.CheckedItems)
 		{
@@ -196,10 +189,10 @@ public partial class AssignShifts : Form
 			if (strAll == item.ToString())
 				continue;
 			// An apostrophe in a name is doubled, so the name stays one literal in the filter.
-			userIDInternal = userIDInternal + StringTable.Get(6662) + item.ToString().Replace("'", "''") + StringTable.Get(6668);
+			strUserNames = strUserNames + StringTable.Get(6662) + item.ToString().Replace("'", "''") + StringTable.Get(6668);
 		}
 
-		if (userIDInternal == "")
+		if (strUserNames == "")
 		{
 			MessageBox.Show(MessagePrefix() + StringTable.Get(6676));
 			return;
@@ -207,11 +200,11 @@ public partial class AssignShifts : Form
 
 		// Each item is followed by a separator, so the trailing comma is removed before the list
 		// is used in the filter expression.
-		userIDInternal = userIDInternal.TrimEnd(',');
+		strUserNames = strUserNames.TrimEnd(',');
 
 		// The checked item texts are looked up in the workers table to get the IDs that are passed
 		// on; an item with no matching row is dropped here.
-		drs = dtWorkers.Select(StringTable.Get(6772) + userIDInternal + StringTable.Get(6796));
+		drs = dtWorkers.Select(StringTable.Get(6772) + strUserNames + StringTable.Get(6796));
 
 		for (int i = 0; i < drs.Length; i++)
 		{
