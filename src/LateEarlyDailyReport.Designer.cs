@@ -87,7 +87,7 @@ namespace Rennefen
             this.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.Name = "LateEarlyDailyReport";
             this.Text = "تقرير التأخر والإنصراف";
-            this.Load += new System.EventHandler(this.LateEarlyReport_Load);
+            this.Load += new System.EventHandler(this.LateEarlyDailyReport_Load);
             this.ResumeLayout(false);
         }
 

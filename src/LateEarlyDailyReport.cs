@@ -180,7 +180,7 @@ namespace Rennefen
             cutInfo.TotalToPay = (wph * (acceptedMinutes + cutInfo.TotalCuts)) / new decimal(60);
             return cutInfo;
         }
-        private void LateEarlyReport_Load(object sender, EventArgs e)
+        private void LateEarlyDailyReport_Load(object sender, EventArgs e)
         {
             Text = (string)Program.ResourceManager.GetString(StringTemplates.DailyLateEarlyReport);
             try
