@@ -71,7 +71,7 @@ namespace Rennefen
             Warning[] warnings;
             // The bytes are in the format picked by the radio buttons, and the same format is
             // passed on to the mail call.
-            byte[] bytes = reportViewer1.LocalReport.Render(format, null, out renderedMimeType, out extension, out encoding, out streamids, out warnings);
+            byte[] bytes = reportViewer1.LocalReport.Render(format, null, out renderedMimeType, out encoding, out extension, out streamids, out warnings);
 
             // strMonth, strYear and strFacilityName are filled only by a successful load, so the
             // subject relies on the form having loaded first.
