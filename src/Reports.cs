@@ -101,16 +101,16 @@ namespace Rennefen
                 MessageBox.Show(Program.ResourceManager.GetString("InvalidDateRange"));
                 return;
             }
-            string types = "";
+            string wids = "";
             // Builds a comma-separated ID list from the checked items, e.g. "3,7,12". Any item
             // that is checked contributes its Value, including the one created with ID -1.
-            foreach (CCBoxItem types2 in cbWorkers.CheckedItems)
+            foreach (CCBoxItem item in cbWorkers.CheckedItems)
             {
-                types += types2.Value + ",";
+                wids += item.Value + ",";
             }
             // Strips the trailing comma left by the loop. An empty selection gives an empty
             // string, which the check below rejects.
-            types = types.TrimEnd(new char[] { ',' });
+            wids = wids.TrimEnd(new char[] { ',' });
             // The form refuses to open a report when nothing is checked, or when item 0 is the
             // only checked item. Item 0 on its own selects no real employee.
             if (cbWorkers.CheckedItems.Count == 0 || (cbWorkers.CheckedItems.Count == 1 && cbWorkers.GetItemCheckState(0) == CheckState.Checked))
@@ -124,7 +124,7 @@ namespace Rennefen
                 // The end passed to every report is the last second of the chosen end day. For
                 // example, an end of 5 March becomes 5 March 23:59:59, so that day's entries are
                 // included.
-                LateEarlyDailyReport Report = new LateEarlyDailyReport(types, dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1).AddSeconds(-1))
+                LateEarlyDailyReport Report = new LateEarlyDailyReport(wids, dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1).AddSeconds(-1))
                 {
                     MdiParent = Form.ActiveForm,
                     WindowState = FormWindowState.Maximized,
@@ -133,7 +133,7 @@ namespace Rennefen
             }
             else if (rdoLateEarlyTotals.Checked)
             {
-                LateEarlyReport Report = new LateEarlyReport(types, dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1).AddSeconds(-1))
+                LateEarlyReport Report = new LateEarlyReport(wids, dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1).AddSeconds(-1))
                 {
                     MdiParent = Form.ActiveForm,
                     WindowState = FormWindowState.Maximized,
@@ -142,7 +142,7 @@ namespace Rennefen
             }
             else if (rdoMonthlyAttendance.Checked)
             {
-                MonthlyAttendanceInspect Report = new MonthlyAttendanceInspect(types, dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1).AddSeconds(-1))
+                MonthlyAttendanceInspect Report = new MonthlyAttendanceInspect(wids, dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1).AddSeconds(-1))
                 {
                     MdiParent = Form.ActiveForm,
                     WindowState = FormWindowState.Maximized,
@@ -151,7 +151,7 @@ namespace Rennefen
             }
             else if (rdoWages.Checked)
             {
-                MonthlySalaryInspect Report = new MonthlySalaryInspect(types, dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1).AddSeconds(-1))
+                MonthlySalaryInspect Report = new MonthlySalaryInspect(wids, dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1).AddSeconds(-1))
                 {
                     MdiParent = Form.ActiveForm,
                     WindowState = FormWindowState.Maximized,
@@ -160,7 +160,7 @@ namespace Rennefen
             }
             else if (rdoOverTime.Checked)
             {
-                OverTimeReport Report = new OverTimeReport(types, dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1).AddSeconds(-1))
+                OverTimeReport Report = new OverTimeReport(wids, dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1).AddSeconds(-1))
                 {
                     MdiParent = Form.ActiveForm,
                     WindowState = FormWindowState.Maximized,
@@ -169,7 +169,7 @@ namespace Rennefen
             }
             else if (rdoIncorrectInputs.Checked)
             {
-                IncorrectInputsReport Report = new IncorrectInputsReport(types, dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1).AddSeconds(-1))
+                IncorrectInputsReport Report = new IncorrectInputsReport(wids, dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1).AddSeconds(-1))
                 {
                     MdiParent = Form.ActiveForm,
                     WindowState = FormWindowState.Maximized,
@@ -178,7 +178,7 @@ namespace Rennefen
             }
             else if (rdoEmpInOut.Checked)
             {
-                EmpMovesReport Report = new EmpMovesReport(types, dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1).AddSeconds(-1))
+                EmpMovesReport Report = new EmpMovesReport(wids, dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1).AddSeconds(-1))
                 {
                     MdiParent = Form.ActiveForm,
                     WindowState = FormWindowState.Maximized,
@@ -194,7 +194,7 @@ namespace Rennefen
                 {
                     if(t.types != "")
                     {
-                        TOTMINSReport Report = new TOTMINSReport(types, t.types, dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1).AddSeconds(-1))
+                        TOTMINSReport Report = new TOTMINSReport(wids, t.types, dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1).AddSeconds(-1))
                         {
                             MdiParent = Form.ActiveForm,
                             WindowState = FormWindowState.Maximized,
@@ -205,7 +205,7 @@ namespace Rennefen
             }
             else if (rdoEmployeeTimeoff.Checked)
             {
-                TimeoffReport Report = new TimeoffReport(types, dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1).AddSeconds(-1))
+                TimeoffReport Report = new TimeoffReport(wids, dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1).AddSeconds(-1))
                 {
                     MdiParent = Form.ActiveForm,
                     WindowState = FormWindowState.Maximized,
