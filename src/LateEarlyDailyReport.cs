@@ -34,18 +34,18 @@ namespace Rennefen
             sd = dtStart;
             ed = dtEnd;
             wids = inwids;
-            EmployeeName = (string)Program.ResourceManager.GetString(StringTemplates.EmployeeName);
-            Date = (string)Program.ResourceManager.GetString(StringTemplates.Date);
-            Checkin = (string)Program.ResourceManager.GetString(StringTemplates.Checkin);
-            Checkout = (string)Program.ResourceManager.GetString(StringTemplates.Checkout);
-            LateAttInMins = (string)Program.ResourceManager.GetString(StringTemplates.LateAttInMins);
-            EarlyAttInMins = (string)Program.ResourceManager.GetString(StringTemplates.EarlyAttInMins);
-            HourlySalary = (string)Program.ResourceManager.GetString(StringTemplates.HourlySalary);
-            AcceptedMinsBeforeDeduction = (string)Program.ResourceManager.GetString(StringTemplates.AcceptedMinsBeforeDeduction);
-            LateDeductionInMins = (string)Program.ResourceManager.GetString(StringTemplates.LateDeductionInMins);
-            EarlyDeductionInMins = (string)Program.ResourceManager.GetString(StringTemplates.EarlyDeductionInMins);
-            TotalDeductioninMins = (string)Program.ResourceManager.GetString(StringTemplates.TotalDeductioninMins);
-            TotalPayableAmount = (string)Program.ResourceManager.GetString(StringTemplates.TotalPayableAmount);
+            EmployeeName = Program.ResourceManager.GetString(StringTemplates.EmployeeName);
+            Date = Program.ResourceManager.GetString(StringTemplates.Date);
+            Checkin = Program.ResourceManager.GetString(StringTemplates.Checkin);
+            Checkout = Program.ResourceManager.GetString(StringTemplates.Checkout);
+            LateAttInMins = Program.ResourceManager.GetString(StringTemplates.LateAttInMins);
+            EarlyAttInMins = Program.ResourceManager.GetString(StringTemplates.EarlyAttInMins);
+            HourlySalary = Program.ResourceManager.GetString(StringTemplates.HourlySalary);
+            AcceptedMinsBeforeDeduction = Program.ResourceManager.GetString(StringTemplates.AcceptedMinsBeforeDeduction);
+            LateDeductionInMins = Program.ResourceManager.GetString(StringTemplates.LateDeductionInMins);
+            EarlyDeductionInMins = Program.ResourceManager.GetString(StringTemplates.EarlyDeductionInMins);
+            TotalDeductioninMins = Program.ResourceManager.GetString(StringTemplates.TotalDeductioninMins);
+            TotalPayableAmount = Program.ResourceManager.GetString(StringTemplates.TotalPayableAmount);
         }
         Dictionary<string, decimal> GetWorkersWages()
         {
@@ -81,7 +81,7 @@ namespace Rennefen
                     DataTable dt = dtResults.Copy();
                     Dictionary<string, string> dictColTranslation = new Dictionary<string, string>
             {
-                {"Id", (string)Program.ResourceManager.GetString(StringTemplates.WorkerId)},
+                {"Id", Program.ResourceManager.GetString(StringTemplates.WorkerId)},
                 {"Name", EmployeeName},
                 {"strDate", Date},
                 {"InTime", Checkin},
@@ -143,7 +143,7 @@ namespace Rennefen
                     if (DialogResult.OK == sfdExport.ShowDialog())
                     {
                         workbook.SaveAs(sfdExport.FileName);
-                        MessageBox.Show(((string)Program.ResourceManager.GetString(StringTemplates.ReportSuccessDesc)));
+                        MessageBox.Show(Program.ResourceManager.GetString(StringTemplates.ReportSuccessDesc));
                     }
                 }
                 finally
@@ -182,7 +182,7 @@ namespace Rennefen
         }
         private void LateEarlyDailyReport_Load(object sender, EventArgs e)
         {
-            Text = (string)Program.ResourceManager.GetString(StringTemplates.DailyLateEarlyReport);
+            Text = Program.ResourceManager.GetString(StringTemplates.DailyLateEarlyReport);
             try
             {
                 DataView dv = ReportingFunctions.GetRangeRecords(wids, sd, ed).DefaultView;
@@ -200,11 +200,11 @@ namespace Rennefen
                 reportViewer1.LocalReport.DataSources.Add(ds);
                 reportViewer1.LocalReport.SetParameters(new ReportParameter("DateFrom", sd.ToString("dd/MM/yyy")));
                 reportViewer1.LocalReport.SetParameters(new ReportParameter("DateTo", ed.ToString("dd/MM/yyy")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("company", (string)CommonFunctions.GetSettingValue("company")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("reportuser", (string)CommonFunctions.GetSettingValue("reportuser")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("reportdate", (string)CommonFunctions.GetSettingValue("reportdate")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("reportheader", (string)CommonFunctions.GetSettingValue("reportheader")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("reportfooter", (string)CommonFunctions.GetSettingValue("reportfooter")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("company", CommonFunctions.GetSettingValue("company")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("reportuser", CommonFunctions.GetSettingValue("reportuser")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("reportdate", CommonFunctions.GetSettingValue("reportdate")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("reportheader", CommonFunctions.GetSettingValue("reportheader")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("reportfooter", CommonFunctions.GetSettingValue("reportfooter")));
                 // The loop runs backwards so that RemoveAt does not shift rows that are still to
                 // be visited.
                 for (int x = dtResults.Rows.Count - 1; x >= 0; x--)

@@ -52,7 +52,7 @@ namespace Rennefen
                 MessageBox.Show(Program.ResourceManager.GetString("SelectRecord"));
                 return;
             }
-            DataGridViewRow row = (DataGridViewRow)dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex];
+            DataGridViewRow row = dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex];
             // A row with neither a check-in nor a check-out time has nothing to edit, so the
             // dialog is not opened.
             if (row.Cells["InTime"].Value.ToString() == "" && row.Cells["OutTime"].Value.ToString() == "")
@@ -110,7 +110,7 @@ namespace Rennefen
                 // Rows without a bound DataRowView are skipped.
                 if (drv == null)
                     continue;
-                DataRow dr = (DataRow)drv.Row;
+                DataRow dr = drv.Row;
                 if (dr["InMethod"].ToString() == CommonFunctions.gs.FPCode)
                     row.DefaultCellStyle.BackColor = System.Drawing.Color.Aqua;
                 else if (dr["InMethod"].ToString() == CommonFunctions.gs.PassCode)
@@ -125,7 +125,7 @@ namespace Rennefen
                 MessageBox.Show(Program.ResourceManager.GetString("SelectRecord"));
                 return;
             }
-            DataGridViewRow row = (DataGridViewRow)dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex];
+            DataGridViewRow row = dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex];
             // The same check as in modify: time off can only be recorded against a day that has at
             // least one punch.
             if (row.Cells["InTime"].Value.ToString() == "" && row.Cells["OutTime"].Value.ToString() == "")
@@ -148,7 +148,7 @@ namespace Rennefen
                 MessageBox.Show(Program.ResourceManager.GetString("SelectRecord"));
                 return;
             }
-            DataGridViewRow row = (DataGridViewRow)dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex];
+            DataGridViewRow row = dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex];
             EmpMovesInspect dlg = new EmpMovesInspect(row.Cells["Id"].Value.ToString(), row.Cells["strDate"].Value.ToString());
             // Only OK reloads the grid. Closing the dialog any other way leaves the current rows
             // in place.

@@ -105,7 +105,7 @@ namespace Rennefen
                 // Feb gives 28 - 0 + 1... more exactly (28 Feb - 1 Feb).Days + 1 = 28, so
                 // "Rennefen.28.rdlc"; a layout must exist for each of 28, 29, 30 and 31.
                 string strReportName = "Rennefen." + ((ed.Date).Subtract(sd.Date).Days+1).ToString() + ".rdlc";
-                strFacilityName = (string)CommonFunctions.GetSettingValue(CommonStrings.FACILITYNAME);
+                strFacilityName = CommonFunctions.GetSettingValue(CommonStrings.FACILITYNAME);
 
                 // Rows go to the report ordered by wid ascending; ToTable copies them in the
                 // view's sort order.
@@ -124,20 +124,20 @@ namespace Rennefen
                 // Set Report
                 reportViewer1.LocalReport.ReportEmbeddedResource = strReportName;
                 reportViewer1.Visible = true;
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting1", (string)CommonFunctions.GetSettingValue("ReportSetting1")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting2", (string)CommonFunctions.GetSettingValue("ReportSetting2")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting3", (string)CommonFunctions.GetSettingValue("ReportSetting3")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting4", (string)CommonFunctions.GetSettingValue("ReportSetting4")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting5", (string)CommonFunctions.GetSettingValue("ReportSetting5")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting6", (string)CommonFunctions.GetSettingValue("ReportSetting6")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting7", (string)CommonFunctions.GetSettingValue("ReportSetting7")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting8", (string)CommonFunctions.GetSettingValue("ReportSetting8")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting1", CommonFunctions.GetSettingValue("ReportSetting1")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting2", CommonFunctions.GetSettingValue("ReportSetting2")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting3", CommonFunctions.GetSettingValue("ReportSetting3")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting4", CommonFunctions.GetSettingValue("ReportSetting4")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting5", CommonFunctions.GetSettingValue("ReportSetting5")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting6", CommonFunctions.GetSettingValue("ReportSetting6")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting7", CommonFunctions.GetSettingValue("ReportSetting7")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting8", CommonFunctions.GetSettingValue("ReportSetting8")));
                 reportViewer1.LocalReport.SetParameters(new ReportParameter("FacilityName", strFacilityName));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting9", (string)CommonFunctions.GetSettingValue("ReportSetting9")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting10", (string)CommonFunctions.GetSettingValue("ReportSetting10")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting11", (string)CommonFunctions.GetSettingValue("ReportSetting11")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting12", (string)CommonFunctions.GetSettingValue("ReportSetting12")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting13", (string)CommonFunctions.GetSettingValue("ReportSetting13")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting9", CommonFunctions.GetSettingValue("ReportSetting9")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting10", CommonFunctions.GetSettingValue("ReportSetting10")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting11", CommonFunctions.GetSettingValue("ReportSetting11")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting12", CommonFunctions.GetSettingValue("ReportSetting12")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting13", CommonFunctions.GetSettingValue("ReportSetting13")));
 
                 // Build Attendance Type List
                 DataTable dtTypes = CommonFunctions.GetTOTypes();

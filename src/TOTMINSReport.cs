@@ -39,9 +39,9 @@ namespace Rennefen
             try
             {
                 wids.Split(',');
-                DataTable res = (DataTable)CommonFunctions.GetTOInRange(wids, sd, ed, types);
+                DataTable res = CommonFunctions.GetTOInRange(wids, sd, ed, types);
 
-                DataTable dt = (DataTable)ReportingFunctions.GetRangeRecords(wids, sd, ed);
+                DataTable dt = ReportingFunctions.GetRangeRecords(wids, sd, ed);
 
                 DataTable totals = new DataTable();
                 totals.Columns.Add("EmpID");
@@ -107,11 +107,11 @@ namespace Rennefen
                 // to this report; each name must exist in the report definition.
                 reportViewer1.LocalReport.SetParameters(new ReportParameter("StartDate", sd.ToString("dd/MM/yyyy HH:mm:ss")));
                 reportViewer1.LocalReport.SetParameters(new ReportParameter("EndDate", ed.ToString("dd/MM/yyyy HH:mm:ss")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("LogoName", (string)CommonFunctions.GetSettingValue("Report Logo")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("CompanyName", (string)CommonFunctions.GetSettingValue("Company Name")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("TimeT", (string)CommonFunctions.GetSettingValue("Time In")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("TimeO", (string)CommonFunctions.GetSettingValue("Time Out")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("ReportN", (string)CommonFunctions.GetSettingValue("ReportTOTMINS")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("LogoName", CommonFunctions.GetSettingValue("Report Logo")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("CompanyName", CommonFunctions.GetSettingValue("Company Name")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("TimeT", CommonFunctions.GetSettingValue("Time In")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("TimeO", CommonFunctions.GetSettingValue("Time Out")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("ReportN", CommonFunctions.GetSettingValue("ReportTOTMINS")));
 
 
                 reportViewer1.LocalReport.DataSources.Add(reportDataSource);
