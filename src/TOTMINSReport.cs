@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Data;
 using Microsoft.Reporting.WinForms;
 using Rennefen.Classes;
-using System.Runtime.CompilerServices;
 
 namespace Rennefen
 {
@@ -23,7 +22,6 @@ namespace Rennefen
         private IContainer components;
         private ReportViewer reportViewer1;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public TOTMINSReport(string inwids, string intypes, DateTime insd, DateTime ined)
         {
             InitializeComponent();
@@ -32,13 +30,11 @@ namespace Rennefen
             sd = insd;
             ed = ined;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void TOTMINSReport_Load(object sender, EventArgs e)
         {
             Text = Program.ResourceManager.GetString("ID_TITLE_TOT_MINS_REPORT");
             try
             {
-                wids.Split(',');
                 DataTable res = CommonFunctions.GetTOInRange(wids, sd, ed, types);
 
                 DataTable dt = ReportingFunctions.GetRangeRecords(wids, sd, ed);
