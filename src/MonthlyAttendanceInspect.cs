@@ -215,18 +215,16 @@ namespace Rennefen
                 excelEngine.Excel.DefaultVersion = ExcelVersion.Excel2013;
                 IWorkbook workbook = excelEngine.Excel.Workbooks.Create(1);
                 IWorksheet worksheet = workbook.Worksheets[0];
-                int rowIndex = 1;
                 // The table is written starting at row 1, column 1, with its column names as the
                 // header row.
-                worksheet.ImportDataTable(et, rowIndex, 1, true, true);
+                worksheet.ImportDataTable(et, 1, 1, true, true);
                 worksheet.UsedRange.AutofitColumns();
                 worksheet.UsedRange.AutofitRows();
                 // The workbook is built before the save dialog opens. If the user cancels, nothing
                 // is written, and the engine is still disposed by the using block.
                 if (DialogResult.OK == sfd.ShowDialog())
                 {
-                    string fileName = sfd.FileName;
-                    workbook.SaveAs(fileName);
+                    workbook.SaveAs(sfd.FileName);
                     MessageBox.Show(Program.ResourceManager.GetString("SuccessfulExport"));
                 }
             }
@@ -278,7 +276,6 @@ namespace Rennefen
 
                 // Hidden columns stay in the grid so the button handlers can still read Id,
                 // strDate, ReportOrder and the others by name.
-                dgvRecords.Columns["Id"].Visible = false;
                 dgvRecords.Columns["Id"].Visible = false;
                 dgvRecords.Columns["IDOnDevice"].Visible = false;
                 dgvRecords.Columns["ReportOrder"].Visible = false;

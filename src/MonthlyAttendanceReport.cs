@@ -110,8 +110,7 @@ namespace Rennefen
                 // Rows go to the report ordered by wid ascending; ToTable copies them in the
                 // view's sort order.
                 dt.DefaultView.Sort = "wid asc";
-                DataTable dtSorted;
-                dtSorted = dt.DefaultView.ToTable();
+                DataTable dtSorted = dt.DefaultView.ToTable();
 
                 // ProcessingMode is Remote as default
                 reportViewer1.ProcessingMode = ProcessingMode.Local;
