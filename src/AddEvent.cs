@@ -61,7 +61,7 @@ namespace Rennefen
         {
             // Index 0 is taken to be the select-all entry. Ticking or unticking it sets every
             // other entry the same way; ticking a single employee never changes index 0.
-            if ((e.Index == 0))
+            if (e.Index == 0)
             {
                 for (int i = 1; i <= cbWorkers.Items.Count - 1; i++)
                 {
@@ -91,7 +91,7 @@ namespace Rennefen
             foreach (CCBoxItem item in cbWorkers.CheckedItems)
             {
                 // Skip the select-all placeholder, whose id of -1 is not an employee.
-                if ((item.Value == -1))
+                if (item.Value == -1)
                     continue;
                 studentIds = studentIds + item.Value + ",";
             }

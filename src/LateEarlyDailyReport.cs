@@ -171,13 +171,13 @@ namespace Rennefen
             // With the defaults (unit 15, multiplier 30), late = 10 gives 10 * 30 / 15 = 20, then
             // (20 - 10) * -1 = -10. So a cut is negative whenever the multiplier exceeds the unit,
             // and a unit of zero throws DivideByZeroException.
-            cutInfo.LateCut = (((late * LateMultiply) / LateUnit) - late) * new decimal(-1);
-            cutInfo.EarlyCut = (((early * EarlyMultiple) / EarlyUnit) - early) * new decimal(-1);
+            cutInfo.LateCut = (((late * LateMultiply) / LateUnit) - late) * -1m;
+            cutInfo.EarlyCut = (((early * EarlyMultiple) / EarlyUnit) - early) * -1m;
             cutInfo.TotalCuts = cutInfo.LateCut + cutInfo.EarlyCut;
             // The cuts are negative, so adding them shortens the accepted minutes, and the result
             // is turned from minutes into hours at the hourly wage. With wage 60, 480 accepted
             // minutes and a total cut of -10, this gives 60 * 470 / 60 = 470.
-            cutInfo.TotalToPay = (wph * (acceptedMinutes + cutInfo.TotalCuts)) / new decimal(60);
+            cutInfo.TotalToPay = (wph * (acceptedMinutes + cutInfo.TotalCuts)) / 60m;
             return cutInfo;
         }
         private void LateEarlyDailyReport_Load(object sender, EventArgs e)
@@ -235,7 +235,7 @@ namespace Rennefen
         {
             CutSettings cutSettings = new CutSettings();
             string path = "PayCutParams.txt";
-            if ((File.Exists(path)))
+            if (File.Exists(path))
             {
                 string[] lines = File.ReadAllLines(path);
                 // The file's values are used only when it has exactly four lines, in the order
@@ -253,8 +253,8 @@ namespace Rennefen
             else
             {
                 // The 15/30 defaults apply only when the file is missing.
-                cutSettings.LateUnit = cutSettings.EarlyUnit = new decimal(15);
-                cutSettings.LateMultiply = cutSettings.EarlyMultiply = new decimal(30);
+                cutSettings.LateUnit = cutSettings.EarlyUnit = 15m;
+                cutSettings.LateMultiply = cutSettings.EarlyMultiply = 30m;
             }
             return cutSettings;
         }
