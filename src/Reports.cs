@@ -189,12 +189,12 @@ namespace Rennefen
             {
                 // The time-off-minutes report asks for its own type selection first. Cancelling
                 // the dialog, or returning an empty selection, opens nothing.
-                SelectTOTMINS t = new SelectTOTMINS();
-                if (DialogResult.OK == t.ShowDialog())
+                SelectTOTMINS dlg = new SelectTOTMINS();
+                if (DialogResult.OK == dlg.ShowDialog())
                 {
-                    if(t.types != "")
+                    if(dlg.types != "")
                     {
-                        TOTMINSReport Report = new TOTMINSReport(wids, t.types, dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1).AddSeconds(-1))
+                        TOTMINSReport Report = new TOTMINSReport(wids, dlg.types, dtpStart.Value.Date, dtpEnd.Value.Date.AddDays(1).AddSeconds(-1))
                         {
                             MdiParent = Form.ActiveForm,
                             WindowState = FormWindowState.Maximized,
