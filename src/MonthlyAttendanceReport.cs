@@ -102,7 +102,7 @@ namespace Rennefen
                 var dt = ReportingFunctions.BuildSchoolAttendanceReport(wids, sd, ed, CommonFunctions.gs.InOutMode);
 
                 // The report file is chosen by the number of days in the month, e.g. 1 Feb to 28
-                // Feb gives 28 - 0 + 1... more exactly (28 Feb - 1 Feb).Days + 1 = 28, so
+                // Feb gives (28 Feb - 1 Feb).Days + 1 = 28, so
                 // "Rennefen.28.rdlc"; a layout must exist for each of 28, 29, 30 and 31.
                 string strReportName = "Rennefen." + ((ed.Date).Subtract(sd.Date).Days+1).ToString() + ".rdlc";
                 strFacilityName = CommonFunctions.GetSettingValue(CommonStrings.FACILITYNAME);

@@ -62,7 +62,7 @@ namespace Rennefen
                     // day is earlier than FirstPunch's, no rows are added.
                     while (time.Date.CompareTo(end.Date) <= 0)
                     {
-                        // TrDate is matched as text in yyyy-MM-dd form, so this filter only finds
+                        // strDate is matched as text in yyyy-MM-dd form, so this filter only finds
                         // rows whose date is stored in that exact format.
                         string filter = String.Format("Id = '{0}' AND strDate = '{1}'",r["EmpId"].ToString(),time.ToString("yyyy-MM-dd"));
                         // The view is shared through dt.DefaultView, so each new RowFilter
