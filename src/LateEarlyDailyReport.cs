@@ -34,18 +34,18 @@ namespace Rennefen
             sd = dtStart;
             ed = dtEnd;
             wids = inwids;
-            EmployeeName = (string)Program.ResourceManager.GetString(StringTemplates.EmployeeName);
-            Date = (string)Program.ResourceManager.GetString(StringTemplates.Date);
-            Checkin = (string)Program.ResourceManager.GetString(StringTemplates.Checkin);
-            Checkout = (string)Program.ResourceManager.GetString(StringTemplates.Checkout);
-            LateAttInMins = (string)Program.ResourceManager.GetString(StringTemplates.LateAttInMins);
-            EarlyAttInMins = (string)Program.ResourceManager.GetString(StringTemplates.EarlyAttInMins);
-            HourlySalary = (string)Program.ResourceManager.GetString(StringTemplates.HourlySalary);
-            AcceptedMinsBeforeDeduction = (string)Program.ResourceManager.GetString(StringTemplates.AcceptedMinsBeforeDeduction);
-            LateDeductionInMins = (string)Program.ResourceManager.GetString(StringTemplates.LateDeductionInMins);
-            EarlyDeductionInMins = (string)Program.ResourceManager.GetString(StringTemplates.EarlyDeductionInMins);
-            TotalDeductioninMins = (string)Program.ResourceManager.GetString(StringTemplates.TotalDeductioninMins);
-            TotalPayableAmount = (string)Program.ResourceManager.GetString(StringTemplates.TotalPayableAmount);
+            EmployeeName = Program.ResourceManager.GetString(StringTemplates.EmployeeName);
+            Date = Program.ResourceManager.GetString(StringTemplates.Date);
+            Checkin = Program.ResourceManager.GetString(StringTemplates.Checkin);
+            Checkout = Program.ResourceManager.GetString(StringTemplates.Checkout);
+            LateAttInMins = Program.ResourceManager.GetString(StringTemplates.LateAttInMins);
+            EarlyAttInMins = Program.ResourceManager.GetString(StringTemplates.EarlyAttInMins);
+            HourlySalary = Program.ResourceManager.GetString(StringTemplates.HourlySalary);
+            AcceptedMinsBeforeDeduction = Program.ResourceManager.GetString(StringTemplates.AcceptedMinsBeforeDeduction);
+            LateDeductionInMins = Program.ResourceManager.GetString(StringTemplates.LateDeductionInMins);
+            EarlyDeductionInMins = Program.ResourceManager.GetString(StringTemplates.EarlyDeductionInMins);
+            TotalDeductioninMins = Program.ResourceManager.GetString(StringTemplates.TotalDeductioninMins);
+            TotalPayableAmount = Program.ResourceManager.GetString(StringTemplates.TotalPayableAmount);
         }
         Dictionary<string, decimal> GetWorkersWages()
         {
@@ -81,7 +81,7 @@ namespace Rennefen
                     DataTable dt = dtResults.Copy();
                     Dictionary<string, string> dictColTranslation = new Dictionary<string, string>
             {
-                {"Id", (string)Program.ResourceManager.GetString(StringTemplates.WorkerId)},
+                {"Id", Program.ResourceManager.GetString(StringTemplates.WorkerId)},
                 {"Name", EmployeeName},
                 {"strDate", Date},
                 {"InTime", Checkin},
@@ -143,7 +143,7 @@ namespace Rennefen
                     if (DialogResult.OK == sfdExport.ShowDialog())
                     {
                         workbook.SaveAs(sfdExport.FileName);
-                        MessageBox.Show(((string)Program.ResourceManager.GetString(StringTemplates.ReportSuccessDesc)));
+                        MessageBox.Show(Program.ResourceManager.GetString(StringTemplates.ReportSuccessDesc));
                     }
                 }
                 finally
@@ -171,18 +171,18 @@ namespace Rennefen
             // With the defaults (unit 15, multiplier 30), late = 10 gives 10 * 30 / 15 = 20, then
             // (20 - 10) * -1 = -10. So a cut is negative whenever the multiplier exceeds the unit,
             // and a unit of zero throws DivideByZeroException.
-            cutInfo.LateCut = (((late * LateMultiply) / LateUnit) - late) * new decimal(-1);
-            cutInfo.EarlyCut = (((early * EarlyMultiple) / EarlyUnit) - early) * new decimal(-1);
+            cutInfo.LateCut = (((late * LateMultiply) / LateUnit) - late) * -1m;
+            cutInfo.EarlyCut = (((early * EarlyMultiple) / EarlyUnit) - early) * -1m;
             cutInfo.TotalCuts = cutInfo.LateCut + cutInfo.EarlyCut;
             // The cuts are negative, so adding them shortens the accepted minutes, and the result
             // is turned from minutes into hours at the hourly wage. With wage 60, 480 accepted
             // minutes and a total cut of -10, this gives 60 * 470 / 60 = 470.
-            cutInfo.TotalToPay = (wph * (acceptedMinutes + cutInfo.TotalCuts)) / new decimal(60);
+            cutInfo.TotalToPay = (wph * (acceptedMinutes + cutInfo.TotalCuts)) / 60m;
             return cutInfo;
         }
-        private void LateEarlyReport_Load(object sender, EventArgs e)
+        private void LateEarlyDailyReport_Load(object sender, EventArgs e)
         {
-            Text = (string)Program.ResourceManager.GetString(StringTemplates.DailyLateEarlyReport);
+            Text = Program.ResourceManager.GetString(StringTemplates.DailyLateEarlyReport);
             try
             {
                 DataView dv = ReportingFunctions.GetRangeRecords(wids, sd, ed).DefaultView;
@@ -200,11 +200,11 @@ namespace Rennefen
                 reportViewer1.LocalReport.DataSources.Add(ds);
                 reportViewer1.LocalReport.SetParameters(new ReportParameter("DateFrom", sd.ToString("dd/MM/yyy")));
                 reportViewer1.LocalReport.SetParameters(new ReportParameter("DateTo", ed.ToString("dd/MM/yyy")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("company", (string)CommonFunctions.GetSettingValue("company")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("reportuser", (string)CommonFunctions.GetSettingValue("reportuser")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("reportdate", (string)CommonFunctions.GetSettingValue("reportdate")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("reportheader", (string)CommonFunctions.GetSettingValue("reportheader")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("reportfooter", (string)CommonFunctions.GetSettingValue("reportfooter")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("company", CommonFunctions.GetSettingValue("company")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("reportuser", CommonFunctions.GetSettingValue("reportuser")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("reportdate", CommonFunctions.GetSettingValue("reportdate")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("reportheader", CommonFunctions.GetSettingValue("reportheader")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("reportfooter", CommonFunctions.GetSettingValue("reportfooter")));
                 // The loop runs backwards so that RemoveAt does not shift rows that are still to
                 // be visited.
                 for (int x = dtResults.Rows.Count - 1; x >= 0; x--)
@@ -235,7 +235,7 @@ namespace Rennefen
         {
             CutSettings cutSettings = new CutSettings();
             string path = "PayCutParams.txt";
-            if ((File.Exists(path)))
+            if (File.Exists(path))
             {
                 string[] lines = File.ReadAllLines(path);
                 // The file's values are used only when it has exactly four lines, in the order
@@ -253,8 +253,8 @@ namespace Rennefen
             else
             {
                 // The 15/30 defaults apply only when the file is missing.
-                cutSettings.LateUnit = cutSettings.EarlyUnit = new decimal(15);
-                cutSettings.LateMultiply = cutSettings.EarlyMultiply = new decimal(30);
+                cutSettings.LateUnit = cutSettings.EarlyUnit = 15m;
+                cutSettings.LateMultiply = cutSettings.EarlyMultiply = 30m;
             }
             return cutSettings;
         }

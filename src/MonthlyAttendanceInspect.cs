@@ -52,7 +52,7 @@ namespace Rennefen
                 MessageBox.Show(Program.ResourceManager.GetString("SelectRecord"));
                 return;
             }
-            DataGridViewRow row = (DataGridViewRow)dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex];
+            DataGridViewRow row = dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex];
             // A row with neither a check-in nor a check-out time has nothing to edit, so the
             // dialog is not opened.
             if (row.Cells["InTime"].Value.ToString() == "" && row.Cells["OutTime"].Value.ToString() == "")
@@ -110,7 +110,7 @@ namespace Rennefen
                 // Rows without a bound DataRowView are skipped.
                 if (drv == null)
                     continue;
-                DataRow dr = (DataRow)drv.Row;
+                DataRow dr = drv.Row;
                 if (dr["InMethod"].ToString() == CommonFunctions.gs.FPCode)
                     row.DefaultCellStyle.BackColor = System.Drawing.Color.Aqua;
                 else if (dr["InMethod"].ToString() == CommonFunctions.gs.PassCode)
@@ -125,7 +125,7 @@ namespace Rennefen
                 MessageBox.Show(Program.ResourceManager.GetString("SelectRecord"));
                 return;
             }
-            DataGridViewRow row = (DataGridViewRow)dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex];
+            DataGridViewRow row = dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex];
             // The same check as in modify: time off can only be recorded against a day that has at
             // least one punch.
             if (row.Cells["InTime"].Value.ToString() == "" && row.Cells["OutTime"].Value.ToString() == "")
@@ -148,7 +148,7 @@ namespace Rennefen
                 MessageBox.Show(Program.ResourceManager.GetString("SelectRecord"));
                 return;
             }
-            DataGridViewRow row = (DataGridViewRow)dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex];
+            DataGridViewRow row = dgvRecords.Rows[dgvRecords.CurrentCell.RowIndex];
             EmpMovesInspect dlg = new EmpMovesInspect(row.Cells["Id"].Value.ToString(), row.Cells["strDate"].Value.ToString());
             // Only OK reloads the grid. Closing the dialog any other way leaves the current rows
             // in place.
@@ -215,18 +215,16 @@ namespace Rennefen
                 excelEngine.Excel.DefaultVersion = ExcelVersion.Excel2013;
                 IWorkbook workbook = excelEngine.Excel.Workbooks.Create(1);
                 IWorksheet worksheet = workbook.Worksheets[0];
-                int rowIndex = 1;
                 // The table is written starting at row 1, column 1, with its column names as the
                 // header row.
-                worksheet.ImportDataTable(et, rowIndex, 1, true, true);
+                worksheet.ImportDataTable(et, 1, 1, true, true);
                 worksheet.UsedRange.AutofitColumns();
                 worksheet.UsedRange.AutofitRows();
                 // The workbook is built before the save dialog opens. If the user cancels, nothing
                 // is written, and the engine is still disposed by the using block.
                 if (DialogResult.OK == sfd.ShowDialog())
                 {
-                    string fileName = sfd.FileName;
-                    workbook.SaveAs(fileName);
+                    workbook.SaveAs(sfd.FileName);
                     MessageBox.Show(Program.ResourceManager.GetString("SuccessfulExport"));
                 }
             }
@@ -278,7 +276,6 @@ namespace Rennefen
 
                 // Hidden columns stay in the grid so the button handlers can still read Id,
                 // strDate, ReportOrder and the others by name.
-                dgvRecords.Columns["Id"].Visible = false;
                 dgvRecords.Columns["Id"].Visible = false;
                 dgvRecords.Columns["IDOnDevice"].Visible = false;
                 dgvRecords.Columns["ReportOrder"].Visible = false;

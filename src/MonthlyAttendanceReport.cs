@@ -71,7 +71,7 @@ namespace Rennefen
             Warning[] warnings;
             // The bytes are in the format picked by the radio buttons, and the same format is
             // passed on to the mail call.
-            byte[] bytes = reportViewer1.LocalReport.Render(format, null, out renderedMimeType, out extension, out encoding, out streamids, out warnings);
+            byte[] bytes = reportViewer1.LocalReport.Render(format, null, out renderedMimeType, out encoding, out extension, out streamids, out warnings);
 
             // strMonth, strYear and strFacilityName are filled only by a successful load, so the
             // subject relies on the form having loaded first.
@@ -102,16 +102,15 @@ namespace Rennefen
                 var dt = ReportingFunctions.BuildSchoolAttendanceReport(wids, sd, ed, CommonFunctions.gs.InOutMode);
 
                 // The report file is chosen by the number of days in the month, e.g. 1 Feb to 28
-                // Feb gives 28 - 0 + 1... more exactly (28 Feb - 1 Feb).Days + 1 = 28, so
+                // Feb gives (28 Feb - 1 Feb).Days + 1 = 28, so
                 // "Rennefen.28.rdlc"; a layout must exist for each of 28, 29, 30 and 31.
                 string strReportName = "Rennefen." + ((ed.Date).Subtract(sd.Date).Days+1).ToString() + ".rdlc";
-                strFacilityName = (string)CommonFunctions.GetSettingValue(CommonStrings.FACILITYNAME);
+                strFacilityName = CommonFunctions.GetSettingValue(CommonStrings.FACILITYNAME);
 
                 // Rows go to the report ordered by wid ascending; ToTable copies them in the
                 // view's sort order.
                 dt.DefaultView.Sort = "wid asc";
-                DataTable dtSorted;
-                dtSorted = dt.DefaultView.ToTable();
+                DataTable dtSorted = dt.DefaultView.ToTable();
 
                 // ProcessingMode is Remote as default
                 reportViewer1.ProcessingMode = ProcessingMode.Local;
@@ -124,20 +123,20 @@ namespace Rennefen
                 // Set Report
                 reportViewer1.LocalReport.ReportEmbeddedResource = strReportName;
                 reportViewer1.Visible = true;
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting1", (string)CommonFunctions.GetSettingValue("ReportSetting1")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting2", (string)CommonFunctions.GetSettingValue("ReportSetting2")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting3", (string)CommonFunctions.GetSettingValue("ReportSetting3")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting4", (string)CommonFunctions.GetSettingValue("ReportSetting4")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting5", (string)CommonFunctions.GetSettingValue("ReportSetting5")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting6", (string)CommonFunctions.GetSettingValue("ReportSetting6")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting7", (string)CommonFunctions.GetSettingValue("ReportSetting7")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting8", (string)CommonFunctions.GetSettingValue("ReportSetting8")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting1", CommonFunctions.GetSettingValue("ReportSetting1")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting2", CommonFunctions.GetSettingValue("ReportSetting2")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting3", CommonFunctions.GetSettingValue("ReportSetting3")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting4", CommonFunctions.GetSettingValue("ReportSetting4")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting5", CommonFunctions.GetSettingValue("ReportSetting5")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting6", CommonFunctions.GetSettingValue("ReportSetting6")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting7", CommonFunctions.GetSettingValue("ReportSetting7")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting8", CommonFunctions.GetSettingValue("ReportSetting8")));
                 reportViewer1.LocalReport.SetParameters(new ReportParameter("FacilityName", strFacilityName));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting9", (string)CommonFunctions.GetSettingValue("ReportSetting9")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting10", (string)CommonFunctions.GetSettingValue("ReportSetting10")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting11", (string)CommonFunctions.GetSettingValue("ReportSetting11")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting12", (string)CommonFunctions.GetSettingValue("ReportSetting12")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting13", (string)CommonFunctions.GetSettingValue("ReportSetting13")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting9", CommonFunctions.GetSettingValue("ReportSetting9")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting10", CommonFunctions.GetSettingValue("ReportSetting10")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting11", CommonFunctions.GetSettingValue("ReportSetting11")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting12", CommonFunctions.GetSettingValue("ReportSetting12")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("Setting13", CommonFunctions.GetSettingValue("ReportSetting13")));
 
                 // Build Attendance Type List
                 DataTable dtTypes = CommonFunctions.GetTOTypes();

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Data;
 using Microsoft.Reporting.WinForms;
 using Rennefen.Classes;
-using System.Runtime.CompilerServices;
 
 namespace Rennefen
 {
@@ -23,7 +22,6 @@ namespace Rennefen
         private IContainer components;
         private ReportViewer reportViewer1;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public TOTMINSReport(string inwids, string intypes, DateTime insd, DateTime ined)
         {
             InitializeComponent();
@@ -32,16 +30,14 @@ namespace Rennefen
             sd = insd;
             ed = ined;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void TOTMINSReport_Load(object sender, EventArgs e)
         {
             Text = Program.ResourceManager.GetString("ID_TITLE_TOT_MINS_REPORT");
             try
             {
-                wids.Split(',');
-                DataTable res = (DataTable)CommonFunctions.GetTOInRange(wids, sd, ed, types);
+                DataTable res = CommonFunctions.GetTOInRange(wids, sd, ed, types);
 
-                DataTable dt = (DataTable)ReportingFunctions.GetRangeRecords(wids, sd, ed);
+                DataTable dt = ReportingFunctions.GetRangeRecords(wids, sd, ed);
 
                 DataTable totals = new DataTable();
                 totals.Columns.Add("EmpID");
@@ -66,7 +62,7 @@ namespace Rennefen
                     // day is earlier than FirstPunch's, no rows are added.
                     while (time.Date.CompareTo(end.Date) <= 0)
                     {
-                        // TrDate is matched as text in yyyy-MM-dd form, so this filter only finds
+                        // strDate is matched as text in yyyy-MM-dd form, so this filter only finds
                         // rows whose date is stored in that exact format.
                         string filter = String.Format("Id = '{0}' AND strDate = '{1}'",r["EmpId"].ToString(),time.ToString("yyyy-MM-dd"));
                         // The view is shared through dt.DefaultView, so each new RowFilter
@@ -107,11 +103,11 @@ namespace Rennefen
                 // to this report; each name must exist in the report definition.
                 reportViewer1.LocalReport.SetParameters(new ReportParameter("StartDate", sd.ToString("dd/MM/yyyy HH:mm:ss")));
                 reportViewer1.LocalReport.SetParameters(new ReportParameter("EndDate", ed.ToString("dd/MM/yyyy HH:mm:ss")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("LogoName", (string)CommonFunctions.GetSettingValue("Report Logo")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("CompanyName", (string)CommonFunctions.GetSettingValue("Company Name")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("TimeT", (string)CommonFunctions.GetSettingValue("Time In")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("TimeO", (string)CommonFunctions.GetSettingValue("Time Out")));
-                reportViewer1.LocalReport.SetParameters(new ReportParameter("ReportN", (string)CommonFunctions.GetSettingValue("ReportTOTMINS")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("LogoName", CommonFunctions.GetSettingValue("Report Logo")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("CompanyName", CommonFunctions.GetSettingValue("Company Name")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("TimeT", CommonFunctions.GetSettingValue("Time In")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("TimeO", CommonFunctions.GetSettingValue("Time Out")));
+                reportViewer1.LocalReport.SetParameters(new ReportParameter("ReportN", CommonFunctions.GetSettingValue("ReportTOTMINS")));
 
 
                 reportViewer1.LocalReport.DataSources.Add(reportDataSource);
