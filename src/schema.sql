@@ -216,7 +216,7 @@ CREATE TABLE IF NOT EXISTS WorkerDailyBreaks (
     workerTimesegementsId INTEGER
 );
 
--- Machines: CommonFunctions.BreaksMachinesMail.cs; read by DeviceComm.cs, SystemConfig.4.cs
+-- Machines: CommonFunctions.BreaksMachinesMail.cs; read by DeviceComm.cs, SystemConfig.MachinesAndEmail.cs
 CREATE TABLE IF NOT EXISTS Machines (
     machineNo INTEGER PRIMARY KEY AUTOINCREMENT,
     machineId TEXT,
@@ -225,7 +225,7 @@ CREATE TABLE IF NOT EXISTS Machines (
     password TEXT
 );
 
--- GenSyms (report symbols): Properties/Resources.resx qet102, updgensyms; read by SystemConfig.3.cs
+-- GenSyms (report symbols): Properties/Resources.resx qet102, updgensyms; read by SystemConfig.Settings.cs
 CREATE TABLE IF NOT EXISTS GenSyms (
     raw_name TEXT PRIMARY KEY,
     real_name TEXT
