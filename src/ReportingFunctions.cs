@@ -13,8 +13,8 @@ namespace Rennefen
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable GetRangeRecords(string wids, DateTime sd, DateTime ed)
         {
-            // dayRecords holds each worker's day records so that the first result can become the table and
-            // later ones can be merged into it.
+            // dayRecords holds each worker's day records so that the first result can become the
+            // table and later ones can be merged into it.
             DataTable dt = new DataTable(), dayRecords = default;
             string[] workers = wids.Split(',');
             List<Holiday> lstHolidays = new List<Holiday>();
