@@ -6,7 +6,6 @@ using System.Data;
 using System.Data.SQLite;
 using System.Net.Mail;
 using System.Management;
-using System.Runtime.CompilerServices;
 using System.Security.Policy;
 using System.Security.Cryptography;
 using System.Net;
@@ -23,7 +22,6 @@ namespace Rennefen
         /// Applies the grid's pending changes by row status: 1 inserts, 2 updates by DailyBreakId,
         /// 3 deletes; any other status is ignored.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool UpdateDailyBreaks(object dt)
         {
 
@@ -169,7 +167,6 @@ namespace Rennefen
             return names;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SendEmail(object bytFileStream, object strSubject, object strBody, object sendFormat)
         {
             string format;
@@ -200,7 +197,6 @@ namespace Rennefen
             MessageBox.Show("Email sent successfully.");
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DataTable GetMachines()
         {
             var dtMachines = new DataTable();
@@ -223,7 +219,6 @@ namespace Rennefen
         /// Same status scheme as UpdateDailyBreaks, keyed on machineNo, but with no transaction:
         /// each command commits on its own, so a failure can leave earlier steps applied.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool UpdateMachines(object dtMachines)
         {
             try
@@ -303,7 +298,6 @@ namespace Rennefen
 
 
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsValidEmail(object email)
         {
             // Matching ignores case, and the address must end in a dot followed by at least two
@@ -312,7 +306,6 @@ namespace Rennefen
             return regEx.IsMatch((string)email);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool DeleteRecordsFromDB(object ids)
         {
             // The trailing comma is trimmed here as well, though AddListParameters also skips
@@ -340,7 +333,6 @@ namespace Rennefen
         /// <summary>
         /// Returns null on error, not an empty table, so callers must check for it.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DataTable GetTOInRange(object wids, DateTime sd, DateTime ed, object types)
         {
             DataTable dtEmp = new DataTable();
@@ -369,7 +361,6 @@ namespace Rennefen
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetSystemUUID()
         {
             // Returns the first UUID that is not blank among Win32_ComputerSystemProduct results,
@@ -386,13 +377,11 @@ namespace Rennefen
             return "";
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string GetHID()
         {
             return new MD5CryptoLibrary.MD5Crypto(GetSystemUUID()).Key;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsWebsiteReachable(object url)
         {
             try

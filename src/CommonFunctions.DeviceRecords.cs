@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
-using System.Runtime.CompilerServices;
 
 namespace Rennefen
 {
    public static partial class CommonFunctions
    {
-      [MethodImpl(MethodImplOptions.NoInlining)]
       internal static bool UpdateAttRecsToDB(object dtUpdated)
       {
          var dt = new DataTable();
@@ -83,7 +81,6 @@ namespace Rennefen
          }
       }
 
-      [MethodImpl(MethodImplOptions.NoInlining)]
       internal static bool UpdateWorkersToDB(object dtUpdated)
       {
          var dt = new DataTable();
@@ -164,7 +161,6 @@ namespace Rennefen
          }
       }
 
-      [MethodImpl(MethodImplOptions.NoInlining)]
       internal static void ClearDB()
       {
          var cmd = new SQLiteCommand(StringTable.Get(24920), conn);
@@ -178,7 +174,6 @@ namespace Rennefen
          }
       }
 
-      [MethodImpl(MethodImplOptions.NoInlining)]
       internal static bool UpdateTOTypes(object dtTOTypes)
       {
          string s1 = StringTable.Get(25260);

@@ -12,7 +12,6 @@ using System.Drawing.Imaging;
 using System.Management;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using System.Runtime.CompilerServices;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Windows.Forms;
@@ -29,7 +28,6 @@ namespace Rennefen
         /// one worker and day. All object arguments must be strings (or DataTables) that
         /// DateTime.Parse accepts; dtTimeSegments needs at least one row or Rows[0] throws.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Dictionary<string, string> GetDurationsMinutes(object wid, object wday, object dtTimeSegments, object dtTimeOff,
                                                       object ShiftStart, object ShiftEnd, object StartIn, object Endout)
         {
@@ -299,7 +297,6 @@ namespace Rennefen
             return dict;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DataTable GetWorkerInfo(object wid)
         {
             DataTable dt;
@@ -318,7 +315,6 @@ namespace Rennefen
             return dt;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DataTable GetDailyBreaks(object sd, object ed)
         {
             DataTable dt = new DataTable();
@@ -408,7 +404,6 @@ namespace Rennefen
             return dt;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DataTable GetDailyBreaks(int wid, object sd, object ed)
         {
             // Loads breaks for all workers and then filters the view; ToTable copies only the

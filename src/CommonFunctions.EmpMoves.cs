@@ -12,12 +12,10 @@ using System.Security.Cryptography;
 using Microsoft.Reporting.WinForms;
 using static System.Text.RegularExpressions.Regex;
 using System.Collections;
-using System.Runtime.CompilerServices;
 namespace Rennefen
 {
     public static partial class CommonFunctions
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable GetEmpMoves(string strwids, string sd, string ed)
         {
             int showpunchpairwhitespace = Convert.ToInt32(GetSettingValue(Common.CURRENT_ORGNAME[28236]));
@@ -61,7 +59,6 @@ namespace Rennefen
                 return null;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string[] GetTODurationAndReason(Object wid, Object wday, Object tot)
         {
             String[] arr = new string[2];
@@ -113,7 +110,6 @@ namespace Rennefen
                 : Convert.ToInt32(et.Subtract(ept).TotalMinutes).ToString();
             return arr;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string GetExpectedWorkMinutes(object st, object et)
         {
             double expmnt = 0.0;
@@ -126,14 +122,12 @@ namespace Rennefen
 
             return expmnt.ToString();
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsShiftOverlappingNextDay(Object intime, Object outtime)
         {
             DateTime indt = Convert.ToDateTime(intime);
             DateTime outdt = Convert.ToDateTime(outtime);
             return outdt.CompareTo(indt) < 0;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DataTable GetWorkerMonthlyExpectedMinutes(object wids, DateTime sd, DateTime ed)
         {
             DataTable dt = new DataTable();
@@ -176,7 +170,6 @@ namespace Rennefen
             }
             return dt;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void CreateColumnIfNotExist(Object tablename, Object columnname, Object columntype, Object defaultvalue)
         {
             SQLiteCommand cmd;
@@ -206,7 +199,6 @@ namespace Rennefen
             finally { cmd.Dispose(); }
             return;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsDayInHoliday(DateTime day, object dtHolidays)
         {
             bool inHoliday = false;

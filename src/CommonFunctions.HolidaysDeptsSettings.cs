@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices; 
 
 namespace Rennefen
 {
@@ -14,7 +13,6 @@ namespace Rennefen
         /// row's OPTYPE: "E" edits, "A" adds, "D" deletes. Any other OPTYPE is ignored. On any
         /// failure the error is shown, everything is rolled back, and false is returned.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool UpdateHolidays(object dtHolidays)
         {
             string updateSql = "";
@@ -101,7 +99,6 @@ namespace Rennefen
             return Convert.ToString(value).Replace("'", "''");
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DataTable GetDepts()
         {
             DataTable dataTable1 = new DataTable();
@@ -117,7 +114,6 @@ namespace Rennefen
         /// Gives the new department the highest existing Code plus one. For example, if the largest
         /// Code is 7, the new row gets 8.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void AddDept(object Name)
         {
             int lastCode;
@@ -136,7 +132,6 @@ namespace Rennefen
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DeleteDept(int id)
         {
             using (SQLiteCommand sqLiteCommand = new SQLiteCommand("DELETE FROM Departments WHERE Code=" + id.ToString(), CommonFunctions.conn))
@@ -146,7 +141,6 @@ namespace Rennefen
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void UpdateDept(int id, object NewName)
         {
             using (SQLiteCommand sqLiteCommand = new SQLiteCommand("UPDATE Departments SET Name=@Name WHERE Code=" + id.ToString(), CommonFunctions.conn))
@@ -157,7 +151,6 @@ namespace Rennefen
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void DisconnectDB()
         {
             if (conn != null)
@@ -168,7 +161,6 @@ namespace Rennefen
         /// Both dates are formatted as yyyy-MM-dd, so text comparison matches date order. BETWEEN
         /// includes both ends. For example, 2024-01-01 to 2024-01-31 covers the whole month.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DataTable GetHolidays(DateTime sd, DateTime ed)
         {          
             DataTable dataTable1 = new DataTable();
@@ -184,7 +176,6 @@ namespace Rennefen
         /// Returns only the active settings whose Flag is 'D'. On an error the message is shown and
         /// whatever was collected so far is returned, possibly nothing.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Dictionary<string, string> GetSettingValues()
         {
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
@@ -215,7 +206,6 @@ namespace Rennefen
         /// <summary>
         /// A null name is treated as an empty name in both the lookup and the insert.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetSettingValue(string strName)
         {
             using (SQLiteCommand sqLiteCommand1 = new SQLiteCommand("SELECT Value FROM Settings WHERE Name=@Name", conn))
@@ -246,7 +236,6 @@ namespace Rennefen
         /// Updates the setting if it exists and inserts it otherwise. Null name or value is stored
         /// as an empty string.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SaveSettingValue(object strName, object strValue)
         {
             using (SQLiteCommand sqLiteCommand1 = new SQLiteCommand("UPDATE Settings SET Value=@Value WHERE Name=@Name", CommonFunctions.conn))
@@ -269,7 +258,6 @@ namespace Rennefen
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DataTable GetTOSyms()
         {
             DataTable dataTable2 = new DataTable();
@@ -287,7 +275,6 @@ namespace Rennefen
         /// Takes a comma-separated list of ids and assigns the same shift and date range to each
         /// one. Returns true only if every assignment succeeds.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool UpdateUsersShiftTimelines(
           object wids,
           object shiftid,

@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
-using System.Runtime.CompilerServices;
 
 namespace Rennefen
 {
 	public static partial class CommonFunctions
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool UpdateEmpsTOs(object dt)
 		{
 			string plText = "INSERT INTO NEW_INOUT (Wid, IdOnDevice, RTS, InOutMethodCode, TO_PreShift, TO_PostShift) VALUES (@Wid, @IdOnDevice, @RTS, @InOutMethodCode, @TO_PreShift, @TO_PostShift)";
@@ -91,7 +89,6 @@ namespace Rennefen
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static DayStatus GetDateSymbol(object wid, object dtTOs, object day)
 		{
 			// The filter compares day as text, so day must share the "yyyy-MM-dd HH:mm:ss" layout;
@@ -120,7 +117,6 @@ namespace Rennefen
 			return epDay;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static DayStatus GetRManualMode()
 		{
 			DayStatus epDay = default(DayStatus);
@@ -146,7 +142,6 @@ namespace Rennefen
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool AddEvents(object wids, object type, object dt)
 		{
 			// An unrecognised type leaves the code empty, and rows are still inserted with that
@@ -201,7 +196,6 @@ namespace Rennefen
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool RemoveRecFromDB(object wid, object RTS)
 		{
 			// RTS is normalised to "yyyy-MM-dd HH:mm:ss" so it matches the stored text form
@@ -215,7 +209,6 @@ namespace Rennefen
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool UpdateRecInDB(object wid, object idondevice, object orgRTS, object RTS, object orginoutmethod, object inoutmethod)
 		{
 			DateTime OrgTime = Convert.ToDateTime(orgRTS);

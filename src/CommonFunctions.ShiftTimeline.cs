@@ -1,14 +1,12 @@
 using System;
 using System.Data;
 using System.Data.SQLite;
-using System.Runtime.CompilerServices;
 
 namespace Rennefen
 {
 
     public static partial class CommonFunctions
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool UpdateUserShiftTimeline(object wid, object shiftid, object sd, object ed)
         {
             DataTable dt1;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SQLite;
 using System.Linq;
 using System.Management;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Rennefen.Properties;
 using zkemkeeper;
@@ -12,7 +11,6 @@ namespace Rennefen
 {
     public static partial class CommonFunctions
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DataTable GetEmpsTO(object wids, object sd, object ed)
         {
             DataTable result = new DataTable();
@@ -44,7 +42,6 @@ namespace Rennefen
             return result;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DataTable GetGenSyms()
         {
             DataTable result = new DataTable();
@@ -63,7 +60,6 @@ namespace Rennefen
             return result;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void UpdateGenSyms(object dtGenSyms)
         {
             string sql = default;
@@ -85,7 +81,6 @@ namespace Rennefen
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool UpdateWorkers(object dtEmps)
         {
             SQLiteTransaction mytrans = conn.BeginTransaction();
@@ -203,7 +198,6 @@ namespace Rennefen
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DataTable GetWorkers(bool includeinact = true)
         {
             DataTable result = new DataTable();

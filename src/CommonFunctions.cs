@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SQLite;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 using System.Text.Json;
 
 namespace Rennefen
@@ -19,7 +18,6 @@ namespace Rennefen
         ///<summary>
         ///Function to load the global settings
         ///</summary> 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void LoadGlobalSettings()
         {
             // Fills the shared static gs in place: a field, not a copy, so the settings stay in it.
@@ -29,7 +27,6 @@ namespace Rennefen
         /// <summary>
         /// Function to connect to the database
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool ConnectDB()
         {
             try
@@ -69,7 +66,6 @@ namespace Rennefen
         /// Function to check if a shift is in use
         /// </summary>
         /// <param name="shiftid">Shift Identity</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsShiftUsed(object shiftid)
         {
             try
@@ -98,7 +94,6 @@ namespace Rennefen
         #endregion
 
         #region Update User Shift
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool UpdateUserShifts(object dtUserShifts)
         {
 
@@ -153,7 +148,6 @@ namespace Rennefen
         /// To Get Worker User Shift
         /// </summary>
         /// <returns>Datatable</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DataTable GetUserShifts(object workerid)
         {
             DataTable dt = new DataTable();
@@ -178,7 +172,6 @@ namespace Rennefen
         /// To Save Shifts Added in settings
         /// </summary>
         /// <returns>True/False</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool SaveShifts(object dt)
         {
             try
@@ -260,7 +253,6 @@ namespace Rennefen
         /// To Get All Shifts added to the Shifts Table in the General Settings
         /// </summary>
         /// <returns>Shifts</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DataTable GetShifts()
         {
             DataTable dt = new DataTable();
@@ -282,7 +274,6 @@ namespace Rennefen
         ///<param name="sd">StartDate</param>
         ///<param name="ed">End Date</param>
         ///<returns>UserShifts</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DataTable GetUserShifts(object wid, object sd, object ed)
         {
             DataTable dt = new DataTable();
@@ -316,7 +307,6 @@ namespace Rennefen
         /// <summary>
         /// To Get All Transaction Types
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DataTable GetTOTypes()
         {
             DataTable dt = new DataTable();

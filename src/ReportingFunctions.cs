@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Rennefen.Classes;
 
@@ -10,7 +9,6 @@ namespace Rennefen
 {
     public static class ReportingFunctions
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable GetRangeRecords(string wids, DateTime sd, DateTime ed)
         {
             // dayRecords holds each worker's day records so that the first result can become the
@@ -41,7 +39,6 @@ namespace Rennefen
             return dt;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DataTable MarkTimeOff(object dt, object dtTOs)
         {
             // The caller's table is copied, so the marking never touches its rows. tssd is made
@@ -64,7 +61,6 @@ namespace Rennefen
             return ret;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable GetRangeRecords_ManualMode(DataTable dtRaw, DataTable dtShifts, DateTime sd, DateTime ed)
         {
             DataTable dEmployee = CommonFunctions.GetWorkers(true);
@@ -302,7 +298,6 @@ namespace Rennefen
             return d;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable GetRangeRecords_AutoMode(DataTable dtRaw, DataTable dtShifts, DateTime sd, DateTime ed)
         {
             DataTable dEmployee = CommonFunctions.GetWorkers(true);
@@ -417,7 +412,6 @@ namespace Rennefen
             return d;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable GetRawRecordsFromDB(string wid, string sd, string ed)
         {
             DataTable records = null;
@@ -443,7 +437,6 @@ namespace Rennefen
             return records;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DataTable BuildSchoolAttendanceReport(object wids, DateTime sd, DateTime ed, object Mode)
         {
             DataTable dHolidays = CommonFunctions.GetHolidays(sd, ed);
@@ -579,7 +572,6 @@ namespace Rennefen
             return report.DefaultView.ToTable();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DataTable BuildDailyWorkingHoursReport(object wids, DateTime sd, DateTime ed)
         {
             // The end bound is the day after ed, so punches on ed itself fall within the text
@@ -667,7 +659,6 @@ namespace Rennefen
             return report;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DataTable GetMonthlyWagesReport(object wids, DateTime sd, DateTime ed)
         {
             DataTable records = GetRangeRecords((string)wids, sd, ed);
